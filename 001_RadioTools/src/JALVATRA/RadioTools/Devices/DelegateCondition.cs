@@ -1,0 +1,31 @@
+using System;
+using JALVATRA.RadioTools.Devices.v2;
+
+namespace JALVATRA.RadioTools.Devices
+{
+   /// <summary>
+   /// Wraps a predicate so callers can supply a condition inline instead of writing an ICondition
+   /// class.
+   /// </summary>
+   internal class DelegateCondition : ICondition
+    {
+        private readonly Func<GenericDevice, DeviceContext, bool> predicate;
+
+        public DelegateCondition(Func<GenericDevice, DeviceContext, bool> predicate)
+        {
+            this.predicate = predicate;
+        }
+
+        public Func<GenericDevice, DeviceContext, bool> GetPredicate()
+        {
+            return this.predicate;
+        }
+
+        public bool Evaluate(GenericDevice device, DeviceContext deviceContext)
+        {
+            // A null predicate passed to the constructor surfaces here as an exception, not at
+            // construction.
+            return this.GetPredicate().Invoke(device, deviceContext);
+        }
+    }
+}

@@ -1,0 +1,69 @@
+namespace JALVATRA.RadioTools.Devices.Storage
+{
+    using System;
+    using System.IO;
+    using Common;
+    using Legacy;
+
+    public static class DeviceStorageFactory
+    {
+        /// <summary>
+        /// Opened in the static constructor, so the first use of this class creates the data
+        /// directory. Any failure there surfaces as TypeInitializationException.
+        /// </summary>
+        public static readonly IDeviceStorage Default;
+
+        static DeviceStorageFactory()
+        {
+            Default = OpenStorage();
+        }
+        
+        public static IDeviceStorage OpenLegacyStorage()
+        {
+            return OpenLegacyStorage(SettingsManager.GetDeviceListFileName());
+        }
+
+        public static IDeviceStorage OpenLegacyStorage(string filename)
+        {
+            return new DeviceFileStorage(new DeviceFile(filename));
+        }
+
+        public static IDeviceStorage OpenStorage()
+        {
+            return OpenStorage(SettingsManager.GetDeviceSetupFileName(), SettingsManager.DeviceDataPath);
+        }
+
+        public static IDeviceStorage OpenStorage(string filename, string deviceDataPath)
+        {
+            return new DeviceStorage(filename, deviceDataPath);
+        }
+
+        public static IDeviceStorage CreateBackup(IDeviceStorage storage)
+        {
+            if (storage == null) throw new ArgumentNullException(nameof(storage));
+
+            // Only the single-file storage can be backed up; any other type throws.
+            if (storage is DeviceFileStorage fileStorage)
+            {
+                return CreateBackup(fileStorage);
+            }
+
+            throw new NotSupportedException($"Backup for type: '{storage.GetType()}' is not supported");
+        }
+
+        private static IDeviceStorage CreateBackup(DeviceFileStorage storage)
+        {
+            // For backup we just create a copy in case something goes wrong
+            if (File.Exists(storage.DeviceFile.FileName))
+            {
+                // Overwrites any earlier backup. Example: "devices.txt" is copied to
+                // "devices.txt.bak".
+                File.Copy(storage.DeviceFile.FileName, storage.DeviceFile.FileName + ".bak", true);
+            }
+
+            // Returned even when the source did not exist, in which case the .bak file is whatever
+            // was there before, or nothing.
+            return OpenLegacyStorage(storage.DeviceFile.FileName + ".bak");
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using JALVATRA.RadioTools.Devices.v2.Dynamic;
+using JALVATRA.RadioTools.Devices.v2.Mappers;
+using JALVATRA.RadioTools.Devices.v2.Metadata;
+
+namespace JALVATRA.RadioTools.Devices.v2.Controllers
+{
+    /// <summary>
+    /// Default controller registered for dynamic SNMP devices that have no dedicated controller.
+    /// </summary>
+    public class DynamicSnmpDeviceController<T> : SnmpDeviceController<T>
+        where T : DynamicSnmpDevice
+    {
+        public DynamicSnmpDeviceController(T device) : base(device)
+        { 
+        }
+    }
+}

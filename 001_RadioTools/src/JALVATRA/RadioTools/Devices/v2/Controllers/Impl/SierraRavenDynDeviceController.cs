@@ -1,0 +1,25 @@
+using System.Net.NetworkInformation;
+using JALVATRA.RadioTools.Common;
+using JALVATRA.RadioTools.Constants;
+using JALVATRA.RadioTools.Devices.v2.Core;
+using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
+
+#pragma warning disable 1591
+#pragma warning disable 0419
+#pragma warning disable 1587
+#pragma warning disable 0168
+#pragma warning disable 0414
+
+namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
+{
+    /// <summary>
+    /// All reads and writes come from the generic dynamic SNMP controller, with no custom metrics.
+    /// </summary>
+    public class SierraRavenDynDeviceController : DynamicSnmpDeviceController<SierraRavenDynDevice>
+    {
+        public SierraRavenDynDeviceController(SierraRavenDynDevice device)
+            : base(device)
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using JALVATRA.RadioTools.Constants;
+using JALVATRA.RadioTools.Devices.v2.Impl;
+
+#pragma warning disable 1591
+#pragma warning disable 0419
+#pragma warning disable 1587
+#pragma warning disable 0168
+#pragma warning disable 0414
+using Brainboxes.IO.Protocols;
+
+namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
+{
+    /// <summary>
+    /// All behaviour comes from LanExtDeviceController, with nothing specific to this device.
+    /// </summary>
+    public class TD220MAXDeviceController : LanExtDeviceController<TD220MAXDevice>
+    {
+        public TD220MAXDeviceController(TD220MAXDevice device)
+            : base(device)
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using JALVATRA.RadioTools.Common;
+
+namespace JALVATRA.RadioTools.Devices.v2
+{
+    /// <summary>
+    /// Name is set once and also serves as the string form.
+    /// </summary>
+    public abstract class DeviceMetric
+    {
+        /// <summary>
+        /// Metric instance.
+        /// </summary>
+        /// <param name="name">Name of the metric.</param>
+        public DeviceMetric(string name) {
+            Name = name;
+        }
+
+        public string Name { get; }
+
+        public override string ToString() {
+            return Name;
+        }
+    }
+}

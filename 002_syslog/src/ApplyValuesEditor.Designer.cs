@@ -1,0 +1,5 @@
+internal sealed class ApplyValuesEditor:ChoiceToggleControl{
+    public override void BindItems(MetricDefinition definition, string value){
+        base.BindItems(definition, value);
+    }
+}

@@ -1,0 +1,125 @@
+using JALVATRA.RadioTools.Common;
+using JALVATRA.RadioTools.Devices.v2.Controllers.Impl;
+using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Threading;
+using System.Linq;
+using System.IO;
+using JALVATRA.RadioTools.Devices.v2;
+
+internal sealed partial class AprisaDynDeviceEditor : DeviceViewBuilder<_4RFAprisaDynDevice>
+{
+    private bool autoLogin;
+    //----------------------------------------------------------------------
+    public AprisaDynDeviceEditor()
+    {
+        // Each key is registered with its provider or handler. Commands created with a null
+        // handler argument get one of the later parameters instead.
+        InitControl(ActionItem.Keys.NameKeyA, "601");
+        AddValueProvider(ActionItem.Keys.NameKeyB, null);
+        AddValueProvider(ActionItem.Keys.NameKeyC, null);
+
+        AddCLICommand(ActionItem.Keys.NameKeyD, null, OnDownloadConfiguration);
+        AddCLICommand(ActionItem.Keys.NameKeyE, null, OnUploadConfiguration).Update(true, AppContext.GetLoginRequired());
+        // The alarms command asks for confirmation twice: once through ActionFlags.Confirm and
+        // once again in OnCliAlarms.
+        AddCLICommand(ActionItem.Keys.NameKeyF, null, null, ActionFlags.Confirm, OnCliAlarms).Update(true, AppContext.GetLoginRequired());
+
+        AddCLICommand(BASH_COMMAND_REBOOT, null, null, ActionFlags.None, OnRebootCommand);
+        AddValueProvider(ActionItem.Keys.NameKeyG, GetDefaultValue);
+    }
+
+    protected override IList<Control> BuildControls()
+    {
+        var list = base.BuildControls();
+        // The reboot button is only added when the base controls include a DevicePage showing the
+        // Reload image.
+        DevicePage flatButton = list.OfType<DevicePage>().FirstOrDefault(x => x.Image == ImageResources.Reload);
+        if (flatButton != null)
+            GetActionBuilder().AddActionButton(flatButton, GetDevice().LookupMetric("reboot"), "Reboot", 100, new Action(OnReboot), true);
+        return list;
+    }
+
+    private void OnDownloadConfiguration(object parameterValue)
+    {
+        MemoryStream fileData = new MemoryStream();
+        // If the device download fails, nothing is written and no message is shown.
+        if (!OnDownloadConfiguration((Stream)fileData))
+            return;
+
+        // The name is built from the IP address and the string "configuration". The date format is
+        // applied to a string, so it adds no timestamp, and every download for the same IP
+        // overwrites the same file.
+        string fileName = string.Format("{0}_{1:yyyy-MM-dd_HH-mm-ss}.cfg", GetDevice().ConnectionProperties.IpAddress, "configuration");
+        // The ConfigurationBackups folder must already exist under the working directory, or the
+        // write throws.
+        File.WriteAllBytes(Path.Combine(Environment.CurrentDirectory, "ConfigurationBackups", fileName), fileData.ToArray());
+        MessageBox.Show("Configuration downloaded", "Downloaded", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+    }
+
+    private void OnUploadConfiguration(object parameterValue)
+    {
+        string fileName = string.Format("{0}_{1:yyyy-MM-dd_HH-mm-ss}.cfg", GetDevice().ConnectionProperties.IpAddress, "configuration");
+        // fileName is passed by reference, so it holds the file the user picked. Cancelling the
+        // picker aborts the upload.
+        if (!ItemPickerForm.ChooseFile(Path.Combine(Environment.CurrentDirectory, "ConfigurationBackups"), "Select Configuration Backup", "Configuration Backup Files|*.cfg", ref fileName))
+            return;
+
+        if (OnUploadConfiguration((Stream)new MemoryStream(File.ReadAllBytes(Path.Combine(Environment.CurrentDirectory, "ConfigurationBackups", fileName)))))
+            MessageBox.Show("Configuration uploaded", "Uploaded", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+    }
+
+    private void OnCliAlarms(object parameterValue)
+    {
+        if (MessageBox.Show(string.Format("Are you sure you want to configure the device at: {0}?", GetDevice().GetIpAddress()), "Connect", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            return;
+
+        if (ExecuteCliCommand("** ALARMS **", true))
+            MessageBox.Show("Device configured", "Configured", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+    }
+
+    private void OnReinitialize()
+    {
+        MessageBoxHelper.ShowMessage("reinitialized");
+    }
+
+    private bool LoginToTcpShell(ref string login, ref string password)
+    {
+        bool loggedIn = false;
+        // Stored default credentials are used once, without prompting; autoLogin is then cleared,
+        // so the next call shows the dialog.
+        if (autoLogin && !string.IsNullOrEmpty(DefaultSettings.Instance.HTTP.Login) && !string.IsNullOrEmpty(DefaultSettings.Instance.HTTP.Password))
+        {
+            login = DefaultSettings.Instance.HTTP.Login;
+            password = JALVATRA.RadioTools.Utilities.Strings.Unhash(DefaultSettings.Instance.HTTP.Password);
+            autoLogin = false;
+            return true;
+        }
+
+        string shellLogin = login;
+        string shellPassword = password;
+        SendOrPostCallback callback = delegate
+        {
+            loggedIn = CredentialsDialog.ShowCredentialsDialog(ref shellLogin, ref shellPassword, false, "601");
+        };
+        // The dialog is marshalled onto the captured synchronization context, because this method
+        // may run off the UI thread. Send blocks until the dialog closes.
+        if (GetSynchronizationContext() != null)
+            GetSynchronizationContext().Send(callback, null);
+        else
+            loggedIn = CredentialsDialog.ShowCredentialsDialog(ref shellLogin, ref shellPassword, false, "601");
+
+        // The ref arguments are written back even when the user cancels, so callers should check
+        // the return value.
+        login = shellLogin;
+        password = shellPassword;
+        return loggedIn;
+    }
+
+    private void OnReboot()
+    {
+        RequestAction(BASH_COMMAND_REBOOT, null);
+    }
+}

@@ -1,0 +1,727 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+
+/// <summary>
+/// Single-window calculator: EIRP from transmitter power and antenna gain, minus cable and
+/// connector losses, in dBm.
+/// </summary>
+public sealed class CalculatorForm : System.Windows.Forms.Form
+{
+    public CalculatorForm()
+    {
+        this.InitializeComponent();
+    }
+    private void CalculateButton_Click(object sender, EventArgs e)
+    {
+        decimal value;
+        double powerMilliwatt = 0.0;
+        double powerDbm = 0.0;
+        bool useMilliwatt = false;
+        bool useDbm = false;
+        // Exactly one power input may be non-zero; when both are set, both are cleared so the user
+        // re-enters one.
+        if (this.powerMilliwattUpDown.Value != 0m && this.powerDbmUpDown.Value != 0m)
+        {
+            MessageBox.Show(StringTable.bpv(-2109365286));
+            this.powerMilliwattUpDown.Value = 0m;
+            this.powerDbmUpDown.Value = 0m;
+            return;
+        }
+        if (this.powerMilliwattUpDown.Value != 0m)
+        {
+            useMilliwatt = true;
+        }
+        else if (this.powerDbmUpDown.Value != 0m)
+        {
+            useDbm = true;
+        }
+        // Zero in both power inputs counts as no input, so 0 dBm (1 mW) cannot be entered in the
+        // dBm box.
+        if (this.powerMilliwattUpDown.Value == 0m && this.powerDbmUpDown.Value == 0m)
+        {
+            MessageBox.Show(StringTable.bpv(-2109365745));
+            return;
+        }
+        if (useMilliwatt)
+        {
+            value = this.powerMilliwattUpDown.Value;
+            powerMilliwatt = System.Convert.ToDouble(value.ToString());
+        }
+        if (useDbm)
+        {
+            value = this.powerDbmUpDown.Value;
+            powerDbm = System.Convert.ToDouble(value.ToString());
+        }
+        double antennaGain;
+        double checkedGain;
+        double frequency;
+        // Log10 of 0 is negative infinity; it is only used when the milliwatt input is positive.
+        double logPower = Math.Log10(powerMilliwatt);
+        value = this.antennaGainUpDown.Value;
+        antennaGain = System.Convert.ToDouble(value.ToString());
+        if (powerMilliwatt > 0.0)
+        {
+            // Milliwatts convert to dBm as 10 * log10(mW); 100 mW with 3 dBi gain shows 23.
+            this.eirpTextBox.Text = Math.Round(10.0 * logPower + antennaGain, 2).ToString();
+        }
+        else if (useDbm)
+        {
+            this.eirpTextBox.Text = Math.Round(powerDbm + antennaGain, 2).ToString();
+        }
+        value = this.antennaGainUpDown.Value;
+        checkedGain = System.Convert.ToDouble(value.ToString());
+        value = this.frequencyUpDown.Value;
+        frequency = System.Convert.ToDouble(value.ToString());
+        // Gain and frequency are checked only after the EIRP box has already been written.
+        if (checkedGain < -110.0 || checkedGain > 100.0)
+        {
+            MessageBox.Show(StringTable.bpv(-2109365575));
+            return;
+        }
+        // Frequency is in MHz and this range matches the up-down control's own limits.
+        if (frequency < 100.0 || frequency > 25000.0)
+        {
+            MessageBox.Show(StringTable.bpv(-2109365626));
+            return;
+        }
+        value = this.cableAttenuationUpDown.Value;
+        double attenuation = System.Convert.ToDouble(value.ToString());
+        value = this.cableLengthUpDown.Value;
+        double cableLength = System.Convert.ToDouble(value.ToString());
+        // Attenuation is per 100 m, so 6 dB/100 m over 50 m gives a cable loss of 3.
+        this.cableLossTextBox.Text = Math.Round(attenuation / 100.0 * cableLength, 2).ToString();
+        value = this.frequencyUpDown.Value;
+        double frequencyGhz = System.Convert.ToDouble(value.ToString()) / 1000.0;
+        value = this.connectorCountUpDown.Value;
+        double connectorCount = System.Convert.ToDouble(value.ToString());
+        // Each connector costs 0.1 * sqrt(f in GHz) dB; 4 connectors at 900 MHz give 4 * 0.1 *
+        // 0.949 = 0.38.
+        this.connectorLossTextBox.Text = Math.Round(connectorCount * (0.1 * Math.Sqrt(frequencyGhz)), 2).ToString();
+        // EIRP and both losses are read back from their text boxes, so the result uses the values
+        // already rounded to 2 places and depends on the current culture's number format.
+        double eirp = System.Convert.ToDouble(this.eirpTextBox.Text.ToString());
+        double cableLoss = System.Convert.ToDouble(this.cableLossTextBox.Text.ToString());
+        double connectorLoss = System.Convert.ToDouble(this.connectorLossTextBox.Text.ToString());
+        this.resultTextBox.Text = Math.Round(eirp - cableLoss - connectorLoss, 2).ToString();
+    }
+    private void ResetButton_Click(object sender, EventArgs e)
+    {
+        this.powerMilliwattUpDown.Value = 0m;
+        this.powerDbmUpDown.Value = 0m;
+        this.eirpTextBox.Text = null;
+        this.cableLossTextBox.Text = null;
+        this.connectorLossTextBox.Text = null;
+        this.connectorCountUpDown.Value = 0m;
+        // Resets to the controls' initial values, except antenna gain, which starts at 1 but
+        // resets to 0.
+        this.cableLengthUpDown.Value = 1m;
+        this.cableAttenuationUpDown.Value = 0m;
+        this.frequencyUpDown.Value = 900m;
+        this.resultTextBox.Text = null;
+        this.antennaGainUpDown.Value = 0m;
+    }
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && this.components != null)
+        {
+            this.components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+    private void InitializeComponent()
+    {
+        ComponentResourceManager resources = new ComponentResourceManager(typeof(CalculatorForm));
+        this.titleTextBox = new TextBox();
+        this.descriptionTextBox = new TextBox();
+        this.powerMilliwattLabel = new TextBox();
+        this.eirpLabel = new TextBox();
+        this.powerMilliwattUnit = new TextBox();
+        this.eirpUnit = new TextBox();
+        this.powerDbmUnit = new TextBox();
+        this.orLabel = new TextBox();
+        this.resetButton = new Button();
+        this.transmitterHeader = new TextBox();
+        this.antennaGainLabel = new TextBox();
+        this.antennaGainUnit = new TextBox();
+        this.cableLengthUnit = new TextBox();
+        this.cableLengthLabel = new TextBox();
+        this.cableHeader = new TextBox();
+        this.cableLossUnit = new TextBox();
+        this.cableAttenuationUnit = new TextBox();
+        this.cableLossTextBox = new TextBox();
+        this.cableAttenuationLabel = new TextBox();
+        this.connectorCountUnit = new TextBox();
+        this.connectorCountLabel = new TextBox();
+        this.connectorHeader = new TextBox();
+        this.connectorLossUnit = new TextBox();
+        this.frequencyUnit = new TextBox();
+        this.connectorLossTextBox = new TextBox();
+        this.frequencyLabel = new TextBox();
+        this.resultLabel = new TextBox();
+        this.resultUnit = new TextBox();
+        this.resultTextBox = new TextBox();
+        this.calculateButton = new Button();
+        this.eirpTextBox = new TextBox();
+        this.subtitleTextBox = new TextBox();
+        this.powerDbmLabel = new TextBox();
+        this.logoPictureBox = new PictureBox();
+        this.infoTextBox = new TextBox();
+        this.frequencyUpDown = new NumericUpDown();
+        this.connectorCountUpDown = new NumericUpDown();
+        this.cableLengthUpDown = new NumericUpDown();
+        this.cableAttenuationUpDown = new NumericUpDown();
+        this.antennaGainUpDown = new NumericUpDown();
+        this.powerDbmUpDown = new NumericUpDown();
+        this.powerMilliwattUpDown = new NumericUpDown();
+        ((System.ComponentModel.ISupportInitialize)this.logoPictureBox).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)this.frequencyUpDown).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)this.connectorCountUpDown).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)this.cableLengthUpDown).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)this.cableAttenuationUpDown).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)this.antennaGainUpDown).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)this.powerDbmUpDown).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)this.powerMilliwattUpDown).BeginInit();
+        base.SuspendLayout();
+        this.titleTextBox.BackColor = Color.White;
+        this.titleTextBox.BorderStyle = BorderStyle.None;
+        this.titleTextBox.Cursor = Cursors.Default;
+        this.titleTextBox.Font = new Font(StringTable.bpv(-2109346597), 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.titleTextBox.ForeColor = Color.FromArgb(201, 37, 44);
+        this.titleTextBox.Location = new Point(223, 10);
+        this.titleTextBox.Multiline = true;
+        this.titleTextBox.Name = StringTable.bpv(-2109343598);
+        this.titleTextBox.ReadOnly = true;
+        this.titleTextBox.Size = new Size(355, 28);
+        this.titleTextBox.TabIndex = 0;
+        this.titleTextBox.TabStop = false;
+        this.titleTextBox.Text = StringTable.bpv(-2109365523);
+        this.descriptionTextBox.BackColor = Color.White;
+        this.descriptionTextBox.BorderStyle = BorderStyle.None;
+        this.descriptionTextBox.Cursor = Cursors.Default;
+        this.descriptionTextBox.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.descriptionTextBox.ForeColor = SystemColors.InfoText;
+        this.descriptionTextBox.Location = new Point(146, 56);
+        this.descriptionTextBox.Multiline = true;
+        this.descriptionTextBox.Name = StringTable.bpv(-2109347037);
+        this.descriptionTextBox.ReadOnly = true;
+        this.descriptionTextBox.Size = new Size(440, 31);
+        this.descriptionTextBox.TabIndex = 1;
+        this.descriptionTextBox.TabStop = false;
+        this.descriptionTextBox.Text = StringTable.bpv(-2109365962);
+        this.powerMilliwattLabel.BackColor = Color.White;
+        this.powerMilliwattLabel.BorderStyle = BorderStyle.None;
+        this.powerMilliwattLabel.Cursor = Cursors.Default;
+        this.powerMilliwattLabel.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.powerMilliwattLabel.ForeColor = SystemColors.InfoText;
+        this.powerMilliwattLabel.Location = new Point(144, 190);
+        this.powerMilliwattLabel.Name = StringTable.bpv(-2109347067);
+        this.powerMilliwattLabel.ReadOnly = true;
+        this.powerMilliwattLabel.Size = new Size(151, 13);
+        this.powerMilliwattLabel.TabIndex = 2;
+        this.powerMilliwattLabel.TabStop = false;
+        this.powerMilliwattLabel.Text = StringTable.bpv(-2109365864);
+        this.eirpLabel.BackColor = Color.White;
+        this.eirpLabel.BorderStyle = BorderStyle.None;
+        this.eirpLabel.Cursor = Cursors.Default;
+        this.eirpLabel.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.eirpLabel.ForeColor = SystemColors.InfoText;
+        this.eirpLabel.Location = new Point(472, 190);
+        this.eirpLabel.Name = StringTable.bpv(-2109346989);
+        this.eirpLabel.ReadOnly = true;
+        this.eirpLabel.Size = new Size(97, 13);
+        this.eirpLabel.TabIndex = 3;
+        this.eirpLabel.TabStop = false;
+        this.eirpLabel.Text = StringTable.bpv(-2109365762);
+        this.powerMilliwattUnit.BackColor = Color.White;
+        this.powerMilliwattUnit.BorderStyle = BorderStyle.None;
+        this.powerMilliwattUnit.Cursor = Cursors.Default;
+        this.powerMilliwattUnit.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.powerMilliwattUnit.ForeColor = SystemColors.InfoText;
+        this.powerMilliwattUnit.Location = new Point(250, 212);
+        this.powerMilliwattUnit.Name = StringTable.bpv(-2109346835);
+        this.powerMilliwattUnit.ReadOnly = true;
+        this.powerMilliwattUnit.Size = new Size(24, 13);
+        this.powerMilliwattUnit.TabIndex = 7;
+        this.powerMilliwattUnit.TabStop = false;
+        this.powerMilliwattUnit.Text = StringTable.bpv(-2109365782);
+        this.eirpUnit.BackColor = Color.White;
+        this.eirpUnit.BorderStyle = BorderStyle.None;
+        this.eirpUnit.Cursor = Cursors.Default;
+        this.eirpUnit.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.eirpUnit.ForeColor = SystemColors.InfoText;
+        this.eirpUnit.Location = new Point(578, 212);
+        this.eirpUnit.Name = StringTable.bpv(-2109347276);
+        this.eirpUnit.ReadOnly = true;
+        this.eirpUnit.Size = new Size(24, 13);
+        this.eirpUnit.TabIndex = 8;
+        this.eirpUnit.TabStop = false;
+        this.eirpUnit.Text = StringTable.bpv(-2109342844);
+        this.powerDbmUnit.BackColor = Color.White;
+        this.powerDbmUnit.BorderStyle = BorderStyle.None;
+        this.powerDbmUnit.Cursor = Cursors.Default;
+        this.powerDbmUnit.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.powerDbmUnit.ForeColor = SystemColors.InfoText;
+        this.powerDbmUnit.Location = new Point(250, 266);
+        this.powerDbmUnit.Name = StringTable.bpv(-2109347232);
+        this.powerDbmUnit.ReadOnly = true;
+        this.powerDbmUnit.Size = new Size(24, 13);
+        this.powerDbmUnit.TabIndex = 15;
+        this.powerDbmUnit.TabStop = false;
+        this.powerDbmUnit.Text = StringTable.bpv(-2109365807);
+        this.orLabel.BackColor = Color.White;
+        this.orLabel.BorderStyle = BorderStyle.None;
+        this.orLabel.Cursor = Cursors.Default;
+        this.orLabel.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.orLabel.ForeColor = SystemColors.InfoText;
+        this.orLabel.Location = new Point(144, 233);
+        this.orLabel.Name = StringTable.bpv(-2109343210);
+        this.orLabel.ReadOnly = true;
+        this.orLabel.Size = new Size(97, 13);
+        this.orLabel.TabIndex = 9;
+        this.orLabel.TabStop = false;
+        this.orLabel.Text = StringTable.bpv(-2109365793);
+        this.resetButton.AutoSize = true;
+        this.resetButton.Location = new Point(472, 445);
+        this.resetButton.Name = StringTable.bpv(-2109365818);
+        this.resetButton.Size = new Size(75, 23);
+        this.resetButton.TabIndex = 16;
+        this.resetButton.Text = StringTable.bpv(-2109342723);
+        this.resetButton.UseVisualStyleBackColor = true;
+        this.resetButton.Click += this.ResetButton_Click;
+        this.transmitterHeader.BackColor = Color.White;
+        this.transmitterHeader.BorderStyle = BorderStyle.None;
+        this.transmitterHeader.Cursor = Cursors.Default;
+        this.transmitterHeader.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.transmitterHeader.ForeColor = SystemColors.InfoText;
+        this.transmitterHeader.Location = new Point(144, 171);
+        this.transmitterHeader.Name = StringTable.bpv(-2109346937);
+        this.transmitterHeader.ReadOnly = true;
+        this.transmitterHeader.Size = new Size(115, 13);
+        this.transmitterHeader.TabIndex = 19;
+        this.transmitterHeader.TabStop = false;
+        this.transmitterHeader.Text = StringTable.bpv(-2109366223);
+        this.antennaGainLabel.BackColor = Color.White;
+        this.antennaGainLabel.BorderStyle = BorderStyle.None;
+        this.antennaGainLabel.Cursor = Cursors.Default;
+        this.antennaGainLabel.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.antennaGainLabel.ForeColor = SystemColors.InfoText;
+        this.antennaGainLabel.Location = new Point(316, 190);
+        this.antennaGainLabel.Name = StringTable.bpv(-2109366231);
+        this.antennaGainLabel.ReadOnly = true;
+        this.antennaGainLabel.Size = new Size(138, 13);
+        this.antennaGainLabel.TabIndex = 26;
+        this.antennaGainLabel.TabStop = false;
+        this.antennaGainLabel.Text = StringTable.bpv(-2109366247);
+        this.antennaGainUnit.BackColor = Color.White;
+        this.antennaGainUnit.BorderStyle = BorderStyle.None;
+        this.antennaGainUnit.Cursor = Cursors.Default;
+        this.antennaGainUnit.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.antennaGainUnit.ForeColor = SystemColors.InfoText;
+        this.antennaGainUnit.Location = new Point(422, 212);
+        this.antennaGainUnit.Name = StringTable.bpv(-2109343935);
+        this.antennaGainUnit.ReadOnly = true;
+        this.antennaGainUnit.Size = new Size(34, 13);
+        this.antennaGainUnit.TabIndex = 28;
+        this.antennaGainUnit.TabStop = false;
+        this.antennaGainUnit.Text = StringTable.bpv(-2109366152);
+        this.cableLengthUnit.BackColor = Color.White;
+        this.cableLengthUnit.BorderStyle = BorderStyle.None;
+        this.cableLengthUnit.Cursor = Cursors.Default;
+        this.cableLengthUnit.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.cableLengthUnit.ForeColor = SystemColors.InfoText;
+        this.cableLengthUnit.Location = new Point(422, 335);
+        this.cableLengthUnit.Name = StringTable.bpv(-2109343881);
+        this.cableLengthUnit.ReadOnly = true;
+        this.cableLengthUnit.Size = new Size(34, 13);
+        this.cableLengthUnit.TabIndex = 41;
+        this.cableLengthUnit.TabStop = false;
+        this.cableLengthUnit.Text = StringTable.bpv(-2109366172);
+        this.cableLengthLabel.BackColor = Color.White;
+        this.cableLengthLabel.BorderStyle = BorderStyle.None;
+        this.cableLengthLabel.Cursor = Cursors.Default;
+        this.cableLengthLabel.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.cableLengthLabel.ForeColor = SystemColors.InfoText;
+        this.cableLengthLabel.Location = new Point(316, 313);
+        this.cableLengthLabel.Name = StringTable.bpv(-2109366191);
+        this.cableLengthLabel.ReadOnly = true;
+        this.cableLengthLabel.Size = new Size(97, 13);
+        this.cableLengthLabel.TabIndex = 39;
+        this.cableLengthLabel.TabStop = false;
+        this.cableLengthLabel.Text = StringTable.bpv(-2109366207);
+        this.cableHeader.BackColor = Color.White;
+        this.cableHeader.BorderStyle = BorderStyle.None;
+        this.cableHeader.Cursor = Cursors.Default;
+        this.cableHeader.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.cableHeader.ForeColor = SystemColors.InfoText;
+        this.cableHeader.Location = new Point(144, 294);
+        this.cableHeader.Name = StringTable.bpv(-2109366090);
+        this.cableHeader.ReadOnly = true;
+        this.cableHeader.Size = new Size(115, 13);
+        this.cableHeader.TabIndex = 38;
+        this.cableHeader.TabStop = false;
+        this.cableHeader.Text = StringTable.bpv(-2109366106);
+        this.cableLossUnit.BackColor = Color.White;
+        this.cableLossUnit.BorderStyle = BorderStyle.None;
+        this.cableLossUnit.Cursor = Cursors.Default;
+        this.cableLossUnit.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.cableLossUnit.ForeColor = SystemColors.InfoText;
+        this.cableLossUnit.Location = new Point(578, 339);
+        this.cableLossUnit.Name = StringTable.bpv(-2109343514);
+        this.cableLossUnit.ReadOnly = true;
+        this.cableLossUnit.Size = new Size(24, 13);
+        this.cableLossUnit.TabIndex = 34;
+        this.cableLossUnit.TabStop = false;
+        this.cableLossUnit.Text = StringTable.bpv(-2109342844);
+        this.cableAttenuationUnit.BackColor = Color.White;
+        this.cableAttenuationUnit.BorderStyle = BorderStyle.None;
+        this.cableAttenuationUnit.Cursor = Cursors.Default;
+        this.cableAttenuationUnit.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.cableAttenuationUnit.ForeColor = SystemColors.InfoText;
+        this.cableAttenuationUnit.Location = new Point(250, 335);
+        this.cableAttenuationUnit.Name = StringTable.bpv(-2109343530);
+        this.cableAttenuationUnit.ReadOnly = true;
+        this.cableAttenuationUnit.Size = new Size(24, 13);
+        this.cableAttenuationUnit.TabIndex = 33;
+        this.cableAttenuationUnit.TabStop = false;
+        this.cableAttenuationUnit.Text = StringTable.bpv(-2109342844);
+        this.cableLossTextBox.BackColor = SystemColors.Window;
+        this.cableLossTextBox.Enabled = false;
+        this.cableLossTextBox.Font = new Font(StringTable.bpv(-2109346597), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.cableLossTextBox.Location = new Point(472, 333);
+        this.cableLossTextBox.Name = StringTable.bpv(-2109366123);
+        this.cableLossTextBox.ReadOnly = true;
+        this.cableLossTextBox.Size = new Size(100, 20);
+        this.cableLossTextBox.TabIndex = 32;
+        this.cableAttenuationLabel.BackColor = Color.White;
+        this.cableAttenuationLabel.BorderStyle = BorderStyle.None;
+        this.cableAttenuationLabel.Cursor = Cursors.Default;
+        this.cableAttenuationLabel.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.cableAttenuationLabel.ForeColor = SystemColors.InfoText;
+        this.cableAttenuationLabel.Location = new Point(144, 313);
+        this.cableAttenuationLabel.Multiline = true;
+        this.cableAttenuationLabel.Name = StringTable.bpv(-2109366144);
+        this.cableAttenuationLabel.ReadOnly = true;
+        this.cableAttenuationLabel.Size = new Size(151, 13);
+        this.cableAttenuationLabel.TabIndex = 29;
+        this.cableAttenuationLabel.TabStop = false;
+        this.cableAttenuationLabel.Text = StringTable.bpv(-2109366032);
+        this.connectorCountUnit.BackColor = Color.White;
+        this.connectorCountUnit.BorderStyle = BorderStyle.None;
+        this.connectorCountUnit.Cursor = Cursors.Default;
+        this.connectorCountUnit.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.connectorCountUnit.ForeColor = SystemColors.InfoText;
+        this.connectorCountUnit.Location = new Point(422, 404);
+        this.connectorCountUnit.Name = StringTable.bpv(-2109342977);
+        this.connectorCountUnit.ReadOnly = true;
+        this.connectorCountUnit.Size = new Size(34, 13);
+        this.connectorCountUnit.TabIndex = 57;
+        this.connectorCountUnit.TabStop = false;
+        this.connectorCountUnit.Text = StringTable.bpv(-2109366058);
+        this.connectorCountLabel.BackColor = Color.White;
+        this.connectorCountLabel.BorderStyle = BorderStyle.None;
+        this.connectorCountLabel.Cursor = Cursors.Default;
+        this.connectorCountLabel.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.connectorCountLabel.ForeColor = SystemColors.InfoText;
+        this.connectorCountLabel.Location = new Point(316, 382);
+        this.connectorCountLabel.Name = StringTable.bpv(-2109366052);
+        this.connectorCountLabel.ReadOnly = true;
+        this.connectorCountLabel.Size = new Size(97, 13);
+        this.connectorCountLabel.TabIndex = 55;
+        this.connectorCountLabel.TabStop = false;
+        this.connectorCountLabel.Text = StringTable.bpv(-2109366068);
+        this.connectorHeader.BackColor = Color.White;
+        this.connectorHeader.BorderStyle = BorderStyle.None;
+        this.connectorHeader.Cursor = Cursors.Default;
+        this.connectorHeader.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.connectorHeader.ForeColor = SystemColors.InfoText;
+        this.connectorHeader.Location = new Point(144, 363);
+        this.connectorHeader.Name = StringTable.bpv(-2109358300);
+        this.connectorHeader.ReadOnly = true;
+        this.connectorHeader.Size = new Size(115, 13);
+        this.connectorHeader.TabIndex = 54;
+        this.connectorHeader.TabStop = false;
+        this.connectorHeader.Text = StringTable.bpv(-2109358316);
+        this.connectorLossUnit.BackColor = Color.White;
+        this.connectorLossUnit.BorderStyle = BorderStyle.None;
+        this.connectorLossUnit.Cursor = Cursors.Default;
+        this.connectorLossUnit.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.connectorLossUnit.ForeColor = SystemColors.InfoText;
+        this.connectorLossUnit.Location = new Point(578, 404);
+        this.connectorLossUnit.Name = StringTable.bpv(-2109358321);
+        this.connectorLossUnit.ReadOnly = true;
+        this.connectorLossUnit.Size = new Size(24, 13);
+        this.connectorLossUnit.TabIndex = 52;
+        this.connectorLossUnit.TabStop = false;
+        this.connectorLossUnit.Text = StringTable.bpv(-2109342844);
+        this.frequencyUnit.BackColor = Color.White;
+        this.frequencyUnit.BorderStyle = BorderStyle.None;
+        this.frequencyUnit.Cursor = Cursors.Default;
+        this.frequencyUnit.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.frequencyUnit.ForeColor = SystemColors.InfoText;
+        this.frequencyUnit.Location = new Point(250, 404);
+        this.frequencyUnit.Name = StringTable.bpv(-2109358209);
+        this.frequencyUnit.ReadOnly = true;
+        this.frequencyUnit.Size = new Size(24, 13);
+        this.frequencyUnit.TabIndex = 51;
+        this.frequencyUnit.TabStop = false;
+        this.frequencyUnit.Text = StringTable.bpv(-2109342814);
+        this.connectorLossTextBox.BackColor = SystemColors.Window;
+        this.connectorLossTextBox.Enabled = false;
+        this.connectorLossTextBox.Font = new Font(StringTable.bpv(-2109346597), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.connectorLossTextBox.Location = new Point(472, 401);
+        this.connectorLossTextBox.Name = StringTable.bpv(-2109358225);
+        this.connectorLossTextBox.ReadOnly = true;
+        this.connectorLossTextBox.Size = new Size(100, 20);
+        this.connectorLossTextBox.TabIndex = 50;
+        this.frequencyLabel.BackColor = Color.White;
+        this.frequencyLabel.BorderStyle = BorderStyle.None;
+        this.frequencyLabel.Cursor = Cursors.Default;
+        this.frequencyLabel.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.frequencyLabel.ForeColor = SystemColors.InfoText;
+        this.frequencyLabel.Location = new Point(144, 382);
+        this.frequencyLabel.Name = StringTable.bpv(-2109358246);
+        this.frequencyLabel.ReadOnly = true;
+        this.frequencyLabel.Size = new Size(97, 13);
+        this.frequencyLabel.TabIndex = 47;
+        this.frequencyLabel.TabStop = false;
+        this.frequencyLabel.Text = StringTable.bpv(-2109358262);
+        this.resultLabel.BackColor = Color.White;
+        this.resultLabel.BorderStyle = BorderStyle.None;
+        this.resultLabel.Cursor = Cursors.Default;
+        this.resultLabel.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.resultLabel.ForeColor = SystemColors.InfoText;
+        this.resultLabel.Location = new Point(254, 450);
+        this.resultLabel.Name = StringTable.bpv(-2109358173);
+        this.resultLabel.ReadOnly = true;
+        this.resultLabel.Size = new Size(66, 13);
+        this.resultLabel.TabIndex = 58;
+        this.resultLabel.TabStop = false;
+        this.resultLabel.Text = StringTable.bpv(-2109358189);
+        this.resultUnit.BackColor = Color.White;
+        this.resultUnit.BorderStyle = BorderStyle.None;
+        this.resultUnit.Cursor = Cursors.Default;
+        this.resultUnit.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.resultUnit.ForeColor = SystemColors.InfoText;
+        this.resultUnit.Location = new Point(423, 450);
+        this.resultUnit.Name = StringTable.bpv(-2109358205);
+        this.resultUnit.ReadOnly = true;
+        this.resultUnit.Size = new Size(24, 13);
+        this.resultUnit.TabIndex = 60;
+        this.resultUnit.TabStop = false;
+        this.resultUnit.Text = StringTable.bpv(-2109342844);
+        this.resultTextBox.BackColor = SystemColors.Window;
+        this.resultTextBox.Enabled = false;
+        this.resultTextBox.Font = new Font(StringTable.bpv(-2109346597), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.resultTextBox.Location = new Point(313, 447);
+        this.resultTextBox.Name = StringTable.bpv(-2109347024);
+        this.resultTextBox.ReadOnly = true;
+        this.resultTextBox.Size = new Size(100, 20);
+        this.resultTextBox.TabIndex = 59;
+        this.calculateButton.AutoSize = true;
+        this.calculateButton.Location = new Point(140, 445);
+        this.calculateButton.Name = StringTable.bpv(-2109346677);
+        this.calculateButton.Size = new Size(75, 23);
+        this.calculateButton.TabIndex = 62;
+        this.calculateButton.Text = StringTable.bpv(-2109342905);
+        this.calculateButton.UseVisualStyleBackColor = true;
+        this.calculateButton.Click += this.CalculateButton_Click;
+        this.eirpTextBox.BackColor = SystemColors.Window;
+        this.eirpTextBox.Enabled = false;
+        this.eirpTextBox.Font = new Font(StringTable.bpv(-2109346597), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.eirpTextBox.Location = new Point(472, 209);
+        this.eirpTextBox.Name = StringTable.bpv(-2109358093);
+        this.eirpTextBox.ReadOnly = true;
+        this.eirpTextBox.Size = new Size(100, 20);
+        this.eirpTextBox.TabIndex = 63;
+        this.subtitleTextBox.BackColor = Color.White;
+        this.subtitleTextBox.BorderStyle = BorderStyle.None;
+        this.subtitleTextBox.Cursor = Cursors.Default;
+        this.subtitleTextBox.Font = new Font(StringTable.bpv(-2109346597), 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.subtitleTextBox.ForeColor = Color.FromArgb(201, 37, 44);
+        this.subtitleTextBox.Location = new Point(252, 31);
+        this.subtitleTextBox.Multiline = true;
+        this.subtitleTextBox.Name = StringTable.bpv(-2109347120);
+        this.subtitleTextBox.ReadOnly = true;
+        this.subtitleTextBox.Size = new Size(249, 19);
+        this.subtitleTextBox.TabIndex = 65;
+        this.subtitleTextBox.TabStop = false;
+        this.subtitleTextBox.Text = StringTable.bpv(-2109358082);
+        this.powerDbmLabel.BackColor = Color.White;
+        this.powerDbmLabel.BorderStyle = BorderStyle.None;
+        this.powerDbmLabel.Cursor = Cursors.Default;
+        this.powerDbmLabel.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.powerDbmLabel.ForeColor = SystemColors.InfoText;
+        this.powerDbmLabel.Location = new Point(144, 247);
+        this.powerDbmLabel.Name = StringTable.bpv(-2109346891);
+        this.powerDbmLabel.ReadOnly = true;
+        this.powerDbmLabel.Size = new Size(151, 13);
+        this.powerDbmLabel.TabIndex = 66;
+        this.powerDbmLabel.TabStop = false;
+        this.powerDbmLabel.Text = StringTable.bpv(-2109358138);
+        this.logoPictureBox.Image = (Image)resources.GetObject(StringTable.bpv(-2109347539));
+        this.logoPictureBox.Location = new Point(39, 10);
+        this.logoPictureBox.Name = StringTable.bpv(-2109347579);
+        this.logoPictureBox.Size = new Size(64, 64);
+        this.logoPictureBox.TabIndex = 67;
+        this.logoPictureBox.TabStop = false;
+        this.infoTextBox.BackColor = Color.White;
+        this.infoTextBox.BorderStyle = BorderStyle.None;
+        this.infoTextBox.Cursor = Cursors.Default;
+        this.infoTextBox.Font = new Font(StringTable.bpv(-2109346597), 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
+        this.infoTextBox.ForeColor = SystemColors.InfoText;
+        this.infoTextBox.Location = new Point(146, 92);
+        this.infoTextBox.Multiline = true;
+        this.infoTextBox.Name = StringTable.bpv(-2109342743);
+        this.infoTextBox.ReadOnly = true;
+        this.infoTextBox.Size = new Size(497, 73);
+        this.infoTextBox.TabIndex = 68;
+        this.infoTextBox.TabStop = false;
+        this.infoTextBox.Text = resources.GetString(StringTable.bpv(-2109358534));
+        this.frequencyUpDown.DecimalPlaces = 5;
+        this.frequencyUpDown.Location = new Point(144, 402);
+        this.frequencyUpDown.Maximum = 25000m;
+        this.frequencyUpDown.Minimum = 100m;
+        this.frequencyUpDown.Name = StringTable.bpv(-2109358547);
+        this.frequencyUpDown.Size = new Size(97, 20);
+        this.frequencyUpDown.TabIndex = 69;
+        this.frequencyUpDown.Value = 900m;
+        this.connectorCountUpDown.Location = new Point(316, 402);
+        this.connectorCountUpDown.Name = StringTable.bpv(-2109358563);
+        this.connectorCountUpDown.Size = new Size(73, 20);
+        this.connectorCountUpDown.TabIndex = 70;
+        this.cableLengthUpDown.Location = new Point(316, 333);
+        this.cableLengthUpDown.Maximum = 1000m;
+        this.cableLengthUpDown.Minimum = 1m;
+        this.cableLengthUpDown.Name = StringTable.bpv(-2109358480);
+        this.cableLengthUpDown.Size = new Size(73, 20);
+        this.cableLengthUpDown.TabIndex = 71;
+        this.cableLengthUpDown.Value = 1m;
+        this.cableAttenuationUpDown.Location = new Point(144, 333);
+        this.cableAttenuationUpDown.Maximum = 1000m;
+        this.cableAttenuationUpDown.Name = StringTable.bpv(-2109358485);
+        this.cableAttenuationUpDown.Size = new Size(75, 20);
+        this.cableAttenuationUpDown.TabIndex = 72;
+        this.antennaGainUpDown.Location = new Point(316, 210);
+        this.antennaGainUpDown.Minimum = -110m;
+        this.antennaGainUpDown.Name = StringTable.bpv(-2109358527);
+        this.antennaGainUpDown.Size = new Size(73, 20);
+        this.antennaGainUpDown.TabIndex = 73;
+        this.antennaGainUpDown.Value = 1m;
+        this.powerDbmUpDown.Location = new Point(144, 264);
+        this.powerDbmUpDown.Minimum = -110m;
+        this.powerDbmUpDown.Name = StringTable.bpv(-2109358411);
+        this.powerDbmUpDown.Size = new Size(73, 20);
+        this.powerDbmUpDown.TabIndex = 74;
+        this.powerMilliwattUpDown.Location = new Point(144, 210);
+        this.powerMilliwattUpDown.Maximum = 20000m;
+        this.powerMilliwattUpDown.Name = StringTable.bpv(-2109358420);
+        this.powerMilliwattUpDown.Size = new Size(75, 20);
+        this.powerMilliwattUpDown.TabIndex = 75;
+        base.AutoScaleDimensions = new SizeF(6f, 13f);
+        base.AutoScaleMode = AutoScaleMode.Font;
+        this.AutoScroll = true;
+        this.BackColor = Color.White;
+        base.ClientSize = new Size(797, 522);
+        base.Controls.Add(this.powerMilliwattUpDown);
+        base.Controls.Add(this.powerDbmUpDown);
+        base.Controls.Add(this.antennaGainUpDown);
+        base.Controls.Add(this.cableAttenuationUpDown);
+        base.Controls.Add(this.cableLengthUpDown);
+        base.Controls.Add(this.connectorCountUpDown);
+        base.Controls.Add(this.frequencyUpDown);
+        base.Controls.Add(this.infoTextBox);
+        base.Controls.Add(this.logoPictureBox);
+        base.Controls.Add(this.powerDbmLabel);
+        base.Controls.Add(this.subtitleTextBox);
+        base.Controls.Add(this.eirpTextBox);
+        base.Controls.Add(this.calculateButton);
+        base.Controls.Add(this.resultUnit);
+        base.Controls.Add(this.resultTextBox);
+        base.Controls.Add(this.resultLabel);
+        base.Controls.Add(this.connectorCountUnit);
+        base.Controls.Add(this.connectorCountLabel);
+        base.Controls.Add(this.connectorHeader);
+        base.Controls.Add(this.connectorLossUnit);
+        base.Controls.Add(this.frequencyUnit);
+        base.Controls.Add(this.connectorLossTextBox);
+        base.Controls.Add(this.frequencyLabel);
+        base.Controls.Add(this.cableLengthUnit);
+        base.Controls.Add(this.cableLengthLabel);
+        base.Controls.Add(this.cableHeader);
+        base.Controls.Add(this.cableLossUnit);
+        base.Controls.Add(this.cableAttenuationUnit);
+        base.Controls.Add(this.cableLossTextBox);
+        base.Controls.Add(this.cableAttenuationLabel);
+        base.Controls.Add(this.antennaGainUnit);
+        base.Controls.Add(this.antennaGainLabel);
+        base.Controls.Add(this.transmitterHeader);
+        base.Controls.Add(this.resetButton);
+        base.Controls.Add(this.powerDbmUnit);
+        base.Controls.Add(this.orLabel);
+        base.Controls.Add(this.eirpUnit);
+        base.Controls.Add(this.powerMilliwattUnit);
+        base.Controls.Add(this.eirpLabel);
+        base.Controls.Add(this.powerMilliwattLabel);
+        base.Controls.Add(this.descriptionTextBox);
+        base.Controls.Add(this.titleTextBox);
+        this.MinimumSize = new System.Drawing.Size(500, 275);
+        base.Name = StringTable.bpv(-2109358460);
+        this.Text = StringTable.bpv(-2109348358);
+        ((System.ComponentModel.ISupportInitialize)this.logoPictureBox).EndInit();
+        ((System.ComponentModel.ISupportInitialize)this.frequencyUpDown).EndInit();
+        ((System.ComponentModel.ISupportInitialize)this.connectorCountUpDown).EndInit();
+        ((System.ComponentModel.ISupportInitialize)this.cableLengthUpDown).EndInit();
+        ((System.ComponentModel.ISupportInitialize)this.cableAttenuationUpDown).EndInit();
+        ((System.ComponentModel.ISupportInitialize)this.antennaGainUpDown).EndInit();
+        ((System.ComponentModel.ISupportInitialize)this.powerDbmUpDown).EndInit();
+        ((System.ComponentModel.ISupportInitialize)this.powerMilliwattUpDown).EndInit();
+        base.ResumeLayout(false);
+        base.PerformLayout();
+    }
+    private IContainer components;
+    private TextBox titleTextBox;
+    private TextBox descriptionTextBox;
+    private TextBox powerMilliwattLabel;
+    private TextBox eirpLabel;
+    private TextBox powerMilliwattUnit;
+    private TextBox eirpUnit;
+    private TextBox powerDbmUnit;
+    private TextBox orLabel;
+    private Button resetButton;
+    private TextBox transmitterHeader;
+    private TextBox antennaGainLabel;
+    private TextBox antennaGainUnit;
+    private TextBox cableLengthUnit;
+    private TextBox cableLengthLabel;
+    private TextBox cableHeader;
+    private TextBox cableLossUnit;
+    private TextBox cableAttenuationUnit;
+    private TextBox cableLossTextBox;
+    private TextBox cableAttenuationLabel;
+    private TextBox connectorCountUnit;
+    private TextBox connectorCountLabel;
+    private TextBox connectorHeader;
+    private TextBox connectorLossUnit;
+    private TextBox frequencyUnit;
+    private TextBox connectorLossTextBox;
+    private TextBox frequencyLabel;
+    private TextBox resultLabel;
+    private TextBox resultUnit;
+    private TextBox resultTextBox;
+    private Button calculateButton;
+    private TextBox eirpTextBox;
+    private TextBox subtitleTextBox;
+    private TextBox powerDbmLabel;
+    private PictureBox logoPictureBox;
+    private TextBox infoTextBox;
+    private NumericUpDown frequencyUpDown;
+    private NumericUpDown connectorCountUpDown;
+    private NumericUpDown cableLengthUpDown;
+    private NumericUpDown cableAttenuationUpDown;
+    private NumericUpDown antennaGainUpDown;
+    private NumericUpDown powerDbmUpDown;
+    private NumericUpDown powerMilliwattUpDown;
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
+
+internal sealed class GEReasonDynDeviceEditor:DeviceViewBuilder<GEReasonDynDevice>{
+
+    public GEReasonDynDeviceEditor(){
+        this.SetOption(ActionItem.Keys.NameKeyA, "GE REASON Control");
+        this.SetControlsTemplate(ActionItem.Keys.NameKeyB,null);
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+sealed class MicrohardBulletPlusDynDevicePlugin
+    : DeviceViewBuilder<JALVATRA.RadioTools.Devices.v2.Dynamic.Models.MicrohardBulletPlusDynDevice>
+{
+    public MicrohardBulletPlusDynDevicePlugin()
+    {
+        // Registers the default first name value and clears any factory for the second key.
+        SetValue(ActionItem.Keys.NameKeyA, "admin");
+        base.SetFactory(ActionItem.Keys.NameKeyB, (Func<object>)null);
+    }
+}

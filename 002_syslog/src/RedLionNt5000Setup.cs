@@ -1,0 +1,11 @@
+using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
+
+internal sealed class RedLionNt5000Setup : DeviceViewBuilder<RedLionNT5000DynDevice>
+{
+    public RedLionNt5000Setup()
+    {
+        SetOption(ActionItem.Keys.NameKeyA, StringTable.Get(-2109396164));
+        // Registers a null factory for NameKeyB.
+        base.SetFactory(ActionItem.Keys.NameKeyB, null);
+    }
+}

@@ -1,0 +1,12 @@
+using JALVATRA.RadioTools.Common;
+using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
+
+sealed class SierraLs300Setup : DeviceViewBuilder<SierraLS300DynDevice>
+{
+    public SierraLs300Setup()
+    {
+        // Key B gets no variable info, while key A uses the device-specific text.
+        this.SetVariableInfo(ActionItem.Keys.NameKeyA, Strings.SierraLs300VariableInfo);
+        this.SetNonDotVariableInfo(ActionItem.Keys.NameKeyB, null);
+    }
+}

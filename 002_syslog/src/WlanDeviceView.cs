@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+internal sealed class WlanDeviceView : DeviceFormBase<JALVATRA.RadioTools.Devices.v2.Impl.WlanDevice>
+{
+    public WlanDeviceView()
+    {
+    }
+
+    protected override IList<Control> OnCreateTabs()
+    {
+        // Both group tabs are built with connection options disabled, in this fixed order:
+        // assignment first, then management.
+        return new List<Control>() { this.GetPageManager().CreateTab(JALVATRA.RadioTools.Devices.v2.UIPage.GroupAssignment, new ConnectionOptions() { Enabled = false }), this.GetPageManager().CreateTab(JALVATRA.RadioTools.Devices.v2.UIPage.ManageGroups, new ConnectionOptions() { Enabled = false })};
+    }
+}

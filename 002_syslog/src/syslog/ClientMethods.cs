@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+
+namespace syslog {
+    /// <summary>
+    /// Provides the interface for remoting calls triggered by the server.
+    /// </summary>
+    public class ClientMethods : MarshalByRefObject, IMessageNotifier {
+        /// <summary>
+        /// Signals that a new message has been received.
+        /// </summary>
+        private static SyslogHandler messageHandled;
+
+        /// <summary>
+        /// Creates a new instance of the ClientMethods class.
+        /// </summary>
+        public ClientMethods() {
+        }
+
+        /// <summary>
+        /// Publishes the combined delegate without a lock. If another thread swapped the field in
+        /// between, CompareExchange returns that newer value and the loop retries with it.
+        /// </summary>
+        private static void AddHandler(SyslogHandler handler) {
+            SyslogHandler current = messageHandled;
+            SyslogHandler previous;
+            do {
+                previous = current;
+                SyslogHandler combined = (SyslogHandler)Delegate.Combine(previous, handler);
+                current = System.Threading.Interlocked.CompareExchange(ref messageHandled, combined, previous);
+            } while ((object)current != (object)previous);
+        }
+
+        /// <summary>
+        /// Same retry loop as AddHandler. Removing a handler that is not in the list leaves the
+        /// list unchanged.
+        /// </summary>
+        private static void RemoveHandler(SyslogHandler handler) {
+            SyslogHandler current = messageHandled;
+            SyslogHandler previous;
+            do {
+                previous = current;
+                SyslogHandler remaining = (SyslogHandler)Delegate.Remove(previous, handler);
+                current = System.Threading.Interlocked.CompareExchange(ref messageHandled, remaining, previous);
+            } while ((object)current != (object)previous);
+        }
+
+        /// <summary>
+        /// Adds or removes a receiver for the MessageHandled event.
+        /// </summary>
+        public event SyslogHandler MessageHandled {
+            // Handlers live in a static field, so every ClientMethods instance shares one list.
+            add {
+                AddHandler(value);
+            }
+            remove {
+                RemoveHandler(value);
+            }
+        }
+
+        /// <summary>
+        /// Signals that a new message has been received.
+        /// </summary>
+        /// <param name="message">The new message.</param>
+        public static void FireNewMessageReceived(SyslogMessage message) {
+            // A throwing handler stops the handlers after it in the invocation list.
+            // RemotingException is dropped, and any other exception is logged as a warning.
+            if (messageHandled != null) {
+                try {
+                    messageHandled(message);
+                }
+                catch (System.Runtime.Remoting.RemotingException) {
+                }
+                catch (System.Exception e) {
+                    EventLogWriter.dqq("Server logging error on '" + e.Message,
+                        System.Diagnostics.EventLogEntryType.Warning);
+                }
+            }
+        }
+    }
+}
