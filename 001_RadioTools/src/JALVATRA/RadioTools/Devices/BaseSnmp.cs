@@ -174,7 +174,7 @@ namespace JALVATRA.RadioTools.Devices
             var privacyProvider = SnmpHelper.GetPrivacyProvider(AuthenticationDigest, AuthenticationPassword, PrivacyProtocol, PrivacyKey);
             var discovery = Messenger.GetNextDiscovery(SnmpType.GetBulkRequestPdu);
             var report = discovery.GetResponse(Timeout, _ipEndPoint);
-            return SnmpHelper.WalkV3(v, _ipEndPoint, new OctetString(SecurityName), oidObj, rootOidObj, Timeout, maxRepetitions: 10, mode: mode, privacy: privacyProvider, report: report);
+            return SnmpHelper.WalkV3(v, _ipEndPoint, new OctetString(SecurityName), oidObj, rootOidObj, Timeout, maxRepetition: 10, mode: mode, privacy: privacyProvider, report: report);
         }
 
         /// <summary>
