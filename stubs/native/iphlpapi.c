@@ -1,5 +1,5 @@
 /*
- * Stand-in for Windows' iphlpapi.dll on Linux, mapped by Mono <dllmap> entries. It offers the
+ * Stand-in for Windows' iphlpapi.dll on Linux (Mono loads it as libiphlpapi.so). It offers the
  * calls that 002_syslog/src/NetworkApi.cs imports, with the Windows (IPv4) layouts that
  * NetworkTableReader reads:
  * - GetTcpTable (MIB_TCPTABLE: count, then state, local address, local port, remote address, remote

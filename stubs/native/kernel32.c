@@ -1,6 +1,6 @@
 /*
- * Stand-in for the Windows kernel32 calls that the application imports, on Linux, mapped by Mono
- * <dllmap> entries:
+ * Stand-in for the Windows kernel32 calls that the application imports, on Linux (Mono loads it
+ * as libkernel32.so):
  * - GetPrivateProfileString / WritePrivateProfileString (ProtocolTesterForm.IniFile): INI files for
  *   real, one value by section and key, as Windows documents it: case-insensitive names, blanks
  *   around names and values dropped, a value in matching quotes returned without them, the default

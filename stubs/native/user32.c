@@ -1,5 +1,5 @@
 /*
- * Stand-in for Windows' user32.dll SendMessage on Linux, mapped by a Mono <dllmap> entry.
+ * Stand-in for Windows' user32.dll SendMessage on Linux (Mono loads it as libuser32.so).
  * Logger2.SendStringMessage sends a BSTR to the MainForm3 window, whose WndProc appends it to the
  * log box. Under Mono the windows belong to Mono's own Windows Forms, so this hands the message to
  * its System.Windows.Forms.XplatUI.SendMessage through the Mono runtime's embedding API (found in

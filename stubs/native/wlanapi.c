@@ -1,5 +1,5 @@
 /*
- * Stand-in for Windows' wlanapi.dll (Native Wifi) on Linux, mapped by Mono <dllmap> entries.
+ * Stand-in for Windows' wlanapi.dll (Native Wifi) on Linux (Mono loads it as libwlanapi.so).
  * It offers the calls that 001_RadioTools/src/WlanApi.cs imports. The wireless interfaces and the
  * BSS list that a scan sees are read, on every call, from a text file that the try writes:
  * the file named by the environment variable WLANAPI_STUB_FILE, else wlan.txt beside this library.
