@@ -21,7 +21,7 @@ Reply, ended by CR LF (read back by DLinkMessage.Parse):
 Registers 0x80-0xFF can't be told apart from a long register (as in DLinkMessage.Parse).
 
 Seed file (--seed) and state file (--state, rewritten after each stored put), one line each:
-    UNIT REGISTER HEXVALUE [ro]      decimal unit and register, e.g. "1 104 0012D687"
+    UNIT REGISTER HEXVALUE [ro]      decimal unit and register, e.g. "1 104 0012D687" ('-': empty)
     UNIT                             a unit with no registers yet
 --set UNIT:REGISTER=HEX adds to the seed.  --log FILE gets one line per frame received:
     TYPE UNIT REGISTER DATA|- REPLY    e.g. "P 1 1279 - R" (REPLY: R, X, TIMEOUT or UserInt)
@@ -51,7 +51,8 @@ def load_seed(lines):
             continue
         regs = units.setdefault(int(parts[0]), {})
         if len(parts) >= 3:
-            regs[int(parts[1])] = [parts[2].upper(), len(parts) > 3 and parts[3] == 'ro']
+            value = '' if parts[2] == '-' else parts[2].upper()
+            regs[int(parts[1])] = [value, len(parts) > 3 and parts[3] == 'ro']
 
 
 def save_state():
@@ -61,7 +62,7 @@ def save_state():
     for unit in sorted(units):
         out.append('%d\n' % unit)
         for reg, (value, ro) in sorted(units[unit].items()):
-            out.append('%d %d %s%s\n' % (unit, reg, value, ' ro' if ro else ''))
+            out.append('%d %d %s%s\n' % (unit, reg, value or '-', ' ro' if ro else ''))
     tmp = args.state + '.tmp'
     with open(tmp, 'w') as f:
         f.writelines(out)
