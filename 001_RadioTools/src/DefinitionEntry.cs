@@ -1,6 +1,5 @@
 using System;
 using JALVATRA.RadioTools.Devices.v2;
-using JALVATRA.RadioTools.Devices.v2.CommandSet;
 using Newtonsoft.Json;
 internal sealed class DefinitionEntry
 {

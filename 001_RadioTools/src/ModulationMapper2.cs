@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using JALVATRA.RadioTools.Devices;
 using JALVATRA.RadioTools.Devices.v2;
-using JALVATRA.RadioTools.Devices.v2.CommandSet;
-using JALVATRA.RadioTools.Devices.v2.Default;
 using JALVATRA.RadioTools.Devices.v2.Mappers;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Drivers.v2;
 using Constants = JALVATRA.RadioTools.Constants;
 using Utils = JALVATRA.RadioTools.Utilities;
 using Messages = JALVATRA.RadioTools.Constants.Messages;

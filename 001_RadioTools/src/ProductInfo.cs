@@ -1,12 +1,8 @@
 using System;
 using System.Reflection;
-using JALVATRA.RadioTools.Coding.Vx;
 using JALVATRA.RadioTools.Devices.v2;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Devices.v2.CommandSet;
-using JALVATRA.RadioTools.Drivers.v2;
 using JALVATRA.RadioTools.Devices;
-using JALVATRA.RadioTools.Drivers.Clearview;
 using JALVATRA.RadioTools.Predicates;
 /// <summary>
 /// Field initializers run on every construction. Modified therefore starts as the UTC creation time

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using JALVATRA.RadioTools.Devices.v2.DeviceMetrics;
 
 namespace JALVATRA.RadioTools.Devices.v2.Collections
 {

@@ -4,11 +4,7 @@ using Newtonsoft.Json.Linq;
 using NLog;
 using System;
 using System.Net.NetworkInformation;
-using JALVATRA.RadioTools.Devices.v2.Utils;
 using Newtonsoft.Json;
-using PingReply = JALVATRA.RadioTools.Devices.v2.Objects.PingReply;
-using PingStatus = JALVATRA.RadioTools.Devices.v2.Objects.PingStatus;
-using Utils = JALVATRA.RadioTools.Devices.v2.Utils;
 
 namespace JALVATRA.RadioTools.Devices.v2.Impl
 {

@@ -1,13 +1,5 @@
-using JALVATRA.RadioTools.Devices.v2.Framework;
-using JALVATRA.RadioTools.Devices.v2.Framework.Driver;
-using JALVATRA.RadioTools.Devices.v2.Framework.Driver.NetSnmp;
-using JALVATRA.RadioTools.Devices.v2.Framework.Driver.Snmp;
-using JALVATRA.RadioTools.Devices.v2.Framework.Driver.Ssh;
-using JALVATRA.RadioTools.Devices.v2.Framework.ValueMapper;
-using JALVATRA.RadioTools.Devices.v2.IO;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects;
-using JALVATRA.RadioTools.Devices.v2.Type;
 using System;
 using System.Collections.Generic;
 

@@ -1,9 +1,7 @@
 using System;
-using JALVATRA.RadioTools.Case;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects;
-using JALVATRA.RadioTools.Gui;
 using JALVATRA.RadioTools.Logging;
 
 namespace JALVATRA.RadioTools.Devices.v2.Impl

@@ -1,9 +1,7 @@
 using System;
-using JALVATRA.RadioTools.Case;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects.Ondas;
-using JALVATRA.RadioTools.Gui;
 
 namespace JALVATRA.RadioTools.Devices.v2.Impl
 {

@@ -1,10 +1,8 @@
 using System;
-using JALVATRA.RadioTools.Case;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects;
 using JALVATRA.RadioTools.Devices.v2.Objects.XetaWave;
-using JALVATRA.RadioTools.Gui;
 
 namespace JALVATRA.RadioTools.Devices.v2.Impl
 {

@@ -5,16 +5,6 @@ using JALVATRA.RadioTools.Core;
 using JALVATRA.RadioTools.Devices.v2.Dynamic;
 using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
 using JALVATRA.RadioTools.IO;
-using JALVATRA.RadioTools.Macro;
-using JALVATRA.RadioTools.Macro.Objects;
-using JALVATRA.RadioTools.Macro.Operations;
-using JALVATRA.RadioTools.Pipe.Messages;
-using JALVATRA.RadioTools.Pipe.Messages.Data.Generator;
-using JALVATRA.RadioTools.Pipe.Messages.Metadata;
-using JALVATRA.RadioTools.Pipe.Messages.Request;
-using JALVATRA.RadioTools.Pipe.Messages.RequestExecutionResult;
-using JALVATRA.RadioTools.Pipe.Messages.Response;
-using JALVATRA.RadioTools.Schedule.Impl;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 {

@@ -1,7 +1,6 @@
 using System.Net.NetworkInformation;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Constants;
-using JALVATRA.RadioTools.Devices.v2.Core;
 using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
 
 #pragma warning disable 1591

@@ -1,6 +1,5 @@
 using JALVATRA.RadioTools.Devices;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Devices.Parsers;
 
 namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
 {

@@ -1,7 +1,5 @@
 using JALVATRA.RadioTools.Devices;
 using JALVATRA.RadioTools;
-using JALVATRA.RadioTools.Devices.Parsers;
-using JALVATRA.RadioTools.Devices.Metadata;
 using Newtonsoft.Json.Linq;
 using JALVATRA.RadioTools.Devices.Collections;
 

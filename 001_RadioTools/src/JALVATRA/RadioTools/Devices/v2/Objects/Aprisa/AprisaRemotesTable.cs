@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using JALVATRA.RadioTools.Devices.v2.TableProcessors;
 
 namespace JALVATRA.RadioTools.Devices.v2.Objects.Aprisa
 {

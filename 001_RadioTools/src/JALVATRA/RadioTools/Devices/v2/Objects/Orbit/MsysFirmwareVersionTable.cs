@@ -1,5 +1,4 @@
 using System;
-using JALVATRA.RadioTools.Bll;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 
 namespace JALVATRA.RadioTools.Devices.v2.Objects.Orbit
