@@ -1,3 +1,4 @@
+global using MetricIndexAttribute = MetricAttribute;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -993,7 +994,8 @@ internal sealed class LevelCodeMapper : ValueMapper
 	}
 }
 /// <summary>
-/// Can be put only on fields, and at most once per field.
+/// Can be put only on fields, and at most once per field. Also written [MetricIndex] (the global
+/// alias at the top of this file).
 /// </summary>
 [AttributeUsage(AttributeTargets.Field, AllowMultiple = false)]
 internal sealed class MetricAttribute : Attribute

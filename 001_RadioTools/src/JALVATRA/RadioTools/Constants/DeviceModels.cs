@@ -31,6 +31,13 @@ namespace JALVATRA.RadioTools.Constants
         public const string Reason = "Reason";
 
         /// <summary>
+        /// The three GE iNET variants a model-type reading is classified into.
+        /// </summary>
+        public const string GEiNETLR = "iNET-LR";
+        public const string GEiNETXR1 = "iNET-XR1";
+        public const string GEiNETXR2 = "iNET-XR2";
+
+        /// <summary>
         /// SNMPGeneric has no twin in Lowercased.
         /// </summary>
         public const string SNMPGeneric = "SNMP_Generic";

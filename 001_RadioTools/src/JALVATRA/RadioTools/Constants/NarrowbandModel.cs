@@ -10,6 +10,7 @@ namespace JALVATRA.RadioTools.Constants
         SDx = 2,
         x810 = 3,
         x710 = 4,
-        x790 = 5
+        x790 = 5,
+        NotSupported = 6
     }
 }

@@ -10,6 +10,12 @@ namespace JALVATRA.RadioTools.Utilities
 {
     public static class Strings
     {
+        // Messages of the narrowband connection checks, each formatted with the value refused; read
+        // through StringTable with ids of this project's own, as in Constants/Messages.cs.
+        public static readonly string NarrowbandErrorNoValidIP = StringTable.ToOid(199600163);
+        public static readonly string NarrowbandErrorNoValidIpPort = StringTable.ToOid(199600164);
+        public static readonly string NarrowbandErrorNoUnitID = StringTable.ToOid(199600165);
+
         //This is special RegEx for replacing control characters
         private static readonly Regex filterControlCharacter = new Regex(@"[\x00-\x08\x0B\x0C\x0E-\x1F]");
 

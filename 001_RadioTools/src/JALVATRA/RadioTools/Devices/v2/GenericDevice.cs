@@ -5,11 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using JALVATRA.RadioTools.Analysis.Core.Devices.v1;
 using JALVATRA.RadioTools.Common;
-using JALVATRA.RadioTools.Common.Utilities;
-using JALVATRA.RadioTools.Devices.Generic.IO;
-using JALVATRA.RadioTools.Devices.v1;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Serialization;
 using JALVATRA.RadioTools.Utilities;
@@ -311,7 +307,7 @@ namespace JALVATRA.RadioTools.Devices.v2 {
 						// modifier.
 						this.RaiseMetricValueSet(metric,
 							newMetricValue,
-							metricModifier == JALVATRA.RadioTools.Constants.DeviceBaseMetricPreviousModifier ? null : metricModifier,
+							metricModifier == Constants.DeviceBaseMetricPreviousModifier ? null : metricModifier,
 							oldMetricValue);
 					}
 				}

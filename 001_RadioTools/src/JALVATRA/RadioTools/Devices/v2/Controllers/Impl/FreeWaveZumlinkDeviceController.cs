@@ -1,3 +1,4 @@
+using JALVATRA.RadioTools.Constants;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,3 +1,4 @@
+using JALVATRA.RadioTools.Constants;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Core;
 using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;

@@ -1,3 +1,4 @@
+using JALVATRA.RadioTools.Constants;
 using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
 using JALVATRA.RadioTools.Devices.v2.Mappers;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
