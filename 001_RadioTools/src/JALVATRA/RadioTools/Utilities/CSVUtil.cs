@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Text;
 
 namespace JALVATRA.RadioTools.Utilities
 {
@@ -10,6 +11,68 @@ namespace JALVATRA.RadioTools.Utilities
     /// </summary>
     public static partial class CSVUtil
     {
+        /// <summary>
+        /// The records of a CSV file whose first line holds the column names (see GetCSVContent).
+        /// </summary>
+        public static IEnumerable<IDictionary<string, string>> LoadAsCSVWithHeaders(string path, char delimiter)
+        {
+            return GetCSVContent(path, delimiter.ToString());
+        }
+
+        /// <summary>
+        /// Splits one line into cells. A cell may be quoted; "" inside quotes is one quote, and the
+        /// delimiter inside quotes is text. insideQuotes says that the line continues a quoted cell
+        /// of the previous line; endsInsideQuotes that a quoted cell runs on to the next line.
+        /// </summary>
+        private static string[] ParseCSVLine(string line, bool insideQuotes, string delimiter, out bool endsInsideQuotes)
+        {
+            var cells = new List<string>();
+            var cell = new StringBuilder();
+            bool quoted = insideQuotes;
+            for (int i = 0; i < line.Length; i++)
+            {
+                char c = line[i];
+                if (quoted)
+                {
+                    if (c != '"')
+                    {
+                        cell.Append(c);
+                    }
+                    else if (i + 1 < line.Length && line[i + 1] == '"')
+                    {
+                        cell.Append('"');
+                        i++;
+                    }
+                    else
+                    {
+                        quoted = false;
+                    }
+                }
+                else if (c == '"')
+                {
+                    quoted = true;
+                }
+                else if (string.CompareOrdinal(line, i, delimiter, 0, delimiter.Length) == 0)
+                {
+                    cells.Add(cell.ToString());
+                    cell.Clear();
+                    i += delimiter.Length - 1;
+                }
+                else
+                {
+                    cell.Append(c);
+                }
+            }
+            cells.Add(cell.ToString());
+            endsInsideQuotes = quoted;
+            return cells.ToArray();
+        }
+
+        private static string[] ToSingleCSVLine(this string line, bool insideQuotes, bool semicolonDelimited, out bool endsInsideQuotes)
+        {
+            return ParseCSVLine(line, insideQuotes, semicolonDelimited ? ";" : ",", out endsInsideQuotes);
+        }
+
         /// <summary>
         /// Provides a source for reading a CSV string stored in a file at once.
         /// </summary>

@@ -31,7 +31,7 @@ namespace JALVATRA.RadioTools.Utilities
         /// must be writable, such as a field or settable property; otherwise Expression.Assign
         /// throws.
         /// </summary>
-        public static void AssignValue<T>(Expression<Func<T>> memberSelector, T value)
+        public static void AssignValue<T>(this Expression<Func<T>> memberSelector, T value)
         {
             var memberExpression = memberSelector.Body;
 
@@ -49,7 +49,7 @@ namespace JALVATRA.RadioTools.Utilities
         /// The selector body must be a plain member access, or the cast throws; obj is the instance
         /// to read, or null for a static member.
         /// </summary>
-        public static T GetValue<T>(Expression<Func<T>> memberSelector, object obj)
+        public static T GetValue<T>(this Expression<Func<T>> memberSelector, object obj)
         {
             var memberExpression = (MemberExpression)memberSelector.Body;
             var memberInfo = memberExpression.Member;

@@ -73,6 +73,14 @@ namespace JALVATRA.RadioTools.Devices.v2
         {
         }
 
+        /// <summary>
+        /// A table column or value named by its OID, read as an octet string with Get.
+        /// </summary>
+        public SnmpMetric(string oid) :
+            this(oid, oid)
+        {
+        }
+
         void ISnmpValueWriter.SetValueType(SnmpValueType valueType)
         {
             ValueType = valueType;

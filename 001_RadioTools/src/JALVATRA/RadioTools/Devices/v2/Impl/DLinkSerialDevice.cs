@@ -187,7 +187,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
 
             [BindDelimitedColumn(5)]
             [MetricUISetup(UIPage.Configuration)]
-            [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(PassthroughValueMapper))]
+            [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(DefaultValueMapper2))]
             [MetricConstraint]
             public static readonly SerialMetric DeviceType = new SerialMetric("DeviceType", "TYPE");
 
@@ -257,26 +257,26 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
 
             [BindDelimitedColumn(14)]
             [MetricUISetup(UIPage.Configuration)]
-            [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(IdentityValueMapper))]
+            [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(DefaultValueMapper2))]
             [MetricConstraint]
             public static readonly SerialMetric Buffer = new SerialMetric("Buffer", "NBUF");
 
             [BindDelimitedColumn(15)]
             [MetricUISetup(UIPage.Configuration)]
             [MetricConstraint]
-            [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(IdentityValueMapper))]
+            [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(DefaultValueMapper2))]
             public static readonly SerialMetric DataKeyMode = new SerialMetric("DataKey", "RDKY");
 
             [BindDelimitedColumn(16)]
             [MetricUISetup(UIPage.Configuration)]
             [MetricConstraint]
-            [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(IdentityValueMapper))]
+            [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(DefaultValueMapper2))]
             public static readonly SerialMetric ContKeyMode = new SerialMetric("ContKey", "RTKY");
 
             [BindDelimitedColumn(17)]
             [MetricUISetup(UIPage.Configuration, DisplayName = "Emphasis Setting")]
             [MetricConstraint]
-            [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(IdentityValueMapper))]
+            [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(DefaultValueMapper2))]
             public static readonly SerialMetric Emphasis = new SerialMetric("Emphasis", "XEMF");
 
             /// <summary>
@@ -392,7 +392,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
 
             [BindDelimitedColumn(34)]
             [MetricUISetup(UIPage.Configuration)]
-            [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(IdentityValueMapper))]
+            [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(DefaultValueMapper2))]
             [MetricConstraint]
             public static readonly SerialMetric SleepMode = new SerialMetric("SleepMode", "SLEP");
 

@@ -5,7 +5,6 @@ using JALVATRA.RadioTools.Configuration;
 using JALVATRA.RadioTools.Constants;
 using JALVATRA.RadioTools.Contracts.Web;
 using JALVATRA.RadioTools.Core;
-using JALVATRA.RadioTools.Devices.v2.Constants;
 using JALVATRA.RadioTools.Devices.v2.Contracts;
 using JALVATRA.RadioTools.Devices.v2.Impl.Snmp;
 using JALVATRA.RadioTools.Devices.v2.Metadata;

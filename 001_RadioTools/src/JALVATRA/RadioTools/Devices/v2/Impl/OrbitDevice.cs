@@ -275,7 +275,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
 				/// Read with GetNext, and shown through a flags mapper, so one integer can stand
 				/// for several alarms at once.
 				/// </summary>
-				[MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(FlagsValueMapper))]
+				[MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(FlagsMapper))]
 				[BindDelimitedColumn(105)]
 				public static readonly SnmpMetric MprSlotAlarms = new SnmpMetric(MetricStrings.MprSlotAlarms, OidStrings.MprSlotAlarms, SnmpValueType.Integer32, SnmpCommand.GetNext);
 

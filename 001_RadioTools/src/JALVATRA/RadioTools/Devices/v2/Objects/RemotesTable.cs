@@ -72,6 +72,11 @@ namespace JALVATRA.RadioTools.Devices.v2.Objects
             {16, (e) => () => e.Inactive}
         };
 
+        // Fields of an entry are separated by ';', entries by ','; each entry is wrapped in quotes.
+        private const string DELIMITER_FIELD = ";";
+        private const string DELIMITER_ENTRY = "\"";
+        private const string DELIMTER_ENTRIES = ",";
+
         List<Entry> _entries;
 
         public string Serialize()

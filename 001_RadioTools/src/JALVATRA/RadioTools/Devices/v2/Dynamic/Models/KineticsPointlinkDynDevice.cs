@@ -16,11 +16,11 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
       base.SetupSnmpBinding (metric, builder);
 
       var dataId = LookupDataId (metric);
-      // Only txFrequencyMHz gets this conversion; the DeFaultValueMapper step runs first, then
+      // Only txFrequencyMHz gets this conversion; the DefaultValueMapper2 step runs first, then
       // MultiplyByK.
       if (dataId == "txFrequencyMHz")
       {
-        builder.AppendValueConversion (new CompositeValueMapper (new DeFaultValueMapper (), new MultiplyByK ()));
+        builder.AppendValueConversion (new CompositeValueMapper (new DefaultValueMapper2 (), new MultiplyByK ()));
       }
     }
   }
