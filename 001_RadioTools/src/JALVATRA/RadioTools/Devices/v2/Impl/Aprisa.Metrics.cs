@@ -1,10 +1,6 @@
 using JALVATRA.RadioTools.Common;
-using JALVATRA.RadioTools.Common.Security;
-using JALVATRA.RadioTools.Component.Scheduler;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects.Aprisa;
-using JALVATRA.RadioTools.Model;
-using JALVATRA.RadioTools.Module.Polling;
 using System;
 
 namespace JALVATRA.RadioTools.Devices.v2.Impl

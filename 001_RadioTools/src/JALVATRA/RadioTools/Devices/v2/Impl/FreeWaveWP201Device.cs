@@ -1,16 +1,10 @@
 using System;
 using System.ComponentModel;
-using JALVATRA.Extreme.Utilities;
-using JALVATRA.RadioTools.Configuration;
 using JALVATRA.RadioTools.Constants;
-using JALVATRA.RadioTools.Contracts.Web;
 using JALVATRA.RadioTools.Core;
-using JALVATRA.RadioTools.Devices.v2.Contracts;
-using JALVATRA.RadioTools.Devices.v2.Impl.Snmp;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects;
 using JALVATRA.RadioTools.Devices.v2.Objects.FreeWave;
-using JALVATRA.RadioTools.Devices.v2.Poller;
 using NLog;
 
 namespace JALVATRA.RadioTools.Devices.v2.Impl

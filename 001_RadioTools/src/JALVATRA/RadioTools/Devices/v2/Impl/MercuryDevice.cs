@@ -6,7 +6,6 @@ using JALVATRA.RadioTools.Devices.v2;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects;
 using JALVATRA.RadioTools.Devices.v2.Objects.Mercury;
-using JALVATRA.RadioTools.Utils;
 using NLog;
 using Metadata = JALVATRA.RadioTools.Devices.v2.Metadata;
 

@@ -1,5 +1,4 @@
 using System;
-using JALVATRA.RadioTools.Devices.v2.Base;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.v2.Objects;
 using JALVATRA.RadioTools.Devices.v2.Metadata;

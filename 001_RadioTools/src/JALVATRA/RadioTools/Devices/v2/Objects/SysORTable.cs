@@ -1,7 +1,6 @@
 using System;
 
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Devices.v2.Metadata.Interfaces;
 using JALVATRA.RadioTools.Devices.v2.Objects;
 using JALVATRA.RadioTools.Utilities;
 

@@ -1,6 +1,4 @@
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Devices.v2.Metadata.Interfaces;
-using JALVATRA.RadioTools.Devices.v2.Metadata.Types;
 using JALVATRA.RadioTools.Devices.v2.Objects;
 using JALVATRA.RadioTools.Utilities;
 

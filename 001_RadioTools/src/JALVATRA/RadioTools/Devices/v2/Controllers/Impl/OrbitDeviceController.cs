@@ -5,7 +5,6 @@ using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Constants;
 using JALVATRA.RadioTools.Core;
 using JALVATRA.RadioTools.Devices.v2.Impl;
-using JALVATRA.RadioTools.Devices.v2.Metrics;
 using Renci.SshNet;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl

@@ -4,7 +4,6 @@ using JALVATRA.RadioTools.Constants;
 using JALVATRA.RadioTools.Core;
 using JALVATRA.RadioTools.Devices.v2.Dynamic;
 using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
-using JALVATRA.RadioTools.IO;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 {

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using JALVATRA.RadioTools.Common;
-using JALVATRA.RadioTools.Devices.v2.Helpers.Impl;
 using JALVATRA.RadioTools.Devices.v2.Impl;
-using JALVATRA.RadioTools.Devices.v2.Metrics;
 using JALVATRA.RadioTools.Devices.v2.Objects.Reason;
 using JALVATRA.RadioTools.Constants;
-using JALVATRA.RadioTools.IO;
 using Lextm.SharpSnmpLib;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl

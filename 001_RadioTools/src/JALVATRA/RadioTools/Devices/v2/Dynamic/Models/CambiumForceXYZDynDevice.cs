@@ -1,6 +1,5 @@
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Utils;
 
 namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using JALVATRA.RadioTools.Utils;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Common;
 

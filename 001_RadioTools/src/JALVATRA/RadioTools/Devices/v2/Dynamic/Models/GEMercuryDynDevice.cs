@@ -1,4 +1,3 @@
-using JALVATRA.RadioTools.Utils;
 using JALVATRA.RadioTools.Common;
 using System.Collections.Generic;
 using JALVATRA.RadioTools.Devices.v2.Metadata;

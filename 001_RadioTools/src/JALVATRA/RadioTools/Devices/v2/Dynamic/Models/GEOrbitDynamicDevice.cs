@@ -1,5 +1,4 @@
 using System;
-using JALVATRA.RadioTools.Utils;
 using JALVATRA.RadioTools.Common;
 using System.Collections.Generic;
 using JALVATRA.RadioTools.Devices.v2.Metadata;

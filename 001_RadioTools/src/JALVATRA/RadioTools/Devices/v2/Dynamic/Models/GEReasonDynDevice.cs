@@ -1,5 +1,4 @@
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Utils;
 using System.Collections.Generic;
 
 namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Tools.Exceptions;
 
 namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
 {

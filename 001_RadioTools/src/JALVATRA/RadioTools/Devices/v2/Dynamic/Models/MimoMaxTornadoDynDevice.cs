@@ -1,5 +1,4 @@
 using JALVATRA.RadioTools.Common;
-using JALVATRA.RadioTools.Utils;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 
 namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models

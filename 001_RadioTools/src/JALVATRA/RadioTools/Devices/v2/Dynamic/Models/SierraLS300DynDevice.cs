@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using JALVATRA.RadioTools.Common;
-using JALVATRA.RadioTools.Utils;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 
 namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models

@@ -1,6 +1,5 @@
 using System;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Devices.v2.Objects.Vendor_Cisco;
 
 namespace JALVATRA.RadioTools.Devices.v2.Objects.Cambium
 {

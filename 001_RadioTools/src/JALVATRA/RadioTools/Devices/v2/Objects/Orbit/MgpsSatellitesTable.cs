@@ -1,6 +1,4 @@
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Devices.v2.Metadata.ValueTranslation;
-using JALVATRA.RadioTools.Devices.v2.Models;
 
 namespace JALVATRA.RadioTools.Devices.v2.Objects.Orbit
 {

@@ -4,7 +4,6 @@ namespace JALVATRA.RadioTools.Devices.v2.Objects.Orbit
     using JALVATRA.RadioTools.Devices.v2;
     using JALVATRA.RadioTools.Devices.v2.Metadata;
     using Newtonsoft.Json.Linq;
-    using JALVATRA.RadioTools.Devices.v2.Values;
 
     /// <summary>
     /// A second layout of the link status table. The indices run from 1 to 25 with gaps (4, 8, 16,

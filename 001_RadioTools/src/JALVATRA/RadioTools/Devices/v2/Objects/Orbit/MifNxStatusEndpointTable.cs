@@ -1,7 +1,6 @@
 namespace JALVATRA.RadioTools.Devices.v2.Objects.Orbit
 {
     using JALVATRA.RadioTools.Devices.v2.Metadata;
-    using JALVATRA.RadioTools.Devices.v2.Values;
     using System;
 
     /// <summary>
