@@ -37,11 +37,6 @@ namespace JALVATRA.RadioTools.Utilities
             }
         }
 
-        public IEnumerable<IniSection> Sections
-        {
-            get { return sections; }
-        }
-
         /// <summary>
         /// The value, or null when the section or key is absent.
         /// </summary>
@@ -155,7 +150,7 @@ namespace JALVATRA.RadioTools.Utilities
             }
         }
 
-        public IEnumerable<KeyValuePair<string, string>> Entries
+        internal IEnumerable<KeyValuePair<string, string>> Entries
         {
             get { return keys.Select(k => new KeyValuePair<string, string>(k, values[k])); }
         }

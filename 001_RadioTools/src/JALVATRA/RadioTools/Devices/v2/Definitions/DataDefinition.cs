@@ -1,4 +1,3 @@
-using JALVATRA.RadioTools.Utility;
 using System.Text.RegularExpressions;
 
 namespace JALVATRA.RadioTools.Devices.v2.Definitions
