@@ -4,7 +4,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using JALVATRA.RadioTools.Devices.v2.Definitions;
-using JALVATRA.RadioTools.Utility;
 using JALVATRA.RadioTools.Devices.v2.Views;
 
 namespace JALVATRA.RadioTools.Devices.v2.Dynamic

@@ -1,7 +1,6 @@
 using JALVATRA.RadioTools.Devices.v2.Collections;
 using JALVATRA.RadioTools.Devices.v2.Definitions;
 using JALVATRA.RadioTools.Devices.v2.Views;
-using JALVATRA.RadioTools.Utility;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -2,7 +2,6 @@ using System;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects;
-using JALVATRA.RadioTools.Logging;
 
 namespace JALVATRA.RadioTools.Devices.v2.Impl
 {

@@ -1,5 +1,4 @@
 using JALVATRA.RadioTools.Devices.v2.Impl;
-using JALVATRA.RadioTools.Logging;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 {

@@ -1,7 +1,6 @@
 using JALVATRA.RadioTools.Devices;
 using JALVATRA.RadioTools;
 using Newtonsoft.Json.Linq;
-using JALVATRA.RadioTools.Devices.Collections;
 
 namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
 {
