@@ -1,9 +1,6 @@
 using JALVATRA.RadioTools.Devices;
 using JALVATRA.RadioTools;
-using JALVATRA.RadioTools.Devices.Parsers;
-using JALVATRA.RadioTools.Devices.Metadata;
 using Newtonsoft.Json.Linq;
-using JALVATRA.RadioTools.Devices.Collections;
 
 namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
 {
