@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.Storage;
 using JALVATRA.RadioTools.Utilities;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 
 public sealed partial class MainForm2 : RadForm
