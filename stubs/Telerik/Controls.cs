@@ -50,12 +50,7 @@ namespace Telerik.WinControls.UI
 
     public class StateChangedEventArgs : EventArgs
     {
-        public StateChangedEventArgs(ToggleState toggleState) { ToggleState = toggleState; }
-
-        public ToggleState ToggleState { get; }
     }
-
-    public delegate void StateChangedEventHandler(object sender, StateChangedEventArgs args);
 
     public class ValueChangingEventArgs : CancelEventArgs
     {
@@ -68,7 +63,6 @@ namespace Telerik.WinControls.UI
         public RadForm() { RootElement = ElementLayout.Build(this, new VisualElement()); }
 
         public RootRadElement RootElement { get; }
-        public string ThemeName { get; set; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
@@ -78,13 +72,13 @@ namespace Telerik.WinControls.UI
         public RadLabel()
         {
             AutoSize = true;
-            RootElement = ElementLayout.Build(this, new RadLabelElement());
+            root = ElementLayout.Build(this, new RadLabelElement());
         }
 
-        public RootRadElement RootElement { get; }
-        public RadElement GetChildAt(int index) => RootElement.GetChildAt(index);
-        public string ThemeName { get; set; }
+        private readonly RootRadElement root;
+        public RadElement GetChildAt(int index) => root.GetChildAt(index);
         public RadLabelElement LabelElement => (RadLabelElement)GetChildAt(0);
+        public string ThemeName { get; set; }
         public ContentAlignment TextAlignment { get => TextAlign; set => TextAlign = value; }
         public bool TextWrap { get; set; }
         void ISupportInitialize.BeginInit() { }
@@ -93,22 +87,17 @@ namespace Telerik.WinControls.UI
 
     public class RadButton : Button, ISupportInitialize
     {
-        public RadButton() { RootElement = ElementLayout.Build(this, new RadButtonElement()); }
-
-        public RootRadElement RootElement { get; }
-        public RadElement GetChildAt(int index) => RootElement.GetChildAt(index);
-        public string ThemeName { get; set; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
 
     public class RadTextBoxBase : TextBox, ISupportInitialize
     {
-        public RadTextBoxBase() { RootElement = ElementLayout.Build(this, new RadItem(), new BorderPrimitive()); }
+        private readonly RootRadElement root;
 
-        public RootRadElement RootElement { get; }
-        public RadElement GetChildAt(int index) => RootElement.GetChildAt(index);
-        public string ThemeName { get; set; }
+        public RadTextBoxBase() { root = ElementLayout.Build(this, new RadItem(), new BorderPrimitive()); }
+
+        public RadElement GetChildAt(int index) => root.GetChildAt(index);
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
@@ -161,7 +150,6 @@ namespace Telerik.WinControls.UI
         public RootRadElement RootElement { get; }
         public RadPanelElement PanelElement => (RadPanelElement)GetChildAt(0);
         public RadElement GetChildAt(int index) => RootElement.GetChildAt(index);
-        public string ThemeName { get; set; }
 
         [Browsable(true)]
         public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
@@ -189,7 +177,6 @@ namespace Telerik.WinControls.UI
     public class RadGroupBox : GroupBox, ISupportInitialize
     {
         public string HeaderText { get => Text; set => Text = value; }
-        public string ThemeName { get; set; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
@@ -212,11 +199,10 @@ namespace Telerik.WinControls.UI
         public RadCollapsiblePanelElement CollapsiblePanelElement { get; }
         public RadPanel ControlsContainer { get; }
         public string HeaderText { get => header.Text; set => header.Text = value; }
-        public bool IsExpanded => expandedHeight == 0;
 
         public void Collapse()
         {
-            if (!IsExpanded) return;
+            if (expandedHeight != 0) return;
             expandedHeight = Height;
             Height = header.Height;
         }
@@ -237,23 +223,9 @@ namespace Telerik.WinControls.UI
 
     public class RadCheckBox : CheckBox, ISupportInitialize
     {
-        public RadCheckBox() { RootElement = ElementLayout.Build(this, new RadItem()); }
-
-        public RootRadElement RootElement { get; }
-        public RadElement GetChildAt(int index) => RootElement.GetChildAt(index);
-        public string ThemeName { get; set; }
         public ContentAlignment TextAlignment { get => TextAlign; set => TextAlign = value; }
         public ContentAlignment CheckAlignment { get => CheckAlign; set => CheckAlign = value; }
         public ToggleState ToggleState { get => (ToggleState)(int)CheckState; set => CheckState = (CheckState)(int)value; }
-        public bool IsChecked { get => Checked; set => Checked = value; }
-
-        public event StateChangedEventHandler ToggleStateChanged;
-
-        protected override void OnCheckStateChanged(EventArgs e)
-        {
-            base.OnCheckStateChanged(e);
-            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
-        }
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -261,24 +233,16 @@ namespace Telerik.WinControls.UI
 
     public class RadRadioButton : RadioButton, ISupportInitialize
     {
-        public RadRadioButton() { RootElement = ElementLayout.Build(this, new RadItem()); }
-
-        public RootRadElement RootElement { get; }
-        public RadElement GetChildAt(int index) => RootElement.GetChildAt(index);
-        public string ThemeName { get; set; }
-        public ContentAlignment TextAlignment { get => TextAlign; set => TextAlign = value; }
         public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value != CheckState.Unchecked; }
         public ToggleState ToggleState { get => Checked ? ToggleState.On : ToggleState.Off; set => Checked = value == ToggleState.On; }
         public bool IsChecked { get => Checked; set => Checked = value; }
 
         public event EventHandler CheckStateChanged;
-        public event StateChangedEventHandler ToggleStateChanged;
 
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);
             CheckStateChanged?.Invoke(this, e);
-            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
         }
 
         void ISupportInitialize.BeginInit() { }
@@ -288,7 +252,6 @@ namespace Telerik.WinControls.UI
     public class RadSpinEditor : NumericUpDown
     {
         public decimal? NullableValue { get => Value; set { if (value.HasValue) Value = value.Value; } }
-        public string ThemeName { get; set; }
     }
 
     public class RadProgressBar : ProgressBar, ISupportInitialize

@@ -14,22 +14,7 @@ namespace Telerik.WinControls
 
     public sealed class RadProperty
     {
-        internal RadProperty(string name) { Name = name; }
-
-        public string Name { get; }
-    }
-
-    public class RadElementCollection : Collection<RadElement>
-    {
-        private readonly RadElement owner;
-
-        internal RadElementCollection(RadElement owner) { this.owner = owner; }
-
-        protected override void InsertItem(int index, RadElement item)
-        {
-            item.Parent = owner;
-            base.InsertItem(index, item);
-        }
+        internal RadProperty() { }
     }
 
     public class RadElement
@@ -39,11 +24,7 @@ namespace Telerik.WinControls
         private ElementVisibility visibility;
         private string name;
 
-        public RadElement() { Children = new RadElementCollection(this); }
-
-        public RadElementCollection Children { get; }
-
-        public RadElement Parent { get; internal set; }
+        public Collection<RadElement> Children { get; } = new Collection<RadElement>();
 
         public virtual string Name { get => name; set => name = value; }
 
@@ -120,7 +101,7 @@ namespace Telerik.WinControls
 
     public class RadItem : VisualElement
     {
-        public static readonly RadProperty ForeColorProperty = new RadProperty("ForeColor");
+        public static readonly RadProperty ForeColorProperty = new RadProperty();
         private string text = string.Empty;
 
         public string Text

@@ -37,7 +37,7 @@ namespace Telerik.WinControls.UI
         public T this[int index] => (T)List[index];
         public void Add(T item) { Adopt(item); List.Add(item); }
         public void AddRange(IEnumerable<T> items) { foreach (var item in items.ToList()) Add(item); }
-        public void Insert(int index, T item) { Adopt(item); List.Insert(index, item); }
+        public virtual void Insert(int index, T item) { Adopt(item); List.Insert(index, item); }
         public void Remove(T item) => List.Remove(item);
         public void RemoveAt(int index) => List.RemoveAt(index);
         public void Clear() => List.Clear();
@@ -88,12 +88,12 @@ namespace Telerik.WinControls.UI
 
         public DescriptionTextListDataItem(string text, string descriptionText, object value) : base(text, value)
         {
-            DescriptionText = descriptionText;
+            this.descriptionText = descriptionText;
         }
 
-        public string DescriptionText { get; set; }
+        private readonly string descriptionText;
 
-        public override string ToString() => string.IsNullOrEmpty(DescriptionText) ? Text : Text + " - " + DescriptionText;
+        public override string ToString() => string.IsNullOrEmpty(descriptionText) ? Text : Text + " - " + descriptionText;
     }
 
     public class RadListDataItemCollection : RadCollection<RadListDataItem>
@@ -136,15 +136,8 @@ namespace Telerik.WinControls.UI
 
     public class RadDropDownList : ComboBox, ISupportInitialize
     {
-        public RadDropDownList()
-        {
-            RootElement = ElementLayout.Build(this, new RadItem());
-            Items = new RadListDataItemCollection(base.Items);
-        }
+        public RadDropDownList() { Items = new RadListDataItemCollection(base.Items); }
 
-        public RootRadElement RootElement { get; }
-        public RadElement GetChildAt(int index) => RootElement.GetChildAt(index);
-        public string ThemeName { get; set; }
         public new RadListDataItemCollection Items { get; }
         public new RadListDataItem SelectedItem { get => base.SelectedItem as RadListDataItem; set => base.SelectedItem = value; }
         public new object SelectedValue { get => SelectedItem?.Value; set => SelectedItem = Items.FirstOrDefault(i => Equals(i.Value, value)); }
@@ -182,7 +175,6 @@ namespace Telerik.WinControls.UI
             Items = new RadListDataItemCollection(base.Items);
         }
 
-        public string ThemeName { get; set; }
         public new RadListDataItemCollection Items { get; }
         public new RadListDataItem SelectedItem { get => base.SelectedItem as RadListDataItem; set => base.SelectedItem = value; }
         public new object SelectedValue { get => SelectedItem?.Value; set => SelectedItem = Items.FirstOrDefault(i => Equals(i.Value, value)); }

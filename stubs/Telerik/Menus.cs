@@ -29,9 +29,6 @@ namespace Telerik.WinControls.UI
 
     public class RadTreeViewEventArgs : EventArgs
     {
-        public RadTreeViewEventArgs(RadTreeNode node) { Node = node; }
-
-        public RadTreeNode Node { get; }
     }
 
     public class RadTreeViewElement : RadElement
@@ -70,13 +67,13 @@ namespace Telerik.WinControls.UI
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
             base.OnAfterSelect(e);
-            SelectedNodeChanged?.Invoke(this, new RadTreeViewEventArgs(e.Node as RadTreeNode));
+            SelectedNodeChanged?.Invoke(this, new RadTreeViewEventArgs());
         }
 
         protected override void OnNodeMouseDoubleClick(TreeNodeMouseClickEventArgs e)
         {
             base.OnNodeMouseDoubleClick(e);
-            NodeMouseDoubleClick?.Invoke(this, new RadTreeViewEventArgs(e.Node as RadTreeNode));
+            NodeMouseDoubleClick?.Invoke(this, new RadTreeViewEventArgs());
         }
 
         void ISupportInitialize.BeginInit() { }

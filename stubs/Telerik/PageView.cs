@@ -27,7 +27,7 @@ namespace Telerik.WinControls.UI
         public RadPageViewPage(string text) : this() { Text = text; }
 
         public SizeF ItemSize { get; set; }
-        public RadPageViewItem Item { get; }
+        internal RadPageViewItem Item { get; }
     }
 
     /// <summary>The tab of a page; it carries the page's name.</summary>
@@ -68,7 +68,12 @@ namespace Telerik.WinControls.UI
 
     public class RadPageViewPageCollection : RadCollection<RadPageViewPage>
     {
-        internal RadPageViewPageCollection(TabControl.TabPageCollection pages) : base(pages) { }
+        private readonly TabControl.TabPageCollection pages;
+
+        internal RadPageViewPageCollection(TabControl.TabPageCollection pages) : base(pages) { this.pages = pages; }
+
+        /// <summary>Mono's tab pages insert through the typed call only.</summary>
+        public override void Insert(int index, RadPageViewPage item) => pages.Insert(index, item);
     }
 
     public class RadPageView : TabControl, ISupportInitialize
@@ -77,13 +82,9 @@ namespace Telerik.WinControls.UI
         {
             Pages = new RadPageViewPageCollection(TabPages);
             ViewElement = new RadPageViewStripElement(this);
-            RootElement = new RootRadElement();
-            RootElement.Children.Add(ViewElement);
         }
 
-        public RootRadElement RootElement { get; }
-        public RadElement GetChildAt(int index) => RootElement.GetChildAt(index);
-        public string ThemeName { get; set; }
+        public RadElement GetChildAt(int index) => index == 0 ? ViewElement : throw new ArgumentOutOfRangeException(nameof(index));
         public RadPageViewPageCollection Pages { get; }
         public RadPageViewStripElement ViewElement { get; }
         public PageViewMode ViewMode { get; set; }
