@@ -236,32 +236,32 @@ namespace JALVATRA.RadioTools.Common
 		}
 
 		/// <summary>
-		/// deviceValues is indexed by the DeviceFileColumns constants. SNMPv3 credentials are
+		/// deviceValues is a row in the order of the columns list. SNMPv3 credentials are
 		/// copied only when the version is 3. For any other version only the communities are
 		/// copied, and the other group keeps what it had.
 		/// </summary>
 		public static void AssignFromDevice(FileEntry entry, string[] deviceValues)
 		{
 			// The version is set first because it decides which credential group below is copied.
-			entry.SNMPVersion = int.Parse(deviceValues[DeviceFileColumns.COLUMN_SNMPVER]);
+			entry.SNMPVersion = int.Parse(deviceValues[columns.IndexOf(DeviceFileColumns.COLUMN_SNMPVER)]);
 
 			if (entry.SNMPVersion == 3)
 			{
-				entry.SNMPv3Username = deviceValues[DeviceFileColumns.COLUMN_SNMPUSER];
-				entry.SNMPv3Password = deviceValues[DeviceFileColumns.COLUMN_SNMPPWD];
-				entry.SNMPv3Authentication = deviceValues[DeviceFileColumns.COLUMN_SNMPAUTHENTICATION];
-				entry.SNMPv3Encryption = deviceValues[DeviceFileColumns.COLUMN_SNMPENCRYPTION];
-				entry.SNMPv3EncryptionKey = deviceValues[DeviceFileColumns.COLUMN_SNMPENCRYPTION_KEY];
+				entry.SNMPv3Username = deviceValues[columns.IndexOf(DeviceFileColumns.COLUMN_SNMPUSER)];
+				entry.SNMPv3Password = deviceValues[columns.IndexOf(DeviceFileColumns.COLUMN_SNMPPWD)];
+				entry.SNMPv3Authentication = deviceValues[columns.IndexOf(DeviceFileColumns.COLUMN_SNMPAUTHENTICATION)];
+				entry.SNMPv3Encryption = deviceValues[columns.IndexOf(DeviceFileColumns.COLUMN_SNMPENCRYPTION)];
+				entry.SNMPv3EncryptionKey = deviceValues[columns.IndexOf(DeviceFileColumns.COLUMN_SNMPENCRYPTION_KEY)];
 			}
 			else
 			{
-				entry.SNMPReadCommunity = deviceValues[DeviceFileColumns.COLUMN_SNMPREAD];
-				entry.SNMPWriteCommunity = deviceValues[DeviceFileColumns.COLUMN_SNMPWRITE];
+				entry.SNMPReadCommunity = deviceValues[columns.IndexOf(DeviceFileColumns.COLUMN_SNMPREAD)];
+				entry.SNMPWriteCommunity = deviceValues[columns.IndexOf(DeviceFileColumns.COLUMN_SNMPWRITE)];
 			}
 
-			entry.ConfigurationProtocol = deviceValues[DeviceFileColumns.COLUMN_CFGPROTO];
-			entry.SSHUserId = deviceValues[DeviceFileColumns.COLUMN_SSHUSERID];
-			entry.SSHPassword = deviceValues[DeviceFileColumns.COLUMN_SSHPWD];
+			entry.ConfigurationProtocol = deviceValues[columns.IndexOf(DeviceFileColumns.COLUMN_CFGPROTO)];
+			entry.SSHUserId = deviceValues[columns.IndexOf(DeviceFileColumns.COLUMN_SSHUSERID)];
+			entry.SSHPassword = deviceValues[columns.IndexOf(DeviceFileColumns.COLUMN_SSHPWD)];
 		}
 
 		/// <summary>

@@ -42,5 +42,23 @@ namespace JALVATRA.RadioTools.Common
         /// gets the stop bits
         /// </summary>
         public StopBits StopBits { get; private set; }
+
+        /// <summary>
+        /// Fields are joined with ";" in the order InternalDeserialize reads them back.
+        /// </summary>
+        protected override string InternalSerialize()
+        {
+            return string.Join(";", new[] {PortName, BaudRate.ToString(), DataBits.ToString(), ((int) Parity).ToString(), ((int) StopBits).ToString()});
+        }
+
+        protected override void InternalDeserialize(string data)
+        {
+            var fields = data.Split(';');
+            PortName = fields[0];
+            BaudRate = int.Parse(fields[1]);
+            DataBits = int.Parse(fields[2]);
+            Parity = (Parity) int.Parse(fields[3]);
+            StopBits = (StopBits) int.Parse(fields[4]);
+        }
     }
 }

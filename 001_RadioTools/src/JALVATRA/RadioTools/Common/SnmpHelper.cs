@@ -10,7 +10,6 @@ using Lextm.SharpSnmpLib;
 using Lextm.SharpSnmpLib.Messaging;
 using Lextm.SharpSnmpLib.Security;
 
-using JALVATRA.RadioTools.Configuration;
 using JALVATRA.RadioTools.Utilities;
 
 namespace JALVATRA.RadioTools.Common

@@ -178,6 +178,14 @@ namespace JALVATRA.RadioTools.Devices
         }
 
         /// <summary>
+        /// The values of every object under the OID, as text, in walk order.
+        /// </summary>
+        public IEnumerable<string> GetAllSequence(string oid)
+        {
+            return Walk(oid, oid).Select(v => ResultToString(v.Data)).ToList();
+        }
+
+        /// <summary>
         /// Send SNMP GetNext command for OID or list of OID
         /// </summary>
         /// <param name="oidList">One or more OIDs for "get" function in point notation format</param>

@@ -6,6 +6,10 @@ namespace JALVATRA.RadioTools.Devices
     public enum MetricAffiliationType
     {
         Standalone = 0,
-        TableColumn = 1
+        TableColumn = 1,
+        /// <summary>
+        /// Stored in the device's inventory record at its delimited column.
+        /// </summary>
+        InventoryRecord = 2
     }
 }

@@ -9,6 +9,16 @@ namespace JALVATRA.RadioTools.Devices
     public static partial class SerialDeviceHelper
     {
         /// <summary>
+        /// The attributes SerialSettingsToAttributes writes, e.g. "9600,8none1".
+        /// </summary>
+        private const string SerialAttributeRegex = @"^(?<Baud>\d+),(?<Bits>\d)(?<Parity>none|odd|even|mark|space)(?<Stop>1\.5|0|1|2)$";
+
+        /// <summary>
+        /// Separates a name from its value in a line of the unit's IPCONFIG answer.
+        /// </summary>
+        private const string END_KEY = "=";
+
+        /// <summary>
         /// Matching is case-sensitive. Unknown strings, including "None", map to Parity.None.
         /// </summary>
         public static Parity StringToParity(string value)

@@ -62,7 +62,7 @@ namespace JALVATRA.RadioTools.Utilities
             return filterControlCharacter.Replace(value, m => m.Value == "\0" ? @"\0" : @"\x" + ((int)m.Value[0]).ToString("X2"));
         }
 
-        public static bool HasNonPrintableSymbols(byte[] data)
+        public static bool HasNonPrintableSymbols(this byte[] data)
         {
             if (data == null || data.Length == 0)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO.Ports;
 using System.Linq;
@@ -626,6 +627,38 @@ namespace JALVATRA.RadioTools.Core.DLink {
         /// </exception>
         public string SendPut(string hexRegister, string hexData, bool waitResponse = true) {
             return this.SendPut(hexRegister, hexData, this._responseTimeout, waitResponse);
+        }
+
+        /// <summary>
+        ///   Polls a register: sends a GET and returns every message of the answer.
+        /// </summary>
+        public List<DLinkMessage> Poll(int register) {
+            int txCount, rxCount;
+            Exception error;
+            return this.Poll(register, out txCount, out rxCount, out error);
+        }
+
+        /// <summary>
+        ///   Polls a register: sends one GET and returns the messages of the answer, counting the
+        ///   frames sent and the messages received. A rejected request is reported through
+        ///   <paramref name="error"/>; no answer, or a "TIME OUT" answer, throws a
+        ///   <see cref="TimeoutException"/>.
+        /// </summary>
+        public List<DLinkMessage> Poll(int register, out int txCount, out int rxCount, out Exception error) {
+            txCount = 1;
+            string answer = this.SendGet(register);
+            if (String.IsNullOrEmpty(answer) || answer.Contains("TIME OUT")) {
+                throw new TimeoutException(String.Format("No answer from unit {0} for register {1}.", this._unitID, register));
+            }
+
+            var messages = answer.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(line => this.SendCommandAndParseResponse(line))
+                .ToList();
+            rxCount = messages.Count;
+            error = messages.Any(m => m.MessageType == DLinkMessage.TYPE_FAILURE)
+                ? new CommandRejectedException(messages.First(m => m.MessageType == DLinkMessage.TYPE_FAILURE).HexData)
+                : null;
+            return messages;
         }
 
         private String SendCommand(string message, int millisecondsTimeout, bool waitResponse) {

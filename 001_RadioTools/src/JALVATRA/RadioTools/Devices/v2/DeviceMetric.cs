@@ -17,6 +17,11 @@ namespace JALVATRA.RadioTools.Devices.v2
 
         public string Name { get; }
 
+        /// <summary>
+        /// The metric id of the registered metadata, or null for a metric no device declares.
+        /// </summary>
+        public string ID => GenericDevice.GetMetricMetadata(this)?.MetricId;
+
         public override string ToString() {
             return Name;
         }

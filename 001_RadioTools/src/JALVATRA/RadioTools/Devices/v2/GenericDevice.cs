@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using JALVATRA.RadioTools.Common;
+using JALVATRA.RadioTools.Devices.v2.Mappers;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Serialization;
 using JALVATRA.RadioTools.Utilities;
@@ -441,6 +442,73 @@ namespace JALVATRA.RadioTools.Devices.v2 {
 			RegisterDeviceClass(CreateInstance(deviceType));
 		}
 
+		/// <summary>
+		/// Registers the model names of the class's DeviceSetup attribute; a model name already
+		/// taken by an earlier class stays with that class.
+		/// </summary>
+		private static void RegisterDeviceSetup(Type deviceType) {
+			var setup = deviceType.GetCustomAttributes(typeof(DeviceSetupAttribute), false).OfType<DeviceSetupAttribute>().FirstOrDefault();
+			if (setup == null) {
+				return;
+			}
+			lock (__deviceRegistry) {
+				foreach (var modelName in setup.ModelNames) {
+					if (!__deviceRegistry.ContainsKey(modelName)) {
+						__deviceRegistry.Add(modelName, Tuple.Create(deviceType, setup));
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// The metric id: the field's MetricId attribute, else the metric name.
+		/// </summary>
+		public static string CreateMetricInfo(DeviceMetric metric, FieldInfo field, GenericDevice device) {
+			return field?.GetCustomAttribute<MetricIdAttribute>()?.Id ?? metric.Name;
+		}
+
+		/// <summary>
+		/// Builds the metadata of a metric field from its attributes. The page comes from the field's
+		/// MetricUISetup or else from the nearest declaring class that has one; fields of a metric
+		/// table are table columns, fields bound to a delimited column belong to the inventory record.
+		/// </summary>
+		protected internal static MetricMetadata ExtractMetricMetadata(DeviceMetric metric, FieldInfo field, GenericDevice device) {
+			var type = field.GetCustomAttribute<MetricTypeAttribute>();
+			var ui = field.GetCustomAttribute<MetricUISetupAttribute>();
+			var column = field.GetCustomAttribute<BindDelimitedColumnAttribute>();
+
+			var page = UIPage.Unset;
+			var secondaryPage = UIPage.Unset;
+			if (ui != null && ui.SecondaryPageSpecified) {
+				secondaryPage = ui.SecondaryPage;
+			}
+			if (ui != null && ui.PageSpecified) {
+				page = ui.Page;
+			} else {
+				for (var declaring = field.DeclaringType; declaring != null; declaring = declaring.DeclaringType) {
+					var classUi = declaring.GetCustomAttribute<MetricUISetupAttribute>();
+					if (classUi != null && classUi.PageSpecified) {
+						page = classUi.Page;
+						break;
+					}
+				}
+			}
+
+			var affiliation = typeof(MetricTable).IsAssignableFrom(field.DeclaringType) ? MetricAffiliationType.TableColumn
+				: column != null ? MetricAffiliationType.InventoryRecord : MetricAffiliationType.Standalone;
+			var mapper = type?.ValueMapperType != null ? (IValueMapper) Activator.CreateInstance(type.ValueMapperType, true) : null;
+
+			return new MetricMetadata(
+				CreateMetricInfo(metric, field, device), null, null, affiliation,
+				type?.MetricValueType ?? MetricValueType.String,
+				field.GetCustomAttribute<MetricMeaningAttribute>()?.MetricValueMeaning ?? MetricValueMeaning.Unspecified,
+				type?.ValueObjectType, mapper, type?.EnumValueNames,
+				field.GetCustomAttributes(false).OfType<IWriteableMetricSettings>().FirstOrDefault(),
+				page, null, secondaryPage, null,
+				ui?.DisplayName ?? metric.Name, ui?.DisplayUnits, ui?.Hidden ?? false,
+				column?.Position ?? 0, null, 0);
+		}
+
 		public static MetricMetadata GetMetricMetadata(DeviceMetric metric) {
 			lock (GlobalMetricMetadata) {
 				if (GlobalMetricMetadata.ContainsKey(metric)) {
@@ -795,7 +863,7 @@ namespace JALVATRA.RadioTools.Devices.v2 {
 
 			foreach (var field in fields) {
 				// Column-typed fields are skipped only when skipColumns is set.
-				if (typeof(Column).IsAssignableFrom(field.FieldType) && skipColumns == true)
+				if (typeof(CompositeMetricField).IsAssignableFrom(field.FieldType) && skipColumns == true)
 					continue;
 				var metric = (DeviceMetric) field.GetValue(this);
 				yield return metric;

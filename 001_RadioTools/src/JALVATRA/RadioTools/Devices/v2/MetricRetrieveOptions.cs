@@ -20,5 +20,13 @@ namespace JALVATRA.RadioTools.Devices.v2
 		public int RefineByInterfaceIndex { get; set; }
 		public string RefineByTabName { get; set; }
 
+		/// <summary>
+		/// With a slot or port set, only metrics restricted to it are retrieved; with
+		/// RequiresConstraintsDefined, only restricted metrics, else only unrestricted ones.
+		/// </summary>
+		public int? Slot { get; set; }
+		public int? Port { get; set; }
+		public bool RequiresConstraintsDefined { get; set; }
+
 	}
 }

@@ -97,9 +97,9 @@ namespace JALVATRA.RadioTools.Devices.v2
 
             // The maps are static and shared by all devices, so they are filled under a lock and
             // only while no table metric reports calculated metrics yet.
+            var tableDMs = metadata.Keys.OfType<SnmpTableMetric>().ToList();
             lock (calcDMsLockObject)
             {
-                var tableDMs = metadata.Keys.OfType<SnmpTableMetric>().ToList();
                 if (!tableDMs.Any(dm => dm.HasCalculatedMetrics))
                 {
                     var usedClassTypes = new List<Type>();
@@ -145,8 +145,9 @@ namespace JALVATRA.RadioTools.Devices.v2
                 }
             }
 
+            // Only this device's own tables: the map holds the tables of every device class.
             foreach (var kvp in compositeDeviceMetrics.Where(kvp =>
-                kvp.Key.HasCalculatedMetrics).ToList())
+                tableDMs.Contains(kvp.Key) && kvp.Key.HasCalculatedMetrics).ToList())
             {
                 var compositionClassType = kvp.Key.CompositionClassType;
                 // The generic table has no fields of its own to register.
@@ -333,6 +334,29 @@ namespace JALVATRA.RadioTools.Devices.v2
             }
 
             return compositeDeviceMetrics[table];
+        }
+
+        internal static bool HasTableChildMetrics(SnmpTableMetric table)
+        {
+            return compositeDeviceMetrics.ContainsKey(table);
+        }
+
+        /// <summary>
+        /// The registered SNMP device class whose Tag attributes match the sysObjectID the device
+        /// reports, or null.
+        /// </summary>
+        private static Type DetectDeviceType(BaseSnmp snmpDevice)
+        {
+            var sysObjectId = snmpDevice.GetNext(SysObjectID.OID, false);
+            if (sysObjectId == null)
+            {
+                return null;
+            }
+
+            var value = BaseSnmp.ResultToString(sysObjectId.Data);
+            return __deviceRegistry.Values.Select(t => t.Item1).Distinct()
+                .Where(t => typeof(SnmpDevice).IsAssignableFrom(t))
+                .FirstOrDefault(t => SnmpHelper.IsMatchOID(value, t.GetCustomAttributes(typeof(TagAttribute), false).Cast<TagAttribute>().Select(a => a.Tag())));
         }
 
         /// <summary>

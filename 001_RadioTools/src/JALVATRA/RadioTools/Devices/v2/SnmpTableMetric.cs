@@ -29,6 +29,11 @@ namespace JALVATRA.RadioTools.Devices.v2
         /// </value>
         public bool ForceIgnoreIndexColumn { get; private set; }
 
+        /// <summary>
+        /// Whether the child metrics of this table have been recorded by a device.
+        /// </summary>
+        public bool HasCalculatedMetrics => SnmpDevice.HasTableChildMetrics(this);
+
         public SnmpTableMetric(string name, string baseOID, bool forceIgnoreIndexColumn) :
             base(name)
         {

@@ -78,6 +78,16 @@ namespace JALVATRA.RadioTools.Devices.v2.Metadata
 
 		public MetricValueMeaning ValueMeaning { get; private set; }
 
+		public MetricValueMeaning MetricMeaning => ValueMeaning;
+
+		/// <summary>
+		/// The slot and port a metric is restricted to; none for the metrics declared so far.
+		/// </summary>
+		public int? Slot { get; private set; }
+		public int? Port { get; private set; }
+
+		public bool HasConstraint => Slot != null || Port != null;
+
 		public IEnumerable<string> EnumerationValues { get; private set; }
 
 		public Type ValueObjectType { get; private set; }
