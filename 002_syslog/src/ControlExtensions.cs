@@ -52,7 +52,7 @@ internal static partial class ControlExtensions {
 	public static void DockControlFill(this Control container, Control child) { DockControl(container, child, DockStyle.Fill); }
 
 	public static IEnumerable<Control> GetDescendantControls(this Control control) {
-		return new ChildControlEnumerable(-2){Root = control};
+		return ControlTreeWalker.DescendantControls(control);
 	}
 
 	public static void ArrangeHorizontallyArray(int spacing, Control[] controls) { ArrangeHorizontally(spacing, controls.AsEnumerable()); }

@@ -21,4 +21,20 @@ internal static partial class ControlTreeWalker
 			}
 		}
 	}
+
+	/// <summary>
+	/// Yields every control below the given one, each child before its own descendants.
+	/// </summary>
+	public static IEnumerable<Control> DescendantControls(Control control)
+	{
+		foreach (Control child in control.Controls)
+		{
+			yield return child;
+
+			foreach (Control descendant in DescendantControls(child))
+			{
+				yield return descendant;
+			}
+		}
+	}
 }

@@ -6,6 +6,7 @@ using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.v2;
 using JALVATRA.RadioTools.Devices.v2.Controllers;
 using JALVATRA.RadioTools.Devices.v2.Controllers.Impl;
+using RadioAdmin.Properties;
 
 public static class DeviceConfigTransfer
 {

@@ -8,6 +8,7 @@ using JALVATRA.RadioTools.Devices.v2;
 using JALVATRA.RadioTools.Devices.v2.Controllers;
 using JALVATRA.RadioTools.Navigation;
 using JALVATRA.RadioTools.Navigation.NMEA;
+using RadioAdmin.Properties;
 
 sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEADataClient
 {

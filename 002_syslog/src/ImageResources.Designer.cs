@@ -1,7 +1,7 @@
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-internal sealed class ImageResources {
+internal sealed partial class ImageResources {
     
     private static global::System.Resources.ResourceManager resourceManager;
     

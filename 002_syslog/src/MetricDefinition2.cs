@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.v2;
+using RadioAdmin.Properties;
 
 /// <summary>
 /// Describes how one device metric is labelled, when it is shown, and which delegates produce its

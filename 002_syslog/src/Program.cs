@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.Storage.Migration;
 using Telerik.WinControls;
+using RadioAdmin.Properties;
 
 static class Program
 {

@@ -1,5 +1,6 @@
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
+using RadioAdmin.Properties;
 
 sealed class SierraLs300Setup : DeviceViewBuilder<SierraLS300DynDevice>
 {

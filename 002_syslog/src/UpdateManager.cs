@@ -288,5 +288,19 @@ internal sealed partial class UpdateManager
 		private bool updateAvailable;
 
 		private string message;
+
+		// The latest version, its details, whether it is newer than the running one, and the
+		// text for the user.
+		public string cdp() => version;
+
+		public void cdp(string value) => version = value;
+
+		public void cdq(string value) => details = value;
+
+		public void cdp(bool value) => updateAvailable = value;
+
+		public bool jjq() => updateAvailable;
+
+		public void cdr(string value) => message = value;
 	}
 }
