@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// Licence exemptions. The service that grants them is not part of the sources: no install is
 /// exempt and nothing is granted.
 /// </summary>
-internal static class LicenseGuard
+public static class LicenseGuard
 {
     public static bool IsLicenseExempt() => false;
 

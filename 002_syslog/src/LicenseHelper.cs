@@ -5,7 +5,7 @@ using JALVATRA.RadioTools.Utilities;
 /// Reads and checks licence keys. The key format and the verification behind it are not part
 /// of the sources, so no key can be made here and every key is refused.
 /// </summary>
-internal static class LicenseHelper
+public static class LicenseHelper
 {
     /// <summary>
     /// The key LicenseActivationForm writes: Security/CustomerKey of the licence file.
