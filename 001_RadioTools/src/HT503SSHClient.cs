@@ -751,6 +751,11 @@ internal sealed class UiPageState {
 	public SnmpOperationBatch Handler() {
 		return this.handler;
 	}
+	/// <summary>
+	/// The vendors and device models the page applies to.
+	/// </summary>
+	public List<PageVendor> Vendors { get; set; }
+	public List<PageDevice> Devices { get; set; }
 	public void SetHandler(SnmpOperationBatch value) {
 		this.handler = value;
 	}

@@ -31,6 +31,8 @@ internal static class PageParser {
         r.SetLabel(a.Label);
         r.SetPage(ParsePage(a.Page));
         r.SetPrefix(a.Prefix);
+        r.Vendors = a.Vendors ?? new List<PageVendor>();
+        r.Devices = a.Devices ?? new List<PageDevice>();
         int cid = 0;
         // Set only when the text parses as an int; otherwise the default index is kept.
         if (int.TryParse(a.Index, out cid))
@@ -124,7 +126,8 @@ internal static class PageParser {
 
         // Text that does not already start with the opening token is wrapped with it and a closing
         // token before being deserialized as a list.
-        if (!a.Trim().StartsWith(StringTable.ToOid(199471576)))
+        // A text that already is a JSON array is not wrapped again.
+        if (!a.Trim().StartsWith(StringTable.ToOid(199471576)) && !a.TrimStart().StartsWith("["))
         {
             a = StringTable.ToOid(199471576) + a + StringTable.ToOid(199484769);
         }

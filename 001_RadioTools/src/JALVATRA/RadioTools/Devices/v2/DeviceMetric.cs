@@ -22,6 +22,15 @@ namespace JALVATRA.RadioTools.Devices.v2
         /// </summary>
         public string ID => GenericDevice.GetMetricMetadata(this)?.MetricId;
 
+        /// <summary>
+        /// Whether the metric applies to the device: true unless its metadata has a condition that
+        /// the device does not meet.
+        /// </summary>
+        public bool ConditionPassed(GenericDevice device) {
+            var condition = GenericDevice.GetMetricMetadata(this)?.Condition;
+            return condition == null || condition.Evaluate(device, new DeviceContext());
+        }
+
         public override string ToString() {
             return Name;
         }

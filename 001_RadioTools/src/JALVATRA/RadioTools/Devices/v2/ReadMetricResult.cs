@@ -10,6 +10,16 @@ namespace JALVATRA.RadioTools.Devices.v2
         /// <summary>
         /// Results built this way carry a null ExceptionObject.
         /// </summary>
+        public ReadMetricResult(DeviceMetric metric, bool success, string value)
+            : this(metric, success, value, null, 0, null)
+        {
+        }
+
+        public ReadMetricResult(DeviceMetric metric, bool success, string value, Exception exceptionObject)
+            : this(metric, success, value, null, 0, exceptionObject)
+        {
+        }
+
         public ReadMetricResult(DeviceMetric metric, bool success, string value, 
             string metricModificatorValue, int ordinalIndex)
             : this(metric, success, value, metricModificatorValue, ordinalIndex, null)

@@ -49,9 +49,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
 		{
 			//initialize
 			Assembly assembly = Assembly.GetExecutingAssembly();
-			// If any concrete device has no usable controller, the exception from
-			// TryRegisterController escapes here and surfaces as a TypeInitializationException on
-			// first use of the class.
+			// A concrete device without a usable controller (GenericDevice itself) is left
+			// unregistered; Create throws for it.
 			RegisterDevicesFromAssembly(assembly);
 		}
 
@@ -75,8 +74,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
 		}
 
 		/// <summary>
-		/// Only concrete GenericDevice classes are registered; each one must resolve to a
-		/// controller or the whole scan throws.
+		/// Only concrete GenericDevice classes that resolve to a controller are registered.
 		/// </summary>
 		static void RegisterDevicesFromAssembly(Assembly assembly)
 		{
@@ -86,7 +84,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
 				Where(type => !type.IsAbstract).
 				Where(type => typeof(GenericDevice).IsAssignableFrom(type)).
 				ToList().
-				ForEach(type => TryRegisterController(type, assembly));
+				ForEach(type => TryRegisterController(type, assembly, false));
 		}
 
 		/// <summary>
@@ -475,7 +473,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
 		protected virtual string ReadFunctionMetric(DeviceMetric metric)
 		{
 			//check if the current date and time were requested
-			return ((FunctionMetric)metric).Function == MetricFunction.CurrentTime ? DateUtils.GetCurrentTimeString() : null;
+			return ((FunctionMetric)metric).Function == FunctionMetric.FunctionType.Timestamp ? DateUtils.GetCurrentTimeString() : null;
 		}
 
 		protected virtual string ReadConstantMetric(DeviceMetric metric)

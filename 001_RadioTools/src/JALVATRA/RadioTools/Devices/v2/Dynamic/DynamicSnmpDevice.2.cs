@@ -20,16 +20,16 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
         /// <param name="specification">Specification the metric belongs to</param>
         /// <param name="item">Metric specification</param>
         /// <returns>List of <see cref="Tuple{T1, T2, T3, T4}"/>, where item1 = metric, item2 = metadata, item3 = data definition, item4 = SNMP operation</returns>
-        internal IEnumerable<Tuple<DeviceMetric, MetricMetadata, DataDefinition, SnmpOperationOID>> CreateMetricTuples(DeviceSpecification specification, DeviceMetricSpecification item)
+        internal IEnumerable<Tuple<DeviceMetric, MetricMetadata, DataDefinition, SnmpOperationOID>> CreateMetricTuples(UiPageState specification, SnmpOperation item)
         {
             // The predicate is parsed once and attached to every metric this specification yields,
             // table columns and the table itself alike.
-            var condition = ParsePredicate(item.GetPredicate());
+            var condition = ParsePredicate(item.GetPayload());
 
             if (item.GetOperationType() == SnmpOperationType.Table)
             {
                 // Table columns share the common OID prefix.
-                string prefix = FindCommonPrefix(item.GetOperations().Select(_ => _.Value).ToList(), 2);
+                string prefix = FindCommonPrefix(item.GetOids().Select(_ => _.Value).ToList(), 2);
                 DeviceMetricTable table;
                 // Tables are keyed by OID prefix in pendingMetrics, so separate specifications
                 // whose operations share a prefix add columns to the same table.
@@ -39,7 +39,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
                     pendingMetrics[prefix] = table;
                 }
 
-                foreach (SnmpOperationOID operation in item.GetOperations())
+                foreach (SnmpOperationOID operation in item.GetOids())
                 {
                     // The column key is the first OID segment after the shared prefix; an
                     // operation already registered under that key is skipped, so duplicates across
@@ -58,7 +58,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
                     attribute.IsRequired = column == StringTable.ToOid(199489698);
                     // Operations with no access type stay visible; any other access below
                     // ReadWrite is hidden.
-                    attribute.IsHidden = operation.AccessType != SnmpAccessType.None && operation.AccessType < SnmpAccessType.ReadWrite;
+                    attribute.IsHidden = operation.AccessType != SnmpAccessType.Unspecified && operation.AccessType < SnmpAccessType.ReadWrite;
                     table.SetMetric(metric, attribute);
 
                     // Lookup definition.
@@ -77,8 +77,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
                             definition == null ? null : definition.Id,
                             MapValueType(definition == null ? null : definition.DataType, operation.ValueMeaning, false),
                             operation,
-                            specification.GetPage(),
-                            specification.GetGroup(),
+                            specification.Page(),
+                            specification.GetDisplayName(),
                             true,
                             condition),
                         definition,
@@ -87,20 +87,20 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
 
                 // Without a name of its own, the table is named from a fixed text followed by the
                 // OID prefix, which keeps names distinct per prefix.
-                string tableName = !string.IsNullOrWhiteSpace(item.GetName()) ? item.GetName() : StringTable.ToOid(199449254) + prefix;
+                string tableName = !string.IsNullOrWhiteSpace(item.GetTargetName()) ? item.GetTargetName() : StringTable.ToOid(199449254) + prefix;
                 SnmpTableMetric tableMetric = new SnmpTableMetric(table, tableName, prefix, false);
                 // The table metric is yielded after its columns and carries no definition or
                 // operation.
                 yield return new Tuple<DeviceMetric, MetricMetadata, DataDefinition, SnmpOperationOID>(
                     tableMetric,
-                    CreateMetricMetadata(tableMetric, null, MetricValueType.String, null, specification.GetPage(), specification.GetGroup(), false, condition),
+                    CreateMetricMetadata(tableMetric, null, MetricValueType.String, null, specification.Page(), specification.GetDisplayName(), false, condition),
                     null,
                     null);
             }
             else
             {
                 // Create metrics for multiple operations sequentially.
-                foreach (SnmpOperationOID operation in item.GetOperations())
+                foreach (SnmpOperationOID operation in item.GetOids())
                 {
                     // Operations for which no tuple can be built are dropped silently rather than
                     // ending the whole sequence.

@@ -1,22 +1,15 @@
 using JALVATRA.RadioTools;
 using JALVATRA.RadioTools.Common;
-using JALVATRA.RadioTools.Configurations;
 using JALVATRA.RadioTools.Devices;
-using JALVATRA.RadioTools.Devices.Collections;
 using JALVATRA.RadioTools.Devices.v2;
 using JALVATRA.RadioTools.Devices.v2.Collections;
-using JALVATRA.RadioTools.Devices.v2.Communicators;
 using JALVATRA.RadioTools.Devices.v2.Definitions;
 using JALVATRA.RadioTools.Devices.v2.Dynamic;
 using JALVATRA.RadioTools.Devices.v2.Mappers;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Views;
-using JALVATRA.RadioTools.Mapper;
-using JALVATRA.RadioTools.Metadata;
 using JALVATRA.RadioTools.Predicates;
-using JALVATRA.RadioTools.Predicates.Parsers;
 using JALVATRA.RadioTools.Predicates.Services;
-using JALVATRA.RadioTools.Utility;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
@@ -49,6 +42,17 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// The first metric of this type with the given data id, or null.
+        /// </summary>
+        public DeviceMetric LookupMetric(string dataId)
+        {
+            if (!metricsByTypeAndDataId.TryGetValue(GetType(), out var byDataId) || !byDataId.TryGetValue(dataId, out var metrics))
+                return null;
+
+            return metrics.FirstOrDefault();
         }
 
         /// <summary>
@@ -134,7 +138,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
                         result.Add(timeMetric, tm);
 
                         // Add each metric in our list to the devices metric dictionary.
-                        foreach (var operation in collectionDefinition.Handler().acs())
+                        foreach (var operation in collectionDefinition.Handler().GetOperations())
                         {
                             // Table operations key by the definition's Id, others by the command's
                             // DataId; with neither, the metric is kept but not indexed.
@@ -197,7 +201,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
         {
             var commandValueType = SnmpValueType.OctetString;
 
-            var commandType = (operation.GetOperationType() == SnmpOperationType.GetNext) ? SnmpCommand.Walk : SnmpCommand.Get;
+            var commandType = (operation.GetOperationType() == SnmpOperationType.GetNext) ? SnmpCommand.GetNext : SnmpCommand.Get;
             var snmpMetric = new SnmpMetric(command.Name, command.Value, commandValueType, commandType);
 
             // A blank or unknown definition id leaves the definition null, and the value type then
@@ -228,7 +232,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
                 valueMapper = new UptimeMapper();
             }
 
-            var deviceDeviceMetricName = GenericDevice.cit(metric, null, this);
+            var deviceDeviceMetricName = GenericDevice.CreateMetricInfo(metric, null, this);
             var deviceNameAlias = basicDataId;
             var deviceDisplayPredicate = displayPredicate;
             // Dynamist metrics are indented one level.
@@ -366,7 +370,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
 
             // Conditions are checked against the metrics current when the display condition runs,
             // not when it was parsed.
-            var pred = new DelegateCondition((d) => predicate.GetResult(d.CMetaMetrics));
+            var pred = new DelegateCondition((d, c) => predicate.Evaluate(new RuntimeContext(d)).Value as bool? == true);
 
             return pred;
         }

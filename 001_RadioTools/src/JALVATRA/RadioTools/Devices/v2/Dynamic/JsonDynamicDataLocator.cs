@@ -60,7 +60,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
                 }
             }
 
-            return PageParser.agq(GetTextContent(DeviceCollectionsFileName))
+            return PageParser.DeserializeAll(GetTextContent(DeviceCollectionsFileName))
                                    .Where(hr => hr.Vendors.Any(u => u.Name == vendor_p))
                                    .Where(hr => hr.Devices.Any(u => requestedModels.Any(x => x == u.Model))).ToList();
         }

@@ -33,6 +33,14 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
         private sealed partial class ResourceNameFilter
         {
             public string fileName;
+
+            /// <summary>
+            /// A resource named by the file name alone or ending with "." and the file name.
+            /// </summary>
+            public bool Matches(string resourceName)
+            {
+                return resourceName == fileName || resourceName.EndsWith("." + fileName);
+            }
         }
     }
 }

@@ -25,6 +25,22 @@ namespace JALVATRA.RadioTools.Devices.v2.Metadata
 		{ }
 
 		/// <summary>
+		/// A metric defined at run time (a JSON-defined device): indented metrics are table
+		/// columns; the display column is kept as the delimited column.
+		/// </summary>
+		public MetricMetadata(
+			string name, string deviceNameAlias, ICondition displayPredicate, int indentation,
+			MetricValueType valueType, MetricValueMeaning valueMeaning, IValueMapper mapper, UIPage page,
+			string group, int displayMemoryStyleRowCount, string displayName
+		) : this(
+			name, deviceNameAlias, displayPredicate,
+			indentation > 0 ? MetricAffiliationType.TableColumn : MetricAffiliationType.Standalone,
+			valueType, valueMeaning, null, mapper, null, null, page, null,
+			UIPage.Unset, null, displayName, null, false, displayMemoryStyleRowCount, group, 0
+		)
+		{ }
+
+		/// <summary>
 		/// Values are stored as given; only the page name gets a fallback, so callers must supply
 		/// null where a setting does not apply.
 		/// </summary>

@@ -73,6 +73,16 @@ namespace JALVATRA.RadioTools.Devices.v2.Views
             set { model = value; }
         }
 
+        private List<string> models;
+        /// <summary>
+        /// The device models the views apply to.
+        /// </summary>
+        public List<string> Models
+        {
+            get { return models; }
+            set { models = value; }
+        }
+
         private string name;
 
         public string Name
@@ -262,6 +272,25 @@ namespace JALVATRA.RadioTools.Devices.v2.Views
     /// A column of an area, holding a property, table or graph view; nothing here requires exactly
     /// one of them to be set.
     /// </summary>
+    /// <summary>
+    /// One property of a view: a label and the metric (by data id, custom metric id or fixed
+    /// value) it shows, how it is shown, and whether and how it may be edited.
+    /// </summary>
+    public class ViewProperty
+    {
+        public string Text { get; set; }
+        public string DataId { get; set; }
+        public string CustomDataId { get; set; }
+        public string Value { get; set; }
+        public string DisplayUnits { get; set; }
+        public string DisplayType { get; set; }
+        public bool HideWhenUnavailable { get; set; }
+        public double? RangeMinValue { get; set; }
+        public double? RangeMaxValue { get; set; }
+        public bool AllowValueEdit { get; set; }
+        public PropertyEditSettings EditSettings { get; set; }
+    }
+
     public class ViewColumn
     {
         public ViewColumn() { }

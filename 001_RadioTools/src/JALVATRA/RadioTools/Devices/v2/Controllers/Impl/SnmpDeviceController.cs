@@ -86,9 +86,9 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
         {
             // Leading dots are trimmed so ".1.3.6" and "1.3.6" compare equal; an empty list means
             // no model check is done.
-            return typeof(T).GetCustomAttributes(typeof(SupportedSysObjectIDsAttribute), false)
-                            .Cast<SupportedSysObjectIDsAttribute>()
-                            .Select(v => v.SysObjectIdsString.TrimStart('.')).ToList();
+            return typeof(T).GetCustomAttributes(typeof(TagAttribute), false)
+                            .Cast<TagAttribute>()
+                            .Select(v => v.Tag().TrimStart('.')).ToList();
                             
         }
 
@@ -236,7 +236,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             {
                 // The sysObjectID is read from the device only once; after a successful read the
                 // cached value is reused, even for a new connection.
-                string sysObjIdvalue = SysObjectId ?? BaseSnmp.ResultToString(Connection.Get(SnmpDevice.Metrics.SysObjectID), true);
+                string sysObjIdvalue = SysObjectId ?? BaseSnmp.ResultToString(Connection.Get(SnmpDevice.SysObjectID.OID), SnmpConversionOptions.None);
 
                 if (sysObjIdvalue == null)
                 {
@@ -296,7 +296,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
                 if (res != null)
                 {
-                    string sRes = BaseSnmp.ResultToString(res, true);
+                    string sRes = BaseSnmp.ResultToString(res, SnmpConversionOptions.None);
                     if (BaseSnmp.IsNoOutputMessage(sRes))
                     {
                         return null;
@@ -413,7 +413,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
                 string sIndex = sNext.Split('.').Last();
 
-                string operStatus = BaseSnmp.ResultToString(vNext.Data, true);
+                string operStatus = BaseSnmp.ResultToString(vNext.Data, SnmpConversionOptions.None);
                 if (valueMapper != null)
                 {
                     operStatus = valueMapper.FormatValue(operStatus, m_mappingContext);
