@@ -155,17 +155,18 @@ namespace JALVATRA.RadioTools.Devices
             // and anything else is treated as version 3.
             var v = SnmpHelper.ToVersionCode(Version);
             var oidObj = new ObjectIdentifier(oid);
-            // With no root OID given, null is passed on and the walk is not limited to a subtree.
-            var rootOidObj = rootOid == null ? null : new ObjectIdentifier(rootOid);
+            // The walk starts at the OID and keeps to the subtree of the root OID, or of the OID
+            // itself when no root OID is given.
+            var rootOidObj = rootOid == null ? oidObj : new ObjectIdentifier(rootOid);
             Log.Debug("Snmp {0}GetWalk {1} {2} {3}", Enum.GetName(typeof(SnmpVersion), Version), oid, rootOid, mode);
 
             if (v == VersionCode.V1)
             {
-                return SnmpHelper.Walk(v, _ipEndPoint, new OctetString(ReadCommunity), oidObj, rootOidObj, Timeout, mode);
+                return SnmpHelper.Walk(v, _ipEndPoint, new OctetString(ReadCommunity), rootOidObj, oidObj, Timeout, mode);
             }
             if (v == VersionCode.V2)
             {
-                return SnmpHelper.Walk(v, _ipEndPoint, new OctetString(ReadCommunity), oidObj, rootOidObj, Timeout, mode);
+                return SnmpHelper.Walk(v, _ipEndPoint, new OctetString(ReadCommunity), rootOidObj, oidObj, Timeout, mode);
             }
 
             // Version 3 first runs a discovery exchange. Its report carries the agent's engine
@@ -174,7 +175,7 @@ namespace JALVATRA.RadioTools.Devices
             var privacyProvider = SnmpHelper.GetPrivacyProvider(AuthenticationDigest, AuthenticationPassword, PrivacyProtocol, PrivacyKey);
             var discovery = Messenger.GetNextDiscovery(SnmpType.GetBulkRequestPdu);
             var report = discovery.GetResponse(Timeout, _ipEndPoint);
-            return SnmpHelper.WalkV3(v, _ipEndPoint, new OctetString(SecurityName), oidObj, rootOidObj, Timeout, maxRepetition: 10, mode: mode, privacy: privacyProvider, report: report);
+            return SnmpHelper.WalkV3(v, _ipEndPoint, new OctetString(SecurityName), rootOidObj, oidObj, Timeout, maxRepetition: 10, mode: mode, privacy: privacyProvider, report: report);
         }
 
         /// <summary>
@@ -182,7 +183,7 @@ namespace JALVATRA.RadioTools.Devices
         /// </summary>
         public IEnumerable<string> GetAllSequence(string oid)
         {
-            return Walk(oid, oid).Select(v => ResultToString(v.Data)).ToList();
+            return Walk(oid).Select(v => ResultToString(v.Data)).ToList();
         }
 
         /// <summary>
@@ -403,10 +404,9 @@ namespace JALVATRA.RadioTools.Devices
             var discovery = Messenger.GetNextDiscovery(SnmpType.GetRequestPdu);
             var report = (ReportMessage)discovery.GetResponse(Timeout, _ipEndPoint);
 
-            // The arguments 0 and 10 are non-repeaters and max-repetitions: no OID is read just
-            // once, and each OID is followed for up to 10 rows.
+            // No non-repeaters: each OID is followed for up to maxRepetitions rows.
             var request = new GetBulkRequestMessage(VersionCode.V3, Messenger.NextMessageId, Messenger.NextRequestId,
-                                                      new OctetString(SecurityName), 0, 10, variables, privacyProvider, 65507, report);
+                                                      new OctetString(SecurityName), 0, maxRepetitions, variables, privacyProvider, 65507, report);
             // response
             var reply = request.GetResponse(60000, _ipEndPoint);
             if (reply is ReportMessage)
@@ -423,7 +423,7 @@ namespace JALVATRA.RadioTools.Devices
                 }
                 // repeat the request using the received report
                 reply = new GetBulkRequestMessage(VersionCode.V3, Messenger.NextMessageId, Messenger.NextRequestId,
-                                                      new OctetString(SecurityName), 0, 10, variables, privacyProvider, 65507, reply)
+                                                      new OctetString(SecurityName), 0, maxRepetitions, variables, privacyProvider, 65507, reply)
                     .GetResponse(1500, _ipEndPoint);
             }
             else

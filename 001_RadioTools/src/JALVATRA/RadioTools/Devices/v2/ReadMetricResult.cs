@@ -10,6 +10,14 @@ namespace JALVATRA.RadioTools.Devices.v2
         /// <summary>
         /// Results built this way carry a null ExceptionObject.
         /// </summary>
+        /// <summary>
+        /// A value the controller worked out itself: a successful read of it.
+        /// </summary>
+        public ReadMetricResult(DeviceMetric metric, string value)
+            : this(metric, true, value, null, 0, null)
+        {
+        }
+
         public ReadMetricResult(DeviceMetric metric, bool success, string value)
             : this(metric, success, value, null, 0, null)
         {

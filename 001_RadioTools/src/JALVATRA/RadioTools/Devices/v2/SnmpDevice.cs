@@ -77,7 +77,8 @@ namespace JALVATRA.RadioTools.Devices.v2
             if (connectionProperties.SnmpVersion == SnmpVersion.Ver3)
             {
                 this.SetValue(Metrics.SnmpUsername, connectionProperties.ReadCommunityOrUsername, null);
-                this.SetValue(Metrics.SnmpPassword, connectionProperties.WriteCommunityOrPassword, null);
+                // Stored hashed like the key; ConstructConnectionProperties unhashes it.
+                this.SetValue(Metrics.SnmpPassword, connectionProperties.WriteCommunityOrPassword.Hash(), null);
                 this.SetValue(Metrics.SnmpAuthentication, connectionProperties.AuthenticationDigest.ToString(), null);
                 this.SetValue(Metrics.SnmpEncryption, connectionProperties.PrivacyProtocol.ToString(), null);
                 // The key is stored hashed and is unhashed again when the connection properties

@@ -14,7 +14,7 @@ namespace JALVATRA.RadioTools.Devices.v2
         /// <summary>
         /// The OID definition.
         /// </summary>
-        public string OID { get; private set; }
+        public string OID { get; set; }
 
         /// <summary>
         /// A list of additional OIDs. Only used more hardware supporting correct OIDs and broken OIDS in various firmware builds or versions.

@@ -489,6 +489,14 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
 
 		#endregion
 
+		/// <summary>
+		/// Reads one request and returns its first result, or null.
+		/// </summary>
+		protected ReadMetricResult ReadMetric(ReadMetricRequest readRequest)
+		{
+			return InternalReadMetricValue(readRequest)?.FirstOrDefault();
+		}
+
 		private IEnumerable<ReadMetricResult> ReadSingleRequestValues(ReadMetricRequest readRequest)
 		{
 			//not implimented in base class

@@ -25,6 +25,20 @@ namespace JALVATRA.RadioTools.Devices.v2.Metadata
 		{ }
 
 		/// <summary>
+		/// A standalone metric added by a device class in code, named after the metric, with its
+		/// data id.
+		/// </summary>
+		public MetricMetadata(
+			DeviceMetric metric, string dataId, MetricValueType valueType, MetricValueMeaning valueMeaning,
+			string displayName, string displayUnits, UIPage targetPage, string targetPageName = null
+		) : this(
+			metric.Name, dataId, null, MetricAffiliationType.Standalone,
+			valueType, valueMeaning, null, null, null, null, targetPage, targetPageName,
+			UIPage.Unset, null, displayName, displayUnits, false, 0, null, 0
+		)
+		{ }
+
+		/// <summary>
 		/// A metric defined at run time (a JSON-defined device): indented metrics are table
 		/// columns; the display column is kept as the delimited column.
 		/// </summary>

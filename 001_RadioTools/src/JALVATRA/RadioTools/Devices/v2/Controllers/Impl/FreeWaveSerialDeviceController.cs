@@ -81,9 +81,9 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                         case "Signal":
                            if (Device.IsRemote())
                               {
-                              if (readRequest.Metric.OID.Contains(".26543.2.7.1.3.134.1.2.2.1"))
+                              if (((SnmpMetric)readRequest.Metric).OID.Contains(".26543.2.7.1.3.134.1.2.2.1"))
                                  {
-                                 readRequest.Metric.OID = readRequest.Metric.OID.Replace(".26543.2.7.1.3.134.1.2.2.1", Device.GetInterfaceNumber().ToString());
+                                 ((SnmpMetric)readRequest.Metric).OID = ((SnmpMetric)readRequest.Metric).OID.Replace(".26543.2.7.1.3.134.1.2.2.1", Device.GetInterfaceNumber().ToString());
                                  yield return ReadMetric(readRequest);
                                  yield break;
                                  }
@@ -100,11 +100,11 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                            // iterator.
                            if (!Double.TryParse(Device[FreeWaveSerialDevice.Metrics.Performance.Noise], out remoteVariable))
                               {
-                              yield return new ReadMetricResult(null, JALVATRA.RadioTools.Constants.Messages.NA);
+                              yield return new ReadMetricResult(readRequest.Metric, JALVATRA.RadioTools.Constants.Messages.NA);
                               }
                            else
                               {
-                                 yield return new ReadMetricResult(null, Math.Round(Double.Parse(Device[FreeWaveSerialDevice.Metrics.Performance.Signal]) * -1).ToString());
+                                 yield return new ReadMetricResult(readRequest.Metric, Math.Round(Double.Parse(Device[FreeWaveSerialDevice.Metrics.Performance.Signal]) * -1).ToString());
                               }
                            yield break;
                         default:
@@ -129,13 +129,13 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                   case "RSSI":
                      if (!Double.TryParse(Device[FreeWaveSerialDevice.Metrics.Performance.Signal], out remoteVariable))
                         {
-                        yield return new ReadMetricResult(null, JALVATRA.RadioTools.Constants.Messages.NA);
+                        yield return new ReadMetricResult(readRequest.Metric, JALVATRA.RadioTools.Constants.Messages.NA);
                         }
                      else
                         {
                         // Rounds with Math.Round's default banker's rounding and formats in the
                         // current culture.
-                        yield return new ReadMetricResult(null, Math.Round(Double.Parse(Device[FreeWaveSerialDevice.Metrics.Performance.Signal]) * -1).ToString());
+                        yield return new ReadMetricResult(readRequest.Metric, Math.Round(Double.Parse(Device[FreeWaveSerialDevice.Metrics.Performance.Signal]) * -1).ToString());
                         }
                      yield break;
                   default:

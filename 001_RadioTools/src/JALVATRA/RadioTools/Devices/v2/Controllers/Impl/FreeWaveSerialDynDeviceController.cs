@@ -81,11 +81,11 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                         { 
                               if (!Double.TryParse(Device[Device.LookupMetric("Performance.Signal")], out remoteVariable))
                               {
-                               yield return new ReadMetricResult(null, JALVATRA.RadioTools.Constants.Messages.NA);
+                               yield return new ReadMetricResult(readRequest.Metric, JALVATRA.RadioTools.Constants.Messages.NA);
                                }
                               else
                               {
-                               yield return new ReadMetricResult(null, Math.Round(Double.Parse(Device[Device.LookupMetric("Performance.Signal")]) * -1).ToString());
+                               yield return new ReadMetricResult(readRequest.Metric, Math.Round(Double.Parse(Device[Device.LookupMetric("Performance.Signal")]) * -1).ToString());
                               }
                               yield break;
 
@@ -112,12 +112,12 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                 {
                     if (!Double.TryParse(Device[Device.LookupMetric("Performance.Signal")], out remoteVariable))
                     {
-                        yield return new ReadMetricResult(null, JALVATRA.RadioTools.Constants.Messages.NA);
+                        yield return new ReadMetricResult(readRequest.Metric, JALVATRA.RadioTools.Constants.Messages.NA);
                     }
                     else
                     {
                         // Signal is parsed twice; both times use the current culture.
-                        yield return new ReadMetricResult(null, Math.Round(Double.Parse(Device[Device.LookupMetric("Performance.Signal")]) * -1).ToString());
+                        yield return new ReadMetricResult(readRequest.Metric, Math.Round(Double.Parse(Device[Device.LookupMetric("Performance.Signal")]) * -1).ToString());
                     }
                     yield break;
                 }
