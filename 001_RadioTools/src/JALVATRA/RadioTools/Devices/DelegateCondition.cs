@@ -16,6 +16,14 @@ namespace JALVATRA.RadioTools.Devices
             this.predicate = predicate;
         }
 
+        /// <summary>
+        /// A condition on the device alone.
+        /// </summary>
+        public DelegateCondition(Func<GenericDevice, bool> predicate)
+            : this((device, context) => predicate(device))
+        {
+        }
+
         public Func<GenericDevice, DeviceContext, bool> GetPredicate()
         {
             return this.predicate;

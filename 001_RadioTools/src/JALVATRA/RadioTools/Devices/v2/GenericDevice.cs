@@ -498,8 +498,9 @@ namespace JALVATRA.RadioTools.Devices.v2 {
 				: column != null ? MetricAffiliationType.InventoryRecord : MetricAffiliationType.Standalone;
 			var mapper = type?.ValueMapperType != null ? (IValueMapper) Activator.CreateInstance(type.ValueMapperType, true) : null;
 
+			// A metric declared in a class that has a Condition field applies only where it holds.
 			return new MetricMetadata(
-				CreateMetricInfo(metric, field, device), null, null, affiliation,
+				CreateMetricInfo(metric, field, device), null, GetConditionInstance(field.DeclaringType), affiliation,
 				type?.MetricValueType ?? MetricValueType.String,
 				field.GetCustomAttribute<MetricMeaningAttribute>()?.MetricValueMeaning ?? MetricValueMeaning.Unspecified,
 				type?.ValueObjectType, mapper, type?.EnumValueNames,

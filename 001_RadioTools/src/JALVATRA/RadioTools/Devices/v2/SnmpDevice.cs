@@ -398,6 +398,15 @@ namespace JALVATRA.RadioTools.Devices.v2
             return devDesc != null ? devDesc.ModelName : null;
         }
 
+        /// <summary>
+        /// Whether the device answered the metric: it holds a value for it other than NA.
+        /// </summary>
+        public bool IsSupported(DeviceMetric metric)
+        {
+            var value = this[metric];
+            return !string.IsNullOrWhiteSpace(value) && value != Constants.Messages.NA;
+        }
+
         public string GetIpAddress()
         {
             return this[Metrics.IpAddress];

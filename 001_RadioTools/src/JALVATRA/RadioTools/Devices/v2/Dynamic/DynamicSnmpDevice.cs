@@ -370,7 +370,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
 
             // Conditions are checked against the metrics current when the display condition runs,
             // not when it was parsed.
-            var pred = new DelegateCondition((d, c) => predicate.Evaluate(new RuntimeContext(d)).Value as bool? == true);
+            var pred = new DelegateCondition(d => predicate.Evaluate(new RuntimeContext(d)).Value as bool? == true);
 
             return pred;
         }

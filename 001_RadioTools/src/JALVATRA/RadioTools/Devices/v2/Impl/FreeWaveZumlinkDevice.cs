@@ -1,7 +1,6 @@
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects;
-using JALVATRA.RadioTools.Metadata;
 using JALVATRA.RadioTools.Services;
 using System;
 
@@ -525,7 +524,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 /// order, define the layout.
                 /// </summary>
                 [BindDelimitedColumn(50)]
-                [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(BaudRate))]
+                [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(BaudCodeMapper))]
                 [MetricConstraint]
                 public static readonly SnmpMetric Com1BaudRate
                     = new SnmpMetric(
@@ -669,7 +668,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 /// each 20 above its COM1 counterpart.
                 /// </summary>
                 [BindDelimitedColumn(70)]
-                [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(BaudRate))]
+                [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(BaudCodeMapper))]
                 [MetricConstraint]
                 public static readonly SnmpMetric COM2BaudRate
                     = new SnmpMetric(

@@ -6,11 +6,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using Renci.SshNet;
 using JALVATRA.RadioTools.Common;
-using JALVATRA.RadioTools.Common.ComConnector;
-using JALVATRA.RadioTools.Common.Util;
-using JALVATRA.RadioTools.Common.MessageQueue;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Devices.v2.Services;
 using JALVATRA.RadioTools.Devices.v2.Objects;
 using JALVATRA.RadioTools.Devices.v2.Objects.Orbit;
 
@@ -466,7 +462,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
 				/// <summary>
 				/// The cellular module counts as present unless the current band reads exactly "0".
 				/// </summary>
-				public static readonly ICondition Condition = new DelegateCondition(device => device[MifCellStatusTable.CurrentBand] != "0");
+				public static readonly ICondition Condition = new DelegateCondition(device => device[MifCellStatusTable.MIfCellBand] != "0");
 			}
 
 			[MetricUISetup(UIPage.Page3)]
@@ -644,8 +640,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
 				// Results are filtered on both the requested meaning and the page, so a page with
 				// no metric of that meaning also yields an empty list.
 				return GetDeviceMetricsMetadata()
-					.Where(kvp => kvp.Value.Function == metricValueMeaning)
-					.Where(kvp => kvp.Value.Page == pageName)
+					.Where(kvp => kvp.Value.ValueMeaning == metricValueMeaning)
+					.Where(kvp => kvp.Value.TargetPage == pageName)
 					.Select(kvp => kvp.Key)
 					.ToList();
 			}

@@ -4,6 +4,8 @@ using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects;
 using JALVATRA.RadioTools.Devices.v2.Objects.Radwin;
 
+using MetricSetup = JALVATRA.RadioTools.Devices.v2;
+
 namespace JALVATRA.RadioTools.Devices.v2.Impl
 {
 	/// <summary>

@@ -5,6 +5,8 @@ using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects;
 using JALVATRA.RadioTools.Devices.v2.Objects.Reason;
 
+using MetricSetup = JALVATRA.RadioTools.Devices.v2;
+
 namespace JALVATRA.RadioTools.Devices.v2.Impl
 {
 	/// <summary>

@@ -15,6 +15,13 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
         {
         }
 
+        /// <summary>
+        /// The device type (0 NDLT, 1 BRUT, 2 RRUT) and configuration mode the unit reports; 0
+        /// until set.
+        /// </summary>
+        public int RawDeviceType { get; set; }
+        public int ConfigurationMode { get; set; }
+
 
 
         /// <summary>

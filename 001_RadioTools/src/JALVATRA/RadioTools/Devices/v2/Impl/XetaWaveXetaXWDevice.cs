@@ -3,16 +3,8 @@ using System.ComponentModel;
 using System.Dynamic;
 using Brainboxes.IO;
 using JALVATRA.RadioTools.Common;
-using JALVATRA.RadioTools.Config;
-using JALVATRA.RadioTools.Devices.v2.Logic;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects;
-using JALVATRA.RadioTools.Logging;
-using JALVATRA.RadioTools.Monitor;
-using JALVATRA.RadioTools.Monitor.StatusMonitor;
-using JALVATRA.RadioTools.Security.Vault;
-using JALVATRA.RadioTools.Serializers;
-using JALVATRA.RadioTools.Snmp;
 using Newtonsoft.Json;
 
 namespace JALVATRA.RadioTools.Devices.v2.Impl
