@@ -295,11 +295,15 @@ internal sealed partial class UpdateManager
 
 		public void cdp(string value) => version = value;
 
+		public string cdq() => details;
+
 		public void cdq(string value) => details = value;
 
 		public void cdp(bool value) => updateAvailable = value;
 
 		public bool jjq() => updateAvailable;
+
+		public string cdr() => message;
 
 		public void cdr(string value) => message = value;
 	}

@@ -1,5 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using JALVATRA.RadioTools.Utilities;
 using NLog;
 using Xunit;
@@ -46,6 +49,35 @@ namespace RadioTools.Tests
             Assert.Equal("not the bridge", shown);
             Assert.Single(lines);
             Assert.EndsWith(" port opened", lines[0]);
+        }
+
+        [Fact]
+        public void TheLogPageListsTheLoggedMessages()
+        {
+            AppContext.InitializeLogger(false);
+            using (var panel = new LogPanel())
+            {
+                LogManager.GetLogger("StartTests").Info("first");
+                LogManager.GetLogger("StartTests").Error("second");
+
+                var lines = panel.Controls.OfType<TextBox>().Single().Lines.Where(l => l.Length > 0).ToArray();
+                Assert.Equal(2, lines.Length);
+                Assert.EndsWith(" first", lines[0]);
+                Assert.EndsWith(" second", lines[1]);
+            }
+        }
+
+        [Fact]
+        public void ViewsToRefreshReachOnlyTheHandlersOfThatEvent()
+        {
+            int refreshed = 0, progressed = 0;
+            AppContext.Subscribe(new EventHandler<EventArgs>((s, e) => refreshed++));
+            AppContext.Subscribe(new EventHandler<ProgressChangedEventArgs>((s, e) => progressed++));
+
+            AppContext.RefreshViews();
+
+            Assert.Equal(1, refreshed);
+            Assert.Equal(0, progressed);
         }
     }
 }
