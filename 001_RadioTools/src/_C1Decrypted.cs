@@ -87,6 +87,12 @@ internal sealed class MetricGroup
 
 		private string text;
 
+		public MetricValue(string modifier, string value)
+		{
+			this.modifier = modifier;
+			this.text = value;
+		}
+
 		public string Modifier
 		{
 			get

@@ -284,9 +284,8 @@ namespace JALVATRA.RadioTools.Common
 
         #region Type Conversion Functions (Parsers)
         /// <summary>
-        /// Per-type conversion used by both FormatValue and ParseValue. It is keyed by the exact
-        /// declared property type, so a subclass or nullable variant of a listed type falls through
-        /// to ToString or Convert.ChangeType.
+        /// Per-type conversion used by FormatValue. It is keyed by the exact declared property
+        /// type, so a subclass or nullable variant of a listed type falls through to ToString.
         /// </summary>
         private static Dictionary<Type, Func<object, object>> formatHandlers = new Dictionary<Type, Func<object, object>>();
         static DefaultSettings()
@@ -331,8 +330,11 @@ namespace JALVATRA.RadioTools.Common
             if (string.IsNullOrEmpty(value))
                 return null;
 
-            if (formatHandlers.ContainsKey(t))
-                return formatHandlers[t](value);
+            // Enums are written by name and string lists joined with ",", as FormatValue writes them.
+            if (t.IsEnum)
+                return Enum.Parse(t, value);
+            if (t == typeof(List<string>))
+                return value.Split(',').ToList();
 
             // Conversion uses the current culture, so numeric text is read in the same culture it
             // was written with by ToString.

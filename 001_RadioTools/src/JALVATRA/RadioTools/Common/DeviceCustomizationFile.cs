@@ -214,8 +214,9 @@ namespace JALVATRA.RadioTools.Common
 
 		public static string CreateKey(string deviceSerial, string deviceModel)
 		{
-			// For example, serial "A12" and model "X5" give the key "A12|X5".
-			return deviceSerial + "|" + deviceModel;
+			// For example, serial "A12" and model "X5" give the key "A12:X5", the form the PulseNET
+			// import looks up; "|" would split the key cell, as it delimits the cells.
+			return deviceSerial + ":" + deviceModel;
 		}
 
 		/// <summary>

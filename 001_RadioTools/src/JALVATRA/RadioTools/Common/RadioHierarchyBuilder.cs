@@ -122,7 +122,14 @@ namespace JALVATRA.RadioTools.Common
                 Logger.Trace("ip parent {0}", ipAddr ?? "");
 
                 PendingDevice pair = new PendingDevice(p);
-                allDevices.Add(pair);
+                // Devices without a parent are the roots; a remote waits for its master, any other
+                // device with a parent for whichever placed device is its parent.
+                if (string.IsNullOrWhiteSpace(ipAddr))
+                    allDevices.Add(pair);
+                else if (p.IsRemote())
+                    unmatchedDevices.Add(pair);
+                else
+                    remoteToRemoteDevices.Add(pair);
             });
 
             // With remote-to-remote allowed, those devices join the unmatched list and get linked

@@ -23,6 +23,11 @@ namespace JALVATRA.RadioTools.Devices.v2
         public string ID => GenericDevice.GetMetricMetadata(this)?.MetricId;
 
         /// <summary>
+        /// Setup metrics are settings; every other metric holds data read from the device.
+        /// </summary>
+        public DeviceMetricInfo Info => new DeviceMetricInfo(this is SetupMetric ? DeviceMetricSource.Settings : DeviceMetricSource.Data);
+
+        /// <summary>
         /// Whether the metric applies to the device: true unless its metadata has a condition that
         /// the device does not meet.
         /// </summary>

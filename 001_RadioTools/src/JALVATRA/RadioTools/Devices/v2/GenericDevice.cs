@@ -649,6 +649,19 @@ namespace JALVATRA.RadioTools.Devices.v2 {
 			return this[Metrics.ParentDevice];
 		}
 
+		/// <summary>
+		/// The parent reference a device hierarchy is built from: the parent device name.
+		/// </summary>
+		public string GetParentSource() {
+			return GetParentDevice();
+		}
+
+		/// <summary>
+		/// The device type held in the type column (the connection type metric); the radio kinds
+		/// list their device types by these names.
+		/// </summary>
+		public string DeviceType => GetConnectionType();
+
 		public virtual string GetRelationship() {
 			return this[Metrics.Relationship];
 		}

@@ -25,5 +25,13 @@ namespace JALVATRA.RadioTools.Devices.v2
         {
             return GenericDevice.GetMetricMetadata(metric);
         }
+
+        /// <summary>
+        /// The metric's name, or an empty string for no metric.
+        /// </summary>
+        public static string GetSafeMetricName(this DeviceMetric metric)
+        {
+            return metric?.Name ?? string.Empty;
+        }
     }
 }

@@ -74,14 +74,15 @@ namespace JALVATRA.RadioTools.Devices.Storage.Migration
             {
                 // A radio kind with no known item or no radio types is skipped, so its devices are
                 // only reported as unassigned below.
-                var kindItem = Common.RadioKindItem.KnownItems.FirstOrDefault(k => k.RadioKind == radioKind);
+                var kindItem = Common.RadioKindItem.KnownItems.FirstOrDefault(k => k.Kind == radioKind);
                 var radioTypes = kindItem?.RadioTypes;
                 if (radioTypes == null || radioTypes.Count == 0)
                     continue;
 
-                var devicesOfKind = legacyDevices.Where(d => radioTypes.Contains(d.ModelName)).ToList();
+                var devicesOfKind = legacyDevices.Where(d => radioTypes.Contains(d.DeviceType)).ToList();
                 var builder = new Common.RadioHierarchyBuilder(devicesOfKind);
-                var hierarchy = builder.Build(isWideband: radioKind != Common.RadioKind.Narrowband);
+                // Remote-to-remote chains are allowed for narrowband radios only.
+                var hierarchy = builder.Build(allowRemote2Remote: radioKind == Common.RadioKind.Narrowband);
 
                 // A working copy that MigrateHierarchyItem shrinks as it places devices; whatever
                 // is left was not placed in the hierarchy.
@@ -198,6 +199,9 @@ namespace JALVATRA.RadioTools.Devices.Storage.Migration
         private static void MigrateBackupFiles(IDeviceStorage newStorage, IDeviceStorage legacyStorage, System.Collections.Generic.Dictionary<string, string> oldIdToNewId)
         {
             var backupDir = Common.SettingsManager.RadioBackupsPath;
+            // Without a backups folder there is nothing to convert.
+            if (!System.IO.Directory.Exists(backupDir))
+                return;
             // Only the top folder is scanned, and *.* also picks up .bak files left by an earlier
             // run; those normally fail the id lookup and are skipped.
             var backupFiles = System.IO.Directory.EnumerateFiles(backupDir, "*.*", System.IO.SearchOption.TopDirectoryOnly).ToList();
@@ -226,7 +230,7 @@ namespace JALVATRA.RadioTools.Devices.Storage.Migration
                     // write still leaves the .bak copy.
                     System.IO.File.Move(file, backupOfBak);
 
-                    System.IO.File.WriteAllText(file, newStorage.SerializeDevice(device, pretty: true));
+                    System.IO.File.WriteAllText(file, newStorage.SerializeDevice(device, preserveModificationDate: true));
                     migrated++;
                 }
                 catch (System.Exception ex)
@@ -258,9 +262,8 @@ namespace JALVATRA.RadioTools.Devices.Storage.Migration
                     ?? throw new System.InvalidOperationException("Device not found for hierarchy item: " + item.DeviceId + ".");
 
                 var oldId = device.Id;
-                // Built with withRandom false, presumably so the same device always maps to the
-                // same id.
-                var newId = Devices.v2.GenericDevice.GenerateId(device, withRandom: false);
+                // A new random id: the legacy name-and-serial id is not unique.
+                var newId = Devices.v2.GenericDevice.GenerateId(device, useLegacyFormat: false);
 
                 device.SetId(newId);
                 device.SetParentId(parentId);
