@@ -245,15 +245,13 @@ internal sealed partial class NmeaParser
         Rmc.Longitude = ConvertToDegrees(Convert.ToDouble(fields[4],
                                                           CultureInfo.InvariantCulture) / 100);
 
-        // This branch writes LatitudeHemisphere, so the east/west result overwrites the
-        // north/south value set above.
         if (fields[5] == StringTable.ToOid(199478342))
         {
-            Rmc.LatitudeHemisphere = Cardinal.East;
+            Rmc.LongitudeHemisphere = Cardinal.East;
         }
         else
         {
-            Rmc.LatitudeHemisphere = Cardinal.West;
+            Rmc.LongitudeHemisphere = Cardinal.West;
         }
 
         // Ground speed is stored in whatever unit the sentence gives, with no conversion.

@@ -38,7 +38,7 @@ namespace JALVATRA.RadioTools.Core {
         /// <param name="inputNum">The input number to check: 1-3.</param>
         /// <returns><c>true</c> if the input is high; otherwise <c>false</c>.</returns>
         public bool GetInputState(int inputNum) {
-            return this._clientEd588.Inputs[0].Value == 1;
+            return this._clientEd588.Inputs[inputNum - 1].Value == 1;
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace JALVATRA.RadioTools.Core {
         /// <param name="relayNum">The relay number to check: 1-3.</param>
         /// <returns><c>true</c> if the relay is high; otherwise <c>false</c>.</returns>
         public bool GetRelayState(int relayNum) {
-            return this._clientEd588.Outputs[0].Value == 1;
+            return this._clientEd588.Outputs[relayNum - 1].Value == 1;
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace JALVATRA.RadioTools.Core {
         /// <param name="relayNum">The relay number: 1-3.</param>
         /// <param name="high">Whether the relay should be 1 (high) or 0.</param>
         public void SetRelayState(int relayNum, bool high) {
-            this._clientEd588.Outputs[relayNum].Value = high ? 1 : 0;
+            this._clientEd588.Outputs[relayNum - 1].Value = high ? 1 : 0;
         }
 
         /// <summary>

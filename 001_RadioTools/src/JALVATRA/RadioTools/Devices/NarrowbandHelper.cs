@@ -227,9 +227,9 @@ namespace JALVATRA.RadioTools.Devices
                         throw new Exception("Failed to put 352");
 
                     DLinkMessage message = dlink.Get(352);
-                    // Any reply type other than "0040" aborts the read and, not being a timeout,
+                    // Any reply other than a success aborts the read and, not being a timeout,
                     // is not retried.
-                    if (message.MessageType != "0040")
+                    if (message.MessageType != DLinkMessage.TYPE_SUCCESS)
                         throw new Exception("Unexpected response!");
                     result.Add(message);
 
@@ -238,7 +238,7 @@ namespace JALVATRA.RadioTools.Devices
                         throw new Exception("Failed to put 352");
 
                     message = dlink.Get(352);
-                    if (message.MessageType != "0040")
+                    if (message.MessageType != DLinkMessage.TYPE_SUCCESS)
                         throw new Exception("Unexpected response!");
                     result.Add(message);
 
@@ -247,7 +247,7 @@ namespace JALVATRA.RadioTools.Devices
                         throw new Exception("Failed to put 352");
 
                     message = dlink.Get(352);
-                    if (message.MessageType != "0040")
+                    if (message.MessageType != DLinkMessage.TYPE_SUCCESS)
                         throw new Exception("Unexpected response!");
                     result.Add(message);
 
@@ -256,7 +256,7 @@ namespace JALVATRA.RadioTools.Devices
                         throw new Exception("Failed to put 352");
 
                     message = dlink.Get(352);
-                    if (message.MessageType != "0040")
+                    if (message.MessageType != DLinkMessage.TYPE_SUCCESS)
                         throw new Exception("Unexpected response!");
                     result.Add(message);
 

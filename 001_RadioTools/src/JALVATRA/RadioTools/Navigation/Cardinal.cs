@@ -10,6 +10,12 @@ namespace JALVATRA.RadioTools.Navigation
 		North = 0,
 		South = 1,
 		East = 2,
-		West = 3
+		West = 3,
+
+		/// <summary>Short names of the same directions.</summary>
+		N = North,
+		S = South,
+		E = East,
+		W = West
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 /// <summary>Contains items specific to an interface to a Global Positioning System.</summary>
 namespace JALVATRA.RadioTools.Navigation.NMEA
@@ -16,7 +17,10 @@ namespace JALVATRA.RadioTools.Navigation.NMEA
 		Differential_GPS_SPSMode_FixValid = 2,
 
 		/// <summary>GPS - PPS Mode, fix valid.</summary>
-		GPS_PPSMode_FixValid = 3
+		GPS_PPSMode_FixValid = 3,
+
+		/// <summary>No valid fix (the name the replayed tracks use).</summary>
+		Invalid = FixNotAvailable
 	}
 
 	/// <summary>Structure corresponding to an NMEA 0183 Global Positioning System Fix.</summary>
@@ -128,6 +132,9 @@ namespace JALVATRA.RadioTools.Navigation.NMEA
 		/// <summary>Gets or sets the current longitude as reported in the GPS, in degrees.</summary>
 		public double Longitude; //Longitude, in degrees
 
+		/// <summary>Gets or sets the current longitude's hemisphere as reported in the GPS.</summary>
+		public Cardinal LongitudeHemisphere; //East or West Longitude
+
 		/// <summary>Gets or sets the speed over the ground (SOG), in nautical miles per hour.</summary>
 		public double GroundSpeed; //Speed Over Ground in Nautical MAs Per Hour
 
@@ -139,6 +146,51 @@ namespace JALVATRA.RadioTools.Navigation.NMEA
 
 		/// <summary>Gets or sets the year, in years, as reported in the GPS.</summary>
 		public Int32 Year; //Year
+
+		/// <summary>Gets or sets the number of data values read by methods in the
+		/// NMEADataClient since the last Connect was initiated.</summary>
+		public Int32 Count;
+	}
+
+	/// <summary>One satellite of an NMEA 0183 Satellites in View sentence.</summary>
+	public class Satellite
+	{
+		/// <summary>Gets or sets the satellite PRN number.</summary>
+		public Int32 Id { get; set; }
+
+		/// <summary>Gets or sets the elevation, in degrees.</summary>
+		public Int32 Elevation { get; set; }
+
+		/// <summary>Gets or sets the azimuth, in degrees from true north.</summary>
+		public Int32 Azimuth { get; set; }
+
+		/// <summary>Gets or sets the signal to noise ratio, in dB.</summary>
+		public Int32 SignalQuality { get; set; }
+
+		/// <summary>Gets or sets whether the satellite is used in the solution.</summary>
+		public Boolean Used { get; set; }
+	}
+
+	/// <summary>The satellites in view by id; adding a satellite again replaces the earlier report.</summary>
+	public class Satellites : Dictionary<Int32, Satellite>
+	{
+		public void Add(Satellite satellite)
+		{
+			this[satellite.Id] = satellite;
+		}
+	}
+
+	/// <summary>Class corresponding to NMEA 0183 Global Positioning System Satellites in View sentences.</summary>
+	public class GPGSVData
+	{
+		/// <summary>Gets or sets the number of sentences in the current cycle.</summary>
+		public UInt32 TotalNumberOfMessages;
+
+		/// <summary>Gets or sets the number of satellites in view.</summary>
+		public Int32 SatellitesInView;
+
+		/// <summary>Gets or sets the satellites reported.</summary>
+		public Satellites Satellites = new Satellites();
 
 		/// <summary>Gets or sets the number of data values read by methods in the
 		/// NMEADataClient since the last Connect was initiated.</summary>

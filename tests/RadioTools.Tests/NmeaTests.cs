@@ -1,0 +1,72 @@
+using System.Linq;
+using System.Text;
+using JALVATRA.RadioTools.Navigation;
+using JALVATRA.RadioTools.Navigation.NMEA;
+using Xunit;
+
+namespace RadioTools.Tests
+{
+    public class NmeaTests
+    {
+        // The parser reads its sentence names, field separator and hemisphere letters from the
+        // string table, so the sentences are written with the texts the stand-in table returns.
+        private static readonly string Separator = StringTable.ToOid(199478386);
+
+        private static void Dispatch(NmeaParser parser, int header, params string[] fields)
+        {
+            parser.DispatchSentence(StringTable.ToOid(header), Encoding.ASCII.GetBytes(string.Join(Separator, fields)));
+        }
+
+        [Fact]
+        public void SentencesFillGgaGsaGsvAndRmc()
+        {
+            var parser = new NmeaParser();
+            Dispatch(parser, 199334817, "123519", "4807.038", StringTable.ToOid(199477300), "01131.000", StringTable.ToOid(199478342), "1", "08", "0.9", "545.4");
+            Dispatch(parser, 199334805, "A", "3", "04", "05", "", "09", "", "", "", "", "", "", "", "", "2.5", "1.3", "2.1");
+            Dispatch(parser, 199334793, "2", "1", "08", "04", "40", "083", "46", "07", "23", "310", "38");
+            Dispatch(parser, 199334909, "225446", "A", "4916.45", "N", "12311.12", "W", "000.5", "054.7", "191194");
+
+            Assert.Equal(new[] { 12, 35, 19 }, new[] { parser.Gga.Hour, parser.Gga.Minute, parser.Gga.Second });
+            Assert.Equal(48.1173, parser.Gga.Latitude, 5);
+            Assert.Equal(Cardinal.South, parser.Gga.LatitudeHemisphere);
+            Assert.Equal(11.51667, parser.Gga.Longitude, 5);
+            Assert.Equal(Cardinal.East, parser.Gga.LongitudeHemisphere);
+            Assert.Equal(GPSQuality.GPS_SPSMode, parser.Gga.GPSQuality);
+            Assert.Equal(8, parser.Gga.NumberOfSatellitesInUse);
+            Assert.Equal(545.4, parser.Gga.Altitude);
+
+            Assert.Equal('A', parser.Gsa.Mode);
+            Assert.Equal(new[] { 4, 5, 0, 9 }, parser.Gsa.SatsInSolution.Take(4));
+            Assert.Equal(2.5, parser.Gsa.PDOP);
+            Assert.Equal(2.1, parser.Gsa.VDOP);
+
+            Assert.Equal(2u, parser.Gsv.TotalNumberOfMessages);
+            Assert.Equal(8, parser.Gsv.SatellitesInView);
+            Assert.Equal(new[] { 4, 7 }, parser.Gsv.Satellites.Values.Select(s => s.Id));
+            Assert.True(parser.Gsv.Satellites[4].Used);
+            Assert.False(parser.Gsv.Satellites[7].Used);
+            Assert.Equal(310, parser.Gsv.Satellites[7].Azimuth);
+
+            Assert.Equal(new[] { 19, 11, 94 }, new[] { parser.Rmc.Day, parser.Rmc.Month, parser.Rmc.Year });
+            Assert.Equal('A', parser.Rmc.DataValid);
+            Assert.Equal(Cardinal.North, parser.Rmc.LatitudeHemisphere);
+            Assert.Equal(Cardinal.West, parser.Rmc.LongitudeHemisphere);
+            Assert.Equal(123.18533, parser.Rmc.Longitude, 5);
+            Assert.Equal(4, parser.SentenceCount());
+        }
+
+        [Fact]
+        public void SentenceWithBadChecksumIsRefused()
+        {
+            const string body = "GPGGA,123519,4807.038,N,01131.000,E,1,08,0.9,545.4,M,46.9,M,,";
+            byte checksum = 0;
+            foreach (char c in body) checksum ^= (byte)c;
+
+            var parser = new NmeaParser();
+            parser.FeedBytes(Encoding.ASCII.GetBytes("noise$" + body + "*" + checksum.ToString("X2") + "\r\n"));
+            Assert.Equal(1, parser.SentenceCount());
+            parser.FeedBytes(Encoding.ASCII.GetBytes("$" + body + "*" + ((byte)(checksum ^ 1)).ToString("X2") + "\r\n"));
+            Assert.Equal(1, parser.SentenceCount());
+        }
+    }
+}
