@@ -1,5 +1,6 @@
 using System;
 using System.IO.Ports;
+using System.Linq;
 using System.Text.RegularExpressions;
 
 using JALVATRA.RadioTools.Utilities;
@@ -17,6 +18,60 @@ namespace JALVATRA.RadioTools.Devices
         /// Separates a name from its value in a line of the unit's IPCONFIG answer.
         /// </summary>
         private const string END_KEY = "=";
+
+        #region Diagnostics mode (SerialDeviceController)
+        // A command is its name and CR; the unit answers with the name, then "value=VALUE fault=0 OK"
+        // on the next line and the prompt '>'. The setup dump (CallScmd) holds one such pair per
+        // setting, the pairs separated by blank lines. The zone table (ZoneDataQueryCmd) has one
+        // line per counter: "Tx|Rx|Error NETWORK Y|N COUNT", Y for a remote network.
+
+        public const string CallScmd = "SCMD";
+        public const string CommandIP_Address = "IPAD";
+        public const string CommandIP_Mask = "IPMK";
+        public const string ZoneDataQueryCmd = "ZONE";
+        public const string ZoneDataZeroQueryCmd = "ZONECLR";
+
+        /// <summary>The zone counter metrics (DLinkSerialDevice.Metrics.Zone_N_*) by id.</summary>
+        public static readonly string[] ZoneCommands = new[] { 1, 2, 3, 4, 5, 6, 7, 8 }
+            .SelectMany(n => new[] { "Tx", "Rx", "Error" }.Select(counter => "Zone_" + n + "_" + counter)).ToArray();
+
+        public const string ZoneDataRegex = @"^\s*(?<Name>Tx|Rx|Error)\s+(?<RNet>\d+)\s+(?<Remote>[YN])\s+(?<Value>\d+)\s*$";
+        public const string Name = "Name";
+        public const string RNet = "RNet";
+        public const string Remote = "Remote";
+        public const string Value = "Value";
+        /// <summary>Metric id of a zone counter: {0} the counter, {1} the network (Zero when local).</summary>
+        public const string ZoneDataMetricKey = "Zone_{1}_{0}";
+        public const string Zero = "0";
+
+        public static readonly string[] NewLineDelimiters = { "\r\n", "\r", "\n" };
+        /// <summary>The " fault" left after GetResponseValue cut the status off a reply.</summary>
+        public const string Pattern1 = @"\s*fault$";
+        /// <summary>Put before a command name to remove its echo (with or without the '!').</summary>
+        public const string Pattern2 = "!?";
+        // A value is written on one line.
+        public const string Pattern3 = "\r";
+        public const string Pattern4 = "";
+        public const string Pattern5 = "\n";
+        public const string Pattern6 = "";
+        /// <summary>Blank lines between the pairs of the setup dump.</summary>
+        public const string Pattern7 = @"^\s*?$";
+        /// <summary>A value made of KEY=VALUE settings, e.g. "WZA=ZONE1,WZB=ZONE2".</summary>
+        public const string Cpattern1 = @"^\w+=[^,]*(,\w+=[^,]*)+$";
+        // Markers of an accepted write in the reply.
+        public const string Yes = "YES";
+        public const string Y = "Y";
+
+        public static readonly string LogMsg1 = StringTable.ToOid(199608001);
+        public static readonly string LogMsg2 = StringTable.ToOid(199608002);
+        public static readonly string LogMsg3 = StringTable.ToOid(199608003);
+        public static readonly string LogMsg6 = StringTable.ToOid(199608006);
+        public static readonly string LogMsg7 = StringTable.ToOid(199608007);
+        public static readonly string CantEnterDiagnostics = StringTable.ToOid(199608010);
+        public static readonly string WriteException1 = StringTable.ToOid(199608011);
+        /// <summary>Formatted with the unit's reply.</summary>
+        public static readonly string WriteException2 = StringTable.ToOid(199608012) + ": {0}";
+        #endregion
 
         /// <summary>
         /// Matching is case-sensitive. Unknown strings, including "None", map to Parity.None.

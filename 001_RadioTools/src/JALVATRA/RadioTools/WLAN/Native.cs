@@ -186,7 +186,7 @@ namespace JALVATRA.RadioTools.WLAN
 		/// codes use WLAN_NOTIFICATION_ACM.
 		/// </summary>
 		public WLAN_NOTIFICATION_SOURCE notificationSource; // Notification source.
-		public Int32 notificationCode; // Notification code.
+		public UInt32 notificationCode; // Notification code.
 		public Guid interfaceGuid; // Interface GUID.
 		/// <summary>
 		/// pData may be zero, so check it and dwDataSize before reading the extra data.
