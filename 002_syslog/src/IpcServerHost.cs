@@ -30,7 +30,8 @@ public sealed class IpcServerHost
             properties[StringTable.bpv(-2109242203)] = StringTable.bpv(-2109242209);
 
             this.channel = new IpcChannel(properties, ak, bvn);
-            this.channel.IsSecured = false;
+            // Mono's IpcChannel has no IsSecured: set it by name where the runtime has it.
+            this.channel.GetType().GetProperty("IsSecured")?.SetValue(this.channel, false, null);
 
             ChannelServices.RegisterChannel(channel, false);
 

@@ -74,6 +74,38 @@ internal sealed partial class MessageQueue {
 	private void OnTimerTick(Object state) { ProcessQueue(); }
 
 	/// <summary>
+	/// Hands each session's queued rows to its storer and empties the queue; rows that the storer
+	/// refuses or fails on are written to the event log and dropped.
+	/// </summary>
+	public void ProcessQueue() {
+		foreach(String key in new List<String>(queues.Keys)) {
+			List<String[]> rows;
+			lock(queues[key]) {
+				rows = DeepClone(queues[key]);
+				queues[key].Clear();
+			}
+			if(rows.Count == 0) {
+				continue;
+			}
+			try {
+				if(!sessions[key].GetStorerInstance().Validate(rows)) {
+					EventLogWriter.WriteEntry("Log handler " + key + " did not store " + rows.Count + " rows", EventLogEntryType.Warning);
+				}
+			} catch(Exception exception) {
+				EventLogWriter.WriteEntry("Log handler " + key + ": " + exception.Message, EventLogEntryType.Warning);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Stops the timer and stores what is still queued.
+	/// </summary>
+	public void ShutdownLogHandler() {
+		timer.Dispose();
+		ProcessQueue();
+	}
+
+	/// <summary>
 	/// Copies the object by serializing it to memory and reading it back, so the whole object graph
 	/// must be serializable. A null source returns default(T).
 	/// </summary>

@@ -68,7 +68,7 @@ public sealed class SyslogReceiver
     /// Regular Expression object used to parse the incoming syslog message
     /// </summary>
     private Regex mSyslogMessageParser = new Regex(
-        @"<(?<pri>\d+)>(?<timestamp>[A-Za-z][A-Za-z\s\d]{2}[\s:\d]{11})?(?<device>[^:\s]*)?\s(?<msg>[^\x00]*)(?<ZeroByte>[\x00])?",
+        @"<(?<pri>\d+)>(?<timestamp>[A-Za-z][A-Za-z\s\d]{2}[\s:\d]{13})?(?<device>[^:\s]*)?\s(?<msg>[^\x00]*)(?<ZeroByte>[\x00])?",
         RegexOptions.Compiled | RegexOptions.IgnorePatternWhitespace);
 
     /// <summary>
@@ -299,6 +299,10 @@ public sealed class SyslogReceiver
         // The queue is created only after the bind succeeds, so a failed Start never leaves one
         // behind.
         _logHandler = new MessageQueue(_logTimer);
+
+        // A restart after Stop fills the tables again from the configuration.
+        _ipLogHandlerList.Clear();
+        _forwardingList.Clear();
 
         if (sConfig != null)
         {
@@ -699,6 +703,8 @@ public sealed class SyslogReceiver
     /// </summary>
     public void Stop()
     {
+        SetListenerStatus(false);
+
         //close the sockets
         if (mReceiveSocket != null)
         {
