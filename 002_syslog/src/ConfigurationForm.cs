@@ -6,6 +6,14 @@ using Telerik.WinControls.UI;
 
 public sealed class ConfigurationForm : RadForm
 {
+	public static string DialogValueOne;
+
+	public static string DialogValueTwo;
+
+	public static string DialogValueThree;
+
+	public static string DialogValueFour;
+
 	public ConfigurationForm()
 	{
 		this.InitializeComponent();
@@ -25,10 +33,10 @@ public sealed class ConfigurationForm : RadForm
 		}
 		else
 		{
-			DeviceSetupForm.DialogValueOne = this.firstValueTextBox.Text.ToString();
-			DeviceSetupForm.DialogValueTwo = this.secondValueTextBox.Text.ToString();
-			DeviceSetupForm.DialogValueThree = this.thirdValueTextBox.Text.ToString();
-			DeviceSetupForm.DialogValueFour = this.fourthValueTextBox.Text.ToString();
+			DialogValueOne = this.firstValueTextBox.Text.ToString();
+			DialogValueTwo = this.secondValueTextBox.Text.ToString();
+			DialogValueThree = this.thirdValueTextBox.Text.ToString();
+			DialogValueFour = this.fourthValueTextBox.Text.ToString();
 			base.Close();
 		}
 	}

@@ -135,7 +135,7 @@ public sealed class MainForm3 : Form
 					bool flag3 = sender is DataGridView && this.stopButton.Enabled;
 					if (flag3)
 					{
-						rtuSettingsDialog.LockConnectionGroup();
+						rtuSettingsDialog.DisableConnectionSettings();
 					}
 					bool flag4 = rtuSettingsDialog.ShowDialog() == DialogResult.OK;
 					if (flag4)
@@ -944,7 +944,7 @@ public sealed class MainForm3 : Form
 
 	private void DeviceSetupButton_Click(object sender, EventArgs e)
 	{
-		DeviceSetupForm deviceSetupForm = new DeviceSetupForm();
+		ConfigurationForm deviceSetupForm = new ConfigurationForm();
 	}
 
 	private void SetupTogglePictureBox_Click(object sender, EventArgs e)

@@ -632,6 +632,7 @@ public sealed class ModbusClient
                         this.Logger.ToLog("{0} (0x{1}) Address {2}", new object[]
 						{
 							GetFunctionName(functionCode),
+							functionCode.ToString("X2"),
 							address
 						});
                     }
@@ -640,6 +641,7 @@ public sealed class ModbusClient
                         this.Logger.ToLog("{0} (0x{1}) Address {2}, count {3}", new object[]
 						{
 							GetFunctionName(functionCode),
+							functionCode.ToString("X2"),
 							address,
 							count
 						});
@@ -741,6 +743,7 @@ public sealed class ModbusClient
                     this.Logger.ToLog("{0} (0x{1}) Address {2}", new object[]
 					{
 						GetFunctionName(functionCode),
+						functionCode.ToString("X2"),
 						address
 					});
                 }
@@ -803,6 +806,7 @@ public sealed class ModbusClient
                     this.Logger.ToLog("{0} (0x{1}) Address {2}, count {3}", new object[]
 					{
 						GetFunctionName(functionCode),
+						functionCode.ToString("X2"),
 						address,
 						count
 					});

@@ -22,8 +22,8 @@ public static class RegisterFormatter
         }
         switch (registerType)
         {
-            case ModbusPollerResponder.eRegisters.Coils:
-            case ModbusPollerResponder.eRegisters.DiscreteInputs:
+            case ModbusPollerResponder.eRegisters.ReadCoils:
+            case ModbusPollerResponder.eRegisters.ReadDI:
                 // Only the lowest bit decides the state, so 3 and 1 format the same way and 2
                 // formats like 0.
                 if ((value & 1) == 1)
@@ -31,8 +31,8 @@ public static class RegisterFormatter
                     return StringTable.bpv(-2109352581);
                 }
                 return StringTable.bpv(-2109352608);
-            case ModbusPollerResponder.eRegisters.HoldingRegisters:
-            case ModbusPollerResponder.eRegisters.InputRegisters:
+            case ModbusPollerResponder.eRegisters.ReadHolding:
+            case ModbusPollerResponder.eRegisters.ReadInput:
                 return value.ToString();
             default:
                 return StringTable.bpv(-2109352596);

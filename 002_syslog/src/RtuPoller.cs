@@ -127,14 +127,14 @@ internal sealed class RtuPoller
 
                     if (ReadRegisters(config.Func, config.RegNum, config.RegCount, ref wValue))
                     {
-                        config.val = wordData;
+                        config.val = wValue[0];
                         config.ReceiveCnt++;
                     }
                     else
                     {
-                        // The "NO RESPONSE" status is counted as a timeout; every other failure
+                        // The "No Response" status is counted as a timeout; every other failure
                         // counts as an error.
-                        if (myModbus.StatusMessage.Equals("NO RESPONSE"))
+                        if (myModbus.StatusMessage.Equals("No Response"))
                             config.TimeoutCnt++;
                         else
                             config.ErrCnt++;

@@ -24,7 +24,9 @@ intptr_t SendMessage(intptr_t hwnd, int32_t msg, intptr_t wParam, intptr_t lPara
     Fn attach = (Fn)mono("mono_thread_attach"), invoke = (Fn)mono("mono_runtime_invoke");
     if (!hwnd || !attach || !invoke)
         return 0;
-    attach(((Fn)mono("mono_get_root_domain"))());
+    /* a thread of the runtime keeps its own application domain (the tests run in one); others join the root */
+    void *domain = ((Fn)mono("mono_domain_get"))();
+    attach(domain ? domain : ((Fn)mono("mono_get_root_domain"))());
     if (!method) {
         void *image = ((Fn)mono("mono_image_loaded"))("System.Windows.Forms");
         void *xplatui = image ? ((Fn)mono("mono_class_from_name"))(image, "System.Windows.Forms", "XplatUI") : 0;

@@ -63,20 +63,20 @@ namespace RadioTools.Tests
 
                 var datagram = Encoding.ASCII.GetBytes("<165>Oct 11 22:14:15 radio7 link down on port 3");
                 sender.Send(datagram, datagram.Length, "127.0.0.1", ReceiverPort);
-                Assert.True(ModalWindows.WaitFor(() => grid.Rows.Count == 1));
+                Assert.True(FormDriver.WaitFor(() => grid.Rows.Count == 1));
                 var row = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
                 Assert.Equal(new object[] { "radio7", "link down on port 3" }, row.Skip(2));
                 var from = new IPEndPoint(IPAddress.Any, 0);
                 forwardTarget.Client.ReceiveTimeout = 5000;
                 Assert.Equal(datagram, forwardTarget.Receive(ref from));
 
-                ModalWindows.Answer(() => Button(window, "csvExportBtn").PerformClick(), csv);
+                FormDriver.Answer(() => Button(window, "csvExportBtn").PerformClick(), fileName: csv);
                 Assert.Equal(new[] { "Date,Time,Host,Message", string.Join(",", row) }, File.ReadAllLines(csv));
 
                 // paused: nothing more reaches the grid; cleared: the grid is empty
                 Button(window, "syslogStart").PerformClick();
                 sender.Send(datagram, datagram.Length, "127.0.0.1", ReceiverPort);
-                ModalWindows.WaitFor(() => false, 300);
+                FormDriver.WaitFor(() => false, 300);
                 Button(window, "clearLogsButton").PerformClick();
                 Assert.Equal(0, grid.Rows.Count);
 
@@ -102,7 +102,7 @@ namespace RadioTools.Tests
             {
                 other.Bind(new IPEndPoint(IPAddress.Loopback, ReceiverPort));
                 window.Show();
-                var texts = ModalWindows.Answer(() => Button(window, "tftpStart").PerformClick());
+                var texts = FormDriver.Answer(() => Button(window, "tftpStart").PerformClick(), 1);
                 Assert.Single(texts);
                 Assert.StartsWith("Could not start", texts[0]);
                 Assert.Equal("Start", Button(window, "tftpStart").Text);

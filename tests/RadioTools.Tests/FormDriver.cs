@@ -8,14 +8,17 @@ using System.Windows.Forms;
 
 namespace RadioTools.Tests
 {
-    /// <summary>Answers the modal windows that the code under test opens, and waits on the UI thread.</summary>
-    internal static class ModalWindows
+    /// <summary>
+    /// Drives the app's forms: answers the modal windows the code opens, waits on the UI thread,
+    /// reaches the designer fields.
+    /// </summary>
+    internal static class FormDriver
     {
         /// <summary>
-        /// Runs the action; each message box it opens is closed and its text returned, each file
-        /// dialog gets the file name and is confirmed.
+        /// Runs the action, then waits for the given number of message boxes; each message box is
+        /// closed and its text returned, each file dialog gets the file name and is confirmed.
         /// </summary>
-        public static List<string> Answer(Action action, string fileName = null)
+        public static List<string> Answer(Action action, int messages = 0, string fileName = null)
         {
             var texts = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -39,12 +42,18 @@ namespace RadioTools.Tests
             try
             {
                 action();
+                WaitFor(() => texts.Count >= messages);
             }
             finally
             {
                 timer.Dispose();
             }
             return texts;
+        }
+
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)
