@@ -35,7 +35,7 @@ public sealed partial class DeviceSearchForm : Form
 
             foreach (var host in this.ScanAddresses(hostName, 30, 5000))
             {
-                resultsGrid.Rows.Add(host.hsh(), host.jvz(), host.jwa());
+                resultsGrid.Rows.Add(host.Ttl, host.Address, host.RoundTripTime);
 
 
                 Application.DoEvents();
@@ -215,9 +215,9 @@ public sealed partial class DeviceSearchForm : Form
         public override string ToString()
         {
             return string.Format(StringTable.bpv(-2109365377),
-                hsh(),
-                string.IsNullOrEmpty(hsi()) ? jvz() : hsi() + StringTable.bpv(-2109350055) + jvz() + StringTable.bpv(-2109354316),
-                jwb() == IPStatus.TimedOut ? StringTable.bpv(-2109365423) : jwa() + StringTable.bpv(-2109355070));
+                Ttl,
+                string.IsNullOrEmpty(HostName) ? Address : HostName + StringTable.bpv(-2109350055) + Address + StringTable.bpv(-2109354316),
+                Status == IPStatus.TimedOut ? StringTable.bpv(-2109365423) : RoundTripTime + StringTable.bpv(-2109355070));
         }
 
 
@@ -235,5 +235,15 @@ public sealed partial class DeviceSearchForm : Form
 
 
         private IPStatus status;
+
+        public int Ttl { get { return sequence; } set { sequence = value; } }
+
+        public string Address { get { return address; } set { address = value; } }
+
+        public string HostName { get { return hostName; } set { hostName = value; } }
+
+        public long RoundTripTime { get { return roundTripTime; } set { roundTripTime = value; } }
+
+        public IPStatus Status { get { return status; } set { status = value; } }
     }
 }

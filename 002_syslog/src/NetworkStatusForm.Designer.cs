@@ -117,7 +117,7 @@ public sealed partial class NetworkStatusForm : Form
             this.btnShowLogs.TabIndex = 12;
             this.btnShowLogs.Text = "显示日志";
             this.btnShowLogs.UseVisualStyleBackColor = true;
-            this.btnShowLogs.Click += new System.EventHandler(this.btnShowListeners_Click);
+            this.btnShowLogs.Click += new System.EventHandler(this.btnShowLogs_Click);
             // 
             // btnShowListeners
             // 
@@ -127,7 +127,7 @@ public sealed partial class NetworkStatusForm : Form
             this.btnShowListeners.TabIndex = 13;
             this.btnShowListeners.Text = "显示监听端口";
             this.btnShowListeners.UseVisualStyleBackColor = true;
-            this.btnShowListeners.Click += new System.EventHandler(this.btnShowLogs_Click);
+            this.btnShowListeners.Click += new System.EventHandler(this.btnShowListeners_Click);
             // 
             // btnExportCsv
             // 

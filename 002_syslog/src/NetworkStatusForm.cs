@@ -77,8 +77,8 @@ public sealed partial class NetworkStatusForm : Form
                         "播放程序:  " + _viewerManager.ConnectionBuffer.PlayerVersion.ToString() + "\r\n" +
                         "附加信息1: " + _viewerManager.ConnectionBuffer.ExtraInfo1.ToString() + "\r\n" +
                         "附加信息2: " + _viewerManager.ConnectionBuffer.ExtraInfo2.ToString() + "\r\n" +
-                        "附加信息3: " + _viewerManager.ConnectionBuffer.ExtraInfo1.ToString() + "\r\n" +
-                        "附加信息4: " + _viewerManager.ConnectionBuffer.ExtraInfo3.ToString() + "\r\n");
+                        "附加信息3: " + _viewerManager.ConnectionBuffer.ExtraInfo3.ToString() + "\r\n" +
+                        "附加信息4: " + _viewerManager.ConnectionBuffer.ExtraInfo4.ToString() + "\r\n");
     }
 
     private void btnShowLogs_Click(object sender, EventArgs e)
@@ -100,10 +100,10 @@ public sealed partial class NetworkStatusForm : Form
         // have no peer.
         dgvConnections.Rows.Clear();
         _viewerManager.LoadUdpTable();
-        // The loop is bounded by ListenerCount, so Lists must hold at least that many entries.
-        for (int i = 0; i < _viewerManager.UdpTable.ListenerCount; i++)
+        // The loop is bounded by NumberOfEntries, so UdpRow must hold at least that many entries.
+        for (int i = 0; i < _viewerManager.UdpTable.NumberOfEntries; i++)
         {
-            dgvConnections.Rows.Add(new object[] { _viewerManager.UdpTable.Lists[i].IPAddress.Address.ToString(), _viewerManager.UdpTable.Lists[i].IPAddress.Port.ToString(), string.Empty, string.Empty, string.Empty });
+            dgvConnections.Rows.Add(new object[] { _viewerManager.UdpTable.UdpRow[i].LocalEp.Address.ToString(), _viewerManager.UdpTable.UdpRow[i].LocalEp.Port.ToString(), string.Empty, string.Empty, string.Empty });
         }
         btnExportCsv.Visible = true;
     }

@@ -84,8 +84,7 @@ public sealed class NetworkTableReader
         TcpTable.TcpRow = new TcpConnectionRow[numberOfEntries];
 
 		offset += 4;
-        // Pointer arithmetic goes through int, so addresses are truncated to 32 bits.
-        mtable = (IntPtr)((int)mtable + offset);
+        mtable = IntPtr.Add(mtable, offset);
 
 		// Each row is six 4-byte fields: state, local address, local port, remote address, remote
 		// port, process ID.
@@ -93,14 +92,14 @@ public sealed class NetworkTableReader
         {
 			TcpTable.TcpRow[i].State=GetState((int)Marshal.ReadIntPtr(mtable));
 			TcpTable.TcpRow[i].StateInt=(int)Marshal.ReadIntPtr(mtable);
-			mtable = (IntPtr)((int)mtable + 4);
+			mtable = IntPtr.Add(mtable, 4);
 			uint tIpAdr = (uint)((int)Marshal.ReadIntPtr(mtable));
-			mtable = (IntPtr)((int)mtable + 4);
+			mtable = IntPtr.Add(mtable, 4);
 			uint mPort1 = (uint)((int)Marshal.ReadIntPtr(mtable));
-			mtable = (IntPtr)((int)mtable + 4);
+			mtable = IntPtr.Add(mtable, 4);
             TcpTable.TcpRow[i].LocalEp=new System.Net.IPEndPoint(tIpAdr, (int)GetPort(mPort1));
             uint ip1 = (uint)((int)Marshal.ReadIntPtr(mtable));
-            mtable = (IntPtr)((int)mtable + 4);
+            mtable = IntPtr.Add(mtable, 4);
             uint port = 0;
             // The remote port is read only when the remote address is nonzero; otherwise it stays
             // 0.
@@ -109,12 +108,12 @@ public sealed class NetworkTableReader
                 port = (uint)((int)Marshal.ReadIntPtr(mtable));
                 port = GetPort(port);
             }
-            mtable = (IntPtr)((int)mtable + 4);
+            mtable = IntPtr.Add(mtable, 4);
             TcpTable.TcpRow[i].RemoteEp = new System.Net.IPEndPoint(ip1, (int)port);
             TcpTable.TcpRow[i].DwProcessId=(int)Marshal.ReadIntPtr(mtable);
             TcpTable.TcpRow[i].ProcessName = GetProcessName(TcpTable.TcpRow[i].DwProcessId);
 
-            mtable = (IntPtr)((int)mtable + 4);
+            mtable = IntPtr.Add(mtable, 4);
 		}
 		Marshal.FreeHGlobal(tcpTableArray);
 		mtable = IntPtr.Zero;
@@ -229,17 +228,17 @@ public sealed class NetworkTableReader
 		UdpTableEx.NumberOfEntries = numberOfEntries;
 		UdpTableEx.UdpRow = new UdpRowEx[numberOfEntries];
 		offset += 4;
-		ptr = (IntPtr)((int)ptr + offset);
+		ptr = IntPtr.Add(ptr, offset);
 		for (var i = 0; i < numberOfEntries; i++)
 		{
 			uint localAddr = (uint)((int)Marshal.ReadIntPtr(ptr));
-			ptr = (IntPtr)((int)ptr + 4);
+			ptr = IntPtr.Add(ptr, 4);
 			uint localPort = (uint)((int)Marshal.ReadIntPtr(ptr));
-			ptr = (IntPtr)((int)ptr + 4);
+			ptr = IntPtr.Add(ptr, 4);
 			UdpTableEx.UdpRow[i].LocalEp = new System.Net.IPEndPoint(localAddr, (int)GetPort(localPort));
 			UdpTableEx.UdpRow[i].DwProcessId = (int)Marshal.ReadIntPtr(ptr);
 			UdpTableEx.UdpRow[i].ProcessName = GetProcessName(UdpTableEx.UdpRow[i].DwProcessId);
-			ptr = (IntPtr)((int)ptr + 4);
+			ptr = IntPtr.Add(ptr, 4);
 		}
 		Marshal.FreeHGlobal(mUdpExTableArray);
 		ptr = IntPtr.Zero;
@@ -253,7 +252,8 @@ public sealed class NetworkTableReader
         return BitConverter.ToUInt16(new[] { byte.Parse((tPort1 >> 8).ToString()), byte.Parse((tPort1 & 0xff).ToString()) }, 0);
     }
     /// <summary>
-    /// Returns an empty string for any value outside 1 to 12.
+    /// Names the MIB_TCP_STATE numbers (2 listen, 5 established, ...); returns an empty string for
+    /// any value outside 1 to 12.
     /// </summary>
     private string GetState(int state)
     {
@@ -261,37 +261,37 @@ public sealed class NetworkTableReader
         switch (state)
         {
             case 1:
-                mCtemp = "Closing";
-                break;
-            case 2:
-                mCtemp = "LastAck";
-                break;
-            case 3:
-                mCtemp = "Listen";
-                break;
-            case 4:
-                mCtemp = "SynSent";
-                break;
-            case 5:
-                mCtemp = "classTimeWait";
-                break;
-            case 6:
-                mCtemp = "Established";
-                break;
-            case 7:
-                mCtemp = "FinWait1";
-                break;
-            case 8:
                 mCtemp = "Closed";
                 break;
-            case 9:
-                mCtemp = "CloseWait";
+            case 2:
+                mCtemp = "Listen";
                 break;
-            case 10:
+            case 3:
+                mCtemp = "SynSent";
+                break;
+            case 4:
+                mCtemp = "SynRecived";
+                break;
+            case 5:
+                mCtemp = "Established";
+                break;
+            case 6:
+                mCtemp = "FinWait1";
+                break;
+            case 7:
                 mCtemp = "FinWait2";
                 break;
+            case 8:
+                mCtemp = "CloseWait";
+                break;
+            case 9:
+                mCtemp = "Closing";
+                break;
+            case 10:
+                mCtemp = "LastAck";
+                break;
             case 11:
-                mCtemp = "SynRecived";
+                mCtemp = "classTimeWait";
                 break;
             case 12:
                 mCtemp = "DeleteNcb";

@@ -5,14 +5,14 @@ using System.Net.Sockets;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-public sealed partial class PingForm : Form
+public sealed partial class DeviceSearchForm : Form
 {
     /// <summary>
     /// Traceroute: sends one-byte pings, starting at TTL 1 with don't-fragment set and raising the
     /// TTL after each reply. It stops at the first Success or when the TTL passes pingTTL. For
     /// example, pingTTL 30 means at most 30 hops.
     /// </summary>
-    private static IEnumerable<PingResult> GetPingData(string doIpAddress, int pingTTL, int pingTimeOut)
+    private IEnumerable<PingResult> ScanAddresses(string doIpAddress, int pingTTL, int pingTimeOut)
     {
         IPAddress ipAddress;
         if (!IPAddress.TryParse(doIpAddress, out ipAddress))

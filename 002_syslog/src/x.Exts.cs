@@ -3,117 +3,127 @@
 /// objects.
 /// </summary>
 public struct TcpConnectionRow {
-    public string Name;
+    public string State;
     
-    public int Port;
+    public int StateInt;
     
-    public System.Net.IPEndPoint LocalEndPoint;
+    public System.Net.IPEndPoint LocalEp;
     
-    public System.Net.IPEndPoint RemoteEndPoint;
+    public System.Net.IPEndPoint RemoteEp;
     
-    public int Timeout;
+    public int DwProcessId;
     
-    public string Description;
+    public string ProcessName;
 }
 
 public struct UdpRowEx {
-    public System.Net.IPEndPoint Address;
+    public System.Net.IPEndPoint LocalEp;
     
-    public int Port;
+    public int DwProcessId;
     
-    public string Label;
+    public string ProcessName;
 }
 
 /// <summary>
-/// Count is stored separately from Entries, and nothing here keeps the two equal.
+/// NumberOfEntries is stored separately from TcpRow, and nothing here keeps the two equal.
 /// </summary>
 public struct TcpTableData {
-    public int Count;
+    public int NumberOfEntries;
     
-    public TcpConnectionRow[] Entries;
+    public TcpConnectionRow[] TcpRow;
 }
 
 /// <summary>
-/// Same rule as TcpTableData: Count and Endpoints are set independently.
+/// Same rule as TcpTableData: NumberOfEntries and UdpRow are set independently.
 /// </summary>
 public struct UdpTableExData {
-    public int Count;
+    public int NumberOfEntries;
     
-    public UdpRowEx[] Endpoints;
+    public UdpRowEx[] UdpRow;
 }
 
 public struct AddressEntry {
-    public string Name;
+    public string State;
     
-    public int Port;
+    public int StateInt;
     
-    public System.Net.IPEndPoint LocalEndPoint;
+    public System.Net.IPEndPoint LocalEp;
     
-    public System.Net.IPEndPoint RemoteEndPoint;
-}
-
-public struct ConnectionBuffer {
-    public int StatCount01;
-    
-    public int StatCount02;
-    
-    public int StatCount03;
-    
-    public int StatCount04;
-    
-    public int StatCount05;
-    
-    public int StatCount06;
-    
-    public int StatCount07;
-    
-    public int StatCount08;
-    
-    public int StatCount09;
-    
-    public int StatCount10;
-    
-    public int StatCount11;
-    
-    public int StatCount12;
-    
-    public int StatCount13;
-    
-    public int StatCount14;
-    
-    public int StatCount15;
+    public System.Net.IPEndPoint RemoteEp;
 }
 
 /// <summary>
-/// Same rule: Count does not follow the length of Items.
+/// GetTcpStatistics fills the 15 values in MIB_TCPSTATS order: RTO algorithm, minimum and maximum
+/// RTO, connection limit, active and passive opens, failed attempts, resets of established
+/// connections, connections now established, segments in and out, segments retransmitted, errors
+/// in, resets sent and the number of connections; NetworkStatusForm shows them under these names.
+/// </summary>
+public struct ConnectionBuffer {
+    public RadioBeatStatusType Beat;
+    
+    public int MachineID;
+    
+    public int MachineModel;
+    
+    public int M3U8;
+    
+    public int AAC;
+    
+    public int KernelVersion;
+    
+    public int WebVersion;
+    
+    public int MiiVersion;
+    
+    public int DaemonVersion;
+    
+    public int DownloaderVersion;
+    
+    public int PlayerVersion;
+    
+    public int ExtraInfo1;
+    
+    public int ExtraInfo2;
+    
+    public int ExtraInfo3;
+    
+    public int ExtraInfo4;
+}
+
+/// <summary>
+/// Same rule: NumberOfEntries does not follow the length of Entries.
 /// </summary>
 public struct AddressTableData {
-    public int Count;
+    public int NumberOfEntries;
     
-    public AddressEntry[] Items;
+    public AddressEntry[] Entries;
 }
 
 public struct UdpListenerRow {
-    public System.Net.IPEndPoint EndPoint;
+    public System.Net.IPEndPoint LocalEp;
 }
 
 /// <summary>
-/// Same rule: Count does not follow the length of Holders.
+/// Same rule: NumberOfEntries does not follow the length of UdpRow.
 /// </summary>
 public struct UdpTableData {
-    public int Count;
+    public int NumberOfEntries;
     
-    public UdpListenerRow[] Holders;
+    public UdpListenerRow[] UdpRow;
 }
 
+/// <summary>
+/// GetUdpStatistics fills the 5 values in MIB_UDPSTATS order: datagrams in, datagrams to no port,
+/// errors in, datagrams out and the number of listeners.
+/// </summary>
 public struct ListenerBuffer {
-    public int Counter01;
+    public int MaxCpuUsage;
     
-    public int Counter02;
+    public int MaxMemoryUsage;
     
-    public int Counter03;
+    public int AverageCpuUsage;
     
-    public int Counter04;
+    public int AverageMemoryUsage;
     
-    public int Counter05;
+    public int Interval;
 }

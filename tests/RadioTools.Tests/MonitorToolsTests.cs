@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RadioTools.Tests
+{
+    /// <summary>Monitor tab: traceroute, ping monitor and connection list, on loopback only.</summary>
+    public class MonitorToolsTests
+    {
+        [Fact]
+        public void ConnectionListShowsAListenerAndExportsIt()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            try
+            {
+                string port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+                using (var form = new NetworkStatusForm())
+                {
+                    form.Show();
+                    Click(form, "btnRefresh");
+                    var grid = Field<DataGridView>(form, "dgvConnections");
+                    var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == port);
+                    Assert.Equal("127.0.0.1", row.Cells[0].Value);
+                    Assert.Equal("Listen", row.Cells[4].Value);
+
+                    Answer(() => Click(form, "btnExportCsv"), file);
+                    Assert.Contains(File.ReadAllLines(file), l => l.Replace(" ", "") == "127.0.0.1" + port + ",0.0.0.00,Listen");
+                }
+            }
+            finally
+            {
+                listener.Stop();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void NativeTablesGiveWindowsStatesAndTheListenerList()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                var reader = new NetworkTableReader();
+                reader.LoadTcpTable();
+                var row = reader.TcpTable.TcpRow.Single(r => r.LocalEp.Port == port);
+                Assert.Equal("Listen", row.State);
+                Assert.Equal(Process.GetCurrentProcess().Id, row.DwProcessId);
+
+                using (var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+                using (var form = new NetworkStatusForm())
+                {
+                    form.Show();
+                    Click(form, "btnShowListeners");
+                    var grid = Field<DataGridView>(form, "dgvConnections");
+                    string udpPort = ((IPEndPoint)udp.Client.LocalEndPoint).Port.ToString();
+                    Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[1].Value == udpPort);
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        private static void Click(Form form, string button) => Field<Button>(form, button).PerformClick();
+
+        /// <summary>
+        /// Runs the action, closing each message box it opens (its text is returned) and giving each
+        /// file dialog the file name.
+        /// </summary>
+        private static List<string> Answer(Action action, string fileName = null)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.Tag == null).ToArray())
+                {
+                    dialog.Tag = texts;
+                    var text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        texts.Add((string)text.GetValue(dialog));
+                        dialog.Close();
+                        continue;
+                    }
+                    dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.ElapsedMilliseconds < 20000, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+    }
+}
