@@ -1,0 +1,83 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using JALVATRA.RadioTools.Utilities;
+using NLog;
+using Xunit;
+
+namespace RadioTools.Tests
+{
+    /// <summary>The start: licence check, logging to the status bar and the logger line targets.</summary>
+    public class StartTests
+    {
+        [Fact]
+        public void AnyLicenceKeyIsRefused()
+        {
+            // The key file as LicenseActivationForm writes it.
+            string file = Path.GetTempFileName();
+            var ini = new IniConfigFile();
+            ini["Security"]["CustomerKey"] = "RA-0000-1111-2222";
+            ini.Save(file);
+
+            string key = LicenseHelper.ReadLicenseKeyFile(file);
+            string type, message;
+            bool valid = LicenseHelper.IsValidLicense(key, new[] { "full" }, Network.GetAllMACAddresses(), out type, out message);
+            File.Delete(file);
+
+            Assert.Equal("RA-0000-1111-2222", key);
+            Assert.False(valid);
+            Assert.Null(type);
+            Assert.Contains("cannot be verified", message);
+            Assert.False(LicenseGuard.IsLicenseExempt());
+        }
+
+        [Fact]
+        public void LoggedMessagesReachTheStatusQueueAndTheLinesOfTheirLogger()
+        {
+            AppContext.InitializeLogger(false);
+            var queue = AppContext.GetMessageQueue();
+            string shown = null;
+            queue.MessageTextUpdated += (s, e) => shown = queue.MessageText;
+            var lines = AppContext.GetTarget("StartTests.Bridge");
+
+            LogManager.GetLogger("StartTests.Bridge").Info("port opened");
+            LogManager.GetLogger("StartTests.Other").Debug("below the status level");
+            LogManager.GetLogger("StartTests.Other").Warn("not the bridge");
+
+            Assert.Equal("not the bridge", shown);
+            Assert.Single(lines);
+            Assert.EndsWith(" port opened", lines[0]);
+        }
+
+        [Fact]
+        public void TheLogPageListsTheLoggedMessages()
+        {
+            AppContext.InitializeLogger(false);
+            using (var panel = new LogPanel())
+            {
+                LogManager.GetLogger("StartTests").Info("first");
+                LogManager.GetLogger("StartTests").Error("second");
+
+                var lines = panel.Controls.OfType<TextBox>().Single().Lines.Where(l => l.Length > 0).ToArray();
+                Assert.Equal(2, lines.Length);
+                Assert.EndsWith(" first", lines[0]);
+                Assert.EndsWith(" second", lines[1]);
+            }
+        }
+
+        [Fact]
+        public void ViewsToRefreshReachOnlyTheHandlersOfThatEvent()
+        {
+            int refreshed = 0, progressed = 0;
+            AppContext.Subscribe(new EventHandler<EventArgs>((s, e) => refreshed++));
+            AppContext.Subscribe(new EventHandler<ProgressChangedEventArgs>((s, e) => progressed++));
+
+            AppContext.RefreshViews();
+
+            Assert.Equal(1, refreshed);
+            Assert.Equal(0, progressed);
+        }
+    }
+}
