@@ -481,11 +481,12 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 	private void OnStartButtonClick(object sender, System.EventArgs e)
 	{
 		// The button is disabled until SetIdle re-enables it through the monitor's callbacks. It
-		// is re-enabled here only if StartOrStop throws.
+		// is re-enabled here if StartOrStop throws or started no scan (its own error paths).
 		startButton.Enabled = false;
 		try
 		{
 			StartOrStop();
+			startButton.Enabled = !monitor.jqm();
 		}
 		catch
 		{
