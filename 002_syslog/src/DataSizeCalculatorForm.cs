@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 
 /// <summary>
