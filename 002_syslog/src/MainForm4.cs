@@ -121,11 +121,9 @@ public sealed partial class MainForm4 : Form
 	private void button19_Click(object s, EventArgs e)
 	{
 		var settings = DefaultSettings.ReadFromIni();
-		string user = string.IsNullOrWhiteSpace(settings.SFTP.Username) ? StringTable.bpv(-2109396113) : settings.SFTP.Username;
-		// The stored password is passed through Strings.Unhash before use; a blank entry falls
-		// back to the same default as the user name.
-		string password = string.IsNullOrWhiteSpace(settings.SFTP.Password) ? StringTable.bpv(-2109396113) : Strings.Unhash(settings.SFTP.Password);
-		new CommandLineProcess().StartWithOptions(user, password, null, true, false, false);
+		// The server takes an address (--ip) and an interface, not the SFTP login: it listens on
+		// the SFTP server address of the settings, with tracing on.
+		new CommandLineProcess().StartWithOptions(settings.SFTP.IPAddress, null, null, true, false, false);
 	}
 
 	private void MainForm4_VisibleChanged(object s, EventArgs e)
