@@ -23,6 +23,11 @@ namespace JALVATRA.RadioTools.Devices.v2
         public string ID => GenericDevice.GetMetricMetadata(this)?.MetricId;
 
         /// <summary>
+        /// The data id of the registered metadata (JSON-defined metrics), or null.
+        /// </summary>
+        public string DataId => GenericDevice.GetMetricMetadata(this)?.DataId;
+
+        /// <summary>
         /// Whether the metric applies to the device: true unless its metadata has a condition that
         /// the device does not meet.
         /// </summary>

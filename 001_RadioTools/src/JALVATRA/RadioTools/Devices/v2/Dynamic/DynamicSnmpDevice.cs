@@ -183,6 +183,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
             {
                 // Runs after every metric is in the result, so overrides see the full set.
                 OnMetricCreated(kvp.Key, kvp.Value);
+                if (kvp.Key is SnmpMetric)
+                    SetupSnmpBinding(kvp.Key, new MetricBindingBuilder(kvp.Value));
             }
 
             return result;
@@ -190,6 +192,13 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
 
 
         private protected virtual void OnMetricCreated(DeviceMetric metric, IMetricMapper metadata)
+        {
+        }
+
+        /// <summary>
+        /// Lets a model add value conversions to an SNMP metric after its mapper is chosen.
+        /// </summary>
+        private protected virtual void SetupSnmpBinding(DeviceMetric metric, MetricBindingBuilder builder)
         {
         }
 

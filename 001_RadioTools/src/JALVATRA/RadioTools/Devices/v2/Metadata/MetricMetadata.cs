@@ -16,7 +16,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Metadata
 		/// </summary>
 		public MetricMetadata(
 			string metricId, MetricValueType valueType, MetricValueMeaning valueMeaning,
-			string displayName, string displayUnits, UIPage targetPage, string targetPageName = null
+			string displayName, string displayUnits = null, UIPage targetPage = UIPage.Unset, string targetPageName = null
 		) : this(
 			metricId, null, null, MetricAffiliationType.Standalone,
 			valueType, valueMeaning, null, null, null, null, targetPage, targetPageName,

@@ -38,5 +38,11 @@ namespace JALVATRA.RadioTools.Devices.v2.Objects
         public string IfInErrors { get => _ifInErrors; set => _ifInErrors = value; }
         public string IfOutOctets { get => _ifOutOctets; set => _ifOutOctets = value; }
         public string IfOutErrors { get => _ifOutErrors; set => _ifOutErrors = value; }
+
+        // Further ifTable columns, read but not serialized.
+        public string Type { get; set; }
+        public string LastChange { get; set; }
+        public string InBroadcastPkts { get; set; }
+        public string Mtu { get; set; }
     }
 }

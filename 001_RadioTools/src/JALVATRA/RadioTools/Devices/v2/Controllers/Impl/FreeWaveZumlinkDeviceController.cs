@@ -29,10 +29,10 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
         {
             var filteredIfEntries = new Dictionary<string, Objects.IfEntry>();
 
-            ReadTableColumn(OID.ifIndex, null, entry => () => entry.Index, filteredIfEntries);
+            ReadTableColumn(OID.ifIndex, null, entry => () => entry.IfIndex, filteredIfEntries);
             __logger.Info(OID.ifTable);
 
-            ReadTableColumn(OID.ifAdminStatus, null, entry => () => entry.AdminStatus, filteredIfEntries);
+            ReadTableColumn(OID.ifAdminStatus, null, entry => () => entry.IfAdminStatus, filteredIfEntries);
             __logger.Info(OID.ifAdminStatus);
             ReadTableColumn(OID.ifType, null, entry => () => entry.Type, filteredIfEntries);
             __logger.Info(OID.ifType);
@@ -44,13 +44,13 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             ReadTableColumn(OID.ifMtu, null, entry => () => entry.Mtu, filteredIfEntries);
             __logger.Info(OID.ifMTUPath);
 
-            ReadTableColumn(OID.ifOperStatus, null, entry => () => entry.OperStatus, filteredIfEntries);
+            ReadTableColumn(OID.ifOperStatus, null, entry => () => entry.IfOperStatus, filteredIfEntries);
             __logger.Info(OID.ifOperStatusPath);
 
-            ReadTableColumn(OID.ifPhysAddress, null, entry => () => entry.PhysAddress, filteredIfEntries);
+            ReadTableColumn(OID.ifPhysAddress, null, entry => () => entry.IfPhysAddress, filteredIfEntries);
             __logger.Info(OID.ifPhysAddressPath);
 
-            ReadTableColumn(OID.ifSpeed, null, entry => () => entry.Speed, filteredIfEntries);
+            ReadTableColumn(OID.ifSpeed, null, entry => () => entry.IfSpeed, filteredIfEntries);
             __logger.Info(OID.ifSpeedPath);
 
             // Row order follows dictionary enumeration, not interface index.
@@ -69,7 +69,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             ReadTableColumn(OID.storageType, null, entry => () => entry.Index, filteredStorageEntries);
             __logger.Info(OID.storageType);
 
-            ReadTableColumn(OID.storageDescr, null, entry => () => entry.Description, filteredStorageEntries);
+            ReadTableColumn(OID.storageDescr, null, entry => () => entry.Descr, filteredStorageEntries);
             __logger.Info(OID.storageDescr);
 
             ReadTableColumn(OID.storageSize, null, entry => () => entry.Size, filteredStorageEntries);

@@ -103,7 +103,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             {
                 if (m.Metric.DataId == OID.GEiNETModelTypeOID)
                 {
-                    m.Text = ClassifyInterface(Connection, m.Text);
+                    m.Value = ClassifyInterface(Connection, m.Value);
                 }
                 yield return m;
             }
@@ -143,7 +143,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                 {
                     return OID.GEiNETModelTypeOID_Xr2;
                 }
-                else if (oid == ((SnmpTableMetric)Device.AllMetrics.FirstOrDefault(m => m.CommandType == MetricCommandType.GetTable))?.BaseOID)
+                else if (oid == ((SnmpTableMetric)Device.AllMetrics.FirstOrDefault(m => m is SnmpTableMetric))?.BaseOID)
                 {
                     return OID.GEiNETXr2LanTable;
                 }

@@ -43,24 +43,24 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 		{
             // The address string is wrapped as an SNMP IP value; the trailing flag differs from
             // the transfer requests, which pass false.
-            return Connection.Set(MercuryDevice.Metrics.Config.SnmpHttpTftpServer.Oid, new Lextm.SharpSnmpLib.IP(tftpIpAddress), true);
+            return Connection.Set(Constants.OID.ConfigServerAddressPath, new Lextm.SharpSnmpLib.IP(tftpIpAddress), true);
 		}
 
 		public override bool SetTFTPTargetFileName(string filename)
 		{
-            return Connection.Set(MercuryDevice.Metrics.Config.SnmpHttpTftpFileName.Oid, new Lextm.SharpSnmpLib.OctetString(filename), true);
+            return Connection.Set(Constants.OID.ConfigServerFileNamePath, new Lextm.SharpSnmpLib.OctetString(filename), true);
 		}
 
 		public override bool SendDownloadConfigRequest()
 		{
             // Writing 3 to the same object requests a download; 2 requests an upload. Server and
             // file name should be set before either request.
-            return Connection.Set(MercuryDevice.Metrics.Config.SnmpHttpGetOrPut.Oid, new Lextm.SharpSnmpLib.Integer32(3), false);
+            return Connection.Set(Constants.OID.ConfigServerControlPath, new Lextm.SharpSnmpLib.Integer32(3), false);
 		}
 
 		public override bool SendUploadConfigRequest()
 		{
-            return Connection.Set(MercuryDevice.Metrics.Config.SnmpHttpGetOrPut.Oid, new Lextm.SharpSnmpLib.Integer32(2), false);
+            return Connection.Set(Constants.OID.ConfigServerControlPath, new Lextm.SharpSnmpLib.Integer32(2), false);
 		}
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
         {
 			bool success = base.InternalTestConnection(out message);
 			if (success) {
-                success = Connection.Get(MercuryDevice.Metrics.Efnet.eFU_Status.Oid) != null;
+                success = Connection.Get(Constants.OID.MercuryRFEntityOfflineReason) != null;
                 if (!success)
                 {
                     message = Constants.Messages.TestConnectionFailed;
@@ -94,7 +94,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
        {
 		   // Client units report status from a different object than other units; any other
 		   // function value, including an empty one, reads the RF status object.
-		   var oid = Device[MercuryDevice.Metrics.Summary.DeviceFunction] == "Client" ? MercuryDevice.Metrics.Efnet.eFU_Status.Oid : MercuryDevice.Metrics.Performance.eFH_RF_Status.Oid;
+		   var oid = Device[MercuryDevice.Metrics.Summary.DeviceFunction] == "Client" ? Constants.OID.MercuryRFEntityOfflineReason : Constants.OID.MercuryRFEntityOfflineReasonAP;
            var resultValue = Connection.Get(oid);
           
 			// A missing reply becomes an empty string rather than null.

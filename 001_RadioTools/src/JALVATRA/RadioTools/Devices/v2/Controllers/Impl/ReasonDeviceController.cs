@@ -104,45 +104,47 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             // Entries are keyed by row index and filled column by column, so every column read
             // adds to the same rows.
             var reasonIfEntries = new Dictionary<string, ReasonIfEntry>();
-            ReadTableColumn(Constants.OID.ReasonIfDescr, null, e => () => e.ReasonIfDescr, reasonIfEntries);
+            // Each column goes to the entry field its values are (the mapper, where one is given,
+            // tells the port setting).
+            ReadTableColumn(Constants.OID.ReasonIfDescr, null, e => () => e.IfDescr, reasonIfEntries);
             __logger.Info("===> ReasonIfDescr");
-            ReadTableColumn(Constants.OID.ReasonIfHighSpeed, null, e => () => e.ReasonIfHighSpeed, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfHighSpeed, null, e => () => e.IfSpeed, reasonIfEntries);
             __logger.Info("===> ReasonIfHighSpeed");
-            ReadTableColumn(Constants.OID.ReasonIfMtu, null, e => () => e.ReasonIfMtu, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfMtu, null, e => () => e.PortMtu, reasonIfEntries);
             __logger.Info("===> ReasonIfMtu");
-            ReadTableColumn(Constants.OID.ReasonIfInBroadcastPkts, new TableReadOptions(), e => () => e.ReasonIfInBroadcastPkts, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfInBroadcastPkts, new TableReadOptions(), e => () => e.PortSpeed, reasonIfEntries);
             __logger.Info("===> ReasonIfInBroadcastPkts");
-            ReadTableColumn(Constants.OID.ReasonIfInDiscards, new TableReadOptions(), e => () => e.ReasonIfInDiscards, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfInDiscards, new TableReadOptions(), e => () => e.PortSpeedConfig, reasonIfEntries);
             __logger.Info("===> ReasonIfInDiscards");
-            ReadTableColumn(Constants.OID.ReasonIfInErrors, null, e => () => e.ReasonIfInErrors, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfInErrors, null, e => () => e.IfInErrors, reasonIfEntries);
             __logger.Info("===> ReasonIfInErrors");
-            ReadTableColumn(Constants.OID.ReasonIfInMulticastPkts, null, e => () => e.ReasonIfInMulticastPkts, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfInMulticastPkts, null, e => () => e.PortStatus, reasonIfEntries);
             __logger.Info("===> ReasonIfInMulticastPkts");
-            ReadTableColumn(Constants.OID.ReasonIfInOctets, null, e => () => e.ReasonIfInOctets, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfInOctets, null, e => () => e.IfInOctets, reasonIfEntries);
             __logger.Info("===> ReasonIfInOctets");
-            ReadTableColumn(Constants.OID.ReasonIfInUnknownProtos, null, e => () => e.ReasonIfInUnknownProtos, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfInUnknownProtos, null, e => () => e.IfPhysAddress, reasonIfEntries);
             __logger.Info("===> ReasonIfInUnknownProtos");
-            ReadTableColumn(Constants.OID.ReasonIfInUcastPkts, new BooleanValueMapper(), e => () => e.ReasonIfInUcastPkts, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfInUcastPkts, new BooleanValueMapper(), e => () => e.PortLink, reasonIfEntries);
             __logger.Info("===> ReasonIfInUcastPkts");
-            ReadTableColumn(Constants.OID.ReasonIfLastChange, new PrimaryKeyMapper(), e => () => e.ReasonIfLastChange, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfLastChange, new PrimaryKeyMapper(), e => () => e.PortConfig, reasonIfEntries);
             __logger.Info("===> ReasonIfLastChange");
-            ReadTableColumn(Constants.OID.ReasonIfName, new TwoEntryNameMapper(), e => () => e.ReasonIfName, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfName, new TwoEntryNameMapper(), e => () => e.PortType, reasonIfEntries);
             __logger.Info("===> ReasonIfName");
-            ReadTableColumn(Constants.OID.ReasonIfNumber, null, e => () => e.ReasonIfNumber, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfNumber, null, e => () => e.IfIndex, reasonIfEntries);
             __logger.Info("===> ReasonIfNumber");
-            ReadTableColumn(Constants.OID.ReasonIfOperDirection, new ShortCodeMapper2(), e => () => e.ReasonIfOperDirection, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfOperDirection, new ShortCodeMapper2(), e => () => e.PortFlowMode, reasonIfEntries);
             __logger.Info("===> ReasonIfOperDirection");
-            ReadTableColumn(Constants.OID.ReasonIfOperStatus, null, e => () => e.ReasonIfOperStatus, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfOperStatus, null, e => () => e.IfOperStatus, reasonIfEntries);
             __logger.Info("===> ReasonIfOperStatus");
-            ReadTableColumn(Constants.OID.ReasonIfOutBroadcastPkts, null, e => () => e.ReasonIfOutBroadcastPkts, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfOutBroadcastPkts, null, e => () => e.IfAdminStatus, reasonIfEntries);
             __logger.Info("===> ReasonIfOutBroadcastPkts");
-            ReadTableColumn(Constants.OID.ReasonIfOutDiscards, new PrimaryKeyMapper(), e => () => e.ReasonIfOutDiscards, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfOutDiscards, new PrimaryKeyMapper(), e => () => e.PortConfigConfig, reasonIfEntries);
             __logger.Info("===> ReasonIfOutDiscards");
-            ReadTableColumn(Constants.OID.ReasonIfOutErrors, null, e => () => e.ReasonIfOutErrors, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfOutErrors, null, e => () => e.IfOutErrors, reasonIfEntries);
             __logger.Info("===> ReasonIfOutErrors");
-            ReadTableColumn(Constants.OID.ReasonIfOutMulticastPkts, null, e => () => e.ReasonIfOutMulticastPkts, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfOutMulticastPkts, null, e => () => e.PortMedia, reasonIfEntries);
             __logger.Info("===> ReasonIfOutMulticastPkts");
-            ReadTableColumn(Constants.OID.ReasonIfOutOctets, new RestartSettingMapper(), e => () => e.ReasonIfOutOctets, reasonIfEntries);
+            ReadTableColumn(Constants.OID.ReasonIfOutOctets, new RestartSettingMapper(), e => () => e.PortRestartSetting, reasonIfEntries);
 
             // Row order follows the dictionary's enumeration, not the device's index order.
             return new ReasonIfTable(reasonIfEntries.Select(kvp => kvp.Value).ToList());

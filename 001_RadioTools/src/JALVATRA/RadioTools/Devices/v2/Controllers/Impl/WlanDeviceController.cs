@@ -144,8 +144,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                     code = Enum.GetName(typeof(WLAN_NOTIFICATION_ACM), notifyData.notificationCode);
                     switch (notifyData.notificationCode)
                     {
-                        case (uint)WLAN_NOTIFICATION_ACM.scan_complete:
-                        case (uint)WLAN_NOTIFICATION_ACM.scan_fail:
+                        case (int)WLAN_NOTIFICATION_ACM.scan_complete:
+                        case (int)WLAN_NOTIFICATION_ACM.scan_fail:
                             // Once a scan finishes or fails, the next one is pushed 4 seconds out,
                             // so scans never overlap with one still running.
                             _scanTimer.Change(4000, 4000);

@@ -26,7 +26,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.IpAddress,
           MetricValueMeaning.Unspecified,
           "Poll Timestamp",
-          designer: UIPage.Page1);
+          targetPage: UIPage.Page1);
 
       metric = new CustomMetric ("AP1PollTstamp");
       metrics[metric] = new MetricMetadata (
@@ -34,7 +34,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.IpAddress,
           MetricValueMeaning.Unspecified,
           "Poll Timestamp",
-          designer: UIPage.Page1);
+          targetPage: UIPage.Page1);
 
       metric = new CustomMetric ("AP0StatTstamp");
       metrics[metric] = new MetricMetadata (
@@ -42,7 +42,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.IpAddress,
           MetricValueMeaning.Unspecified,
           "Status Timestamp",
-          designer: UIPage.Page1);
+          targetPage: UIPage.Page1);
 
       metric = new CustomMetric ("AP1StatTstamp");
       metrics[metric] = new MetricMetadata (
@@ -50,7 +50,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.IpAddress,
           MetricValueMeaning.Unspecified,
           "Status Timestamp",
-          designer: UIPage.Page1);
+          targetPage: UIPage.Page1);
 
       metric = new CustomMetric ("AP0ConfTstamp");
       metrics[metric] = new MetricMetadata (
@@ -58,7 +58,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.IpAddress,
           MetricValueMeaning.Unspecified,
           "Config Timestamp",
-          designer: UIPage.Page1);
+          targetPage: UIPage.Page1);
 
       metric = new CustomMetric ("AP1ConfTstamp");
       metrics[metric] = new MetricMetadata (
@@ -66,7 +66,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.IpAddress,
           MetricValueMeaning.Unspecified,
           "Config Timestamp",
-          designer: UIPage.Page1);
+          targetPage: UIPage.Page1);
 
       metric = new CustomMetric ("AP0SourcePort");
       metrics[metric] = new MetricMetadata (
@@ -74,7 +74,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.IpAddress,
           MetricValueMeaning.Unspecified,
           "Source Port",
-          designer: UIPage.Page1);
+          targetPage: UIPage.Page1);
 
       metric = new CustomMetric ("AP1SourcePort");
       metrics[metric] = new MetricMetadata (
@@ -82,7 +82,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.IpAddress,
           MetricValueMeaning.Unspecified,
           "Source Port",
-          designer: UIPage.Page2);
+          targetPage: UIPage.Page2);
 
       // Each function metric takes its value from the custom metric named in fieldName, so those
       // names must match the custom metrics added above.
@@ -92,8 +92,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.DateTime,
           MetricValueMeaning.PollTimestamp,
           "Last Alarm Table Update",
-          designer: UIPage.Page1,
-          fieldName: "AP0PollTstamp");
+          targetPage: UIPage.Page1,
+          targetPageName: "AP0PollTstamp");
 
       metric2 = new FunctionMetric ("FmsPDLInTstamp", FunctionMetric.FunctionType.Timestamp);
       metrics[metric2] = new MetricMetadata (
@@ -101,8 +101,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.DateTime,
           MetricValueMeaning.PollTimestamp,
           "Last Alarm Table Update",
-          designer: UIPage.Page2,
-          fieldName: "AP1PollTstamp");
+          targetPage: UIPage.Page2,
+          targetPageName: "AP1PollTstamp");
 
       metric2 = new FunctionMetric ("FmsPLosTstamp", FunctionMetric.FunctionType.Timestamp);
       metrics[metric2] = new MetricMetadata (
@@ -110,8 +110,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.DateTime,
           MetricValueMeaning.PollTimestamp,
           "Last Alarm Table Update",
-          designer: UIPage.Page4,
-          fieldName: "AP0StatTstamp");
+          targetPage: UIPage.Page4,
+          targetPageName: "AP0StatTstamp");
 
       metric2 = new FunctionMetric ("FmsPLomChTstamp", FunctionMetric.FunctionType.Timestamp);
       metrics[metric2] = new MetricMetadata (
@@ -119,8 +119,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.DateTime,
           MetricValueMeaning.PollTimestamp,
           "Last Alarm Table Update",
-          designer: UIPage.Page5,
-          fieldName: "AP1StatTstamp");
+          targetPage: UIPage.Page5,
+          targetPageName: "AP1StatTstamp");
 
       metric2 = new FunctionMetric ("FmsPLIMUsghTstamp", FunctionMetric.FunctionType.Timestamp);
       metrics[metric2] = new MetricMetadata (
@@ -128,8 +128,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.DateTime,
           MetricValueMeaning.PollTimestamp,
           "Last Alarm Table Update",
-          designer: UIPage.Page6,
-          fieldName: "AP0ConfTstamp");
+          targetPage: UIPage.Page6,
+          targetPageName: "AP0ConfTstamp");
 
       metric2 = new FunctionMetric ("FmsPLIMDsghTstamp", FunctionMetric.FunctionType.Timestamp);
       metrics[metric2] = new MetricMetadata (
@@ -137,8 +137,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
           MetricValueType.DateTime,
           MetricValueMeaning.PollTimestamp,
           "Last Alarm Table Update",
-          designer: UIPage.Page7,
-          fieldName: "AP1ConfTstamp");
+          targetPage: UIPage.Page7,
+          targetPageName: "AP1ConfTstamp");
 
       return metrics;
     }

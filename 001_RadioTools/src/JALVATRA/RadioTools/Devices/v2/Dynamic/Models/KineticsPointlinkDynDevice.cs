@@ -1,5 +1,4 @@
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Tools.Exceptions;
 
 namespace JALVATRA.RadioTools.Devices.v2.Dynamic.Models
 {
