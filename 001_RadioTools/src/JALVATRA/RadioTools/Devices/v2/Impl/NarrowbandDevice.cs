@@ -15,6 +15,17 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
    {
       private NarrowbandConnectionProperties m_connectionProperties = null;
 
+      /// <summary>
+      /// The register 1279 data that opens the unit's SNMP tables, and the warning when that fails.
+      /// </summary>
+      public const string OPEN_SNMP_CODE = "";
+      public const string SNMP_NOT_ENABLED = "The narrowband unit did not open its SNMP tables.";
+
+      /// <summary>
+      /// The fields of a MAC forwarding table record, in register order.
+      /// </summary>
+      public static readonly string[] MacForwardingTableMetricName = { "Timestamp", "Source", "Destination" };
+
       public NarrowbandDevice() : base()
       {
          // Default to IP connection type

@@ -1,4 +1,3 @@
-using JALVATRA.RadioTools.Converters;
 using JALVATRA.RadioTools.Devices.v2.Impl;
 using System;
 using System.Collections.Generic;
@@ -6,15 +5,8 @@ using System.Linq;
 
 using IoPath = System.IO.Path;
 using Objects = JALVATRA.RadioTools.Devices.v2.Objects;
-using LocalConversion = JALVATRA.RadioTools.Converters.LocalConversion;
 using JALVATRA.RadioTools.Devices.v2.Objects.Narrowband;
-using JALVATRA.RadioTools.Devices.v2.Objects.Narrowband.Serial;
 using JALVATRA.RadioTools.Common;
-using JALVATRA.RadioTools.Api;
-using JALVATRA.RadioTools.Extensions;
-using JALVATRA.RadioTools.Content;
-using JALVATRA.RadioTools.Devices.v2.Extensions;
-using LanExt.CSScripts;
 using NLog;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
@@ -28,7 +20,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
         /// Reads the route table from the device.
         /// </summary>
         /// <returns>The result of the read operation/</returns>
-        private IEnumerable<ReadMetricResult> RecursiveReadRouteTable()
+        private IEnumerable<ReadMetricResult> CreateCompositeReader()
         {
             // Route actions
             int index = 0;
@@ -48,7 +40,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                 // read returns the entry for that index; a failed write ends the table.
                 if (!activeConnection.Put(2502, ConvertValueToHex(index.ToString(), NarrowbandValueType.Int16)))
                 {
-                    DeviceController.__logger.Warn(JALVATRA.RadioTools.Constants.Texts.ErrorWritingNarrowbandUnitRouteTableData);
+                    DeviceController.__logger.Warn("Writing the route index of the narrowband unit failed.");
                     yield break;
                 }
 

@@ -8,7 +8,6 @@ using JALVATRA.RadioTools.Constants;
 using JALVATRA.RadioTools.Utilities;
 using JALVATRA.RadioTools.Devices.v2.Impl;
 using System.Text.RegularExpressions;
-using JALVATRA.RadioTools.Utilities.Extensions;
 using System.Net;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
@@ -394,7 +393,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             if (metric == NarrowbandDevice.Metrics.Configuration.OwnerName ||
                 metric == NarrowbandDevice.Metrics.Configuration.OwnerMessage)
             {
-                var ownerInfoType = metric == NarrowbandDevice.Metrics.Configuration.OwnerName ? NarrowbandHelper.OwnerInfoType.ownerName : NarrowbandHelper.OwnerInfoType.ownerMessage;
+                var ownerInfoType = metric == NarrowbandDevice.Metrics.Configuration.OwnerName ? NarrowbandHelper.OwnerInfoType.Name : NarrowbandHelper.OwnerInfoType.Message;
                 NarrowbandHelper.WriteOwnerInfo(activeConnection, value, ownerInfoType, retryCount);
                 return;
             }
