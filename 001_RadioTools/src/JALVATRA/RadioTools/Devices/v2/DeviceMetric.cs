@@ -28,6 +28,11 @@ namespace JALVATRA.RadioTools.Devices.v2
         public DeviceMetricInfo Info => new DeviceMetricInfo(this is SetupMetric ? DeviceMetricSource.Settings : DeviceMetricSource.Data);
 
         /// <summary>
+        /// The data id of the registered metadata (JSON-defined metrics), or null.
+        /// </summary>
+        public string DataId => GenericDevice.GetMetricMetadata(this)?.DataId;
+
+        /// <summary>
         /// Whether the metric applies to the device: true unless its metadata has a condition that
         /// the device does not meet.
         /// </summary>
