@@ -1,8 +1,8 @@
 namespace JALVATRA.RadioTools.Common
 {
     /// <summary>
-    /// The address of a narrowband (D-Link) radio: IP address and port of its gateway and the
-    /// radio's unit id.
+    /// How a narrowband radio is reached: the IP address and port of its D-Link terminal server and
+    /// the radio's unit ID.
     /// </summary>
     public class NarrowbandConnectionProperties : ConnectionProperties
     {
@@ -22,7 +22,7 @@ namespace JALVATRA.RadioTools.Common
         /// </summary>
         protected override string InternalSerialize()
         {
-            return string.Join(";", new[] {IpAddress, IpPort.ToString(), UnitID.ToString()});
+            return string.Join(";", IpAddress, IpPort, UnitID);
         }
 
         protected override void InternalDeserialize(string data)
