@@ -7,7 +7,7 @@ using System.Windows.Forms;
 /// Modal dialog that asks whether to apply or skip a pending device configuration. It also offers a
 /// checkbox with a duration choice in seconds.
 /// </summary>
-public sealed class ConfirmationDialog : Form
+public class ConfirmationDialog : Form
 {
 	public ConfirmationDialog()
 	{

@@ -13,7 +13,7 @@ using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 
-public sealed partial class WlanScanPanel : UserControl
+public partial class WlanScanPanel : UserControl
 {
     private WlanAPIClient wlanClient;
     private WLAN_INTERFACE_INFO wlanInterfaceInfo;
@@ -301,8 +301,8 @@ public sealed partial class WlanScanPanel : UserControl
         {
             var acmNots = (WLAN_NOTIFICATION_ACM)wndDt.notificationCode;
 
-            if (acmNots == WLAN_NOTIFICATION_ACM.ScanComplete ||
-                acmNots == WLAN_NOTIFICATION_ACM.ScanFail)
+            if (acmNots == WLAN_NOTIFICATION_ACM.scan_complete ||
+                acmNots == WLAN_NOTIFICATION_ACM.scan_fail)
             {
                 // Pushes the next trigger four seconds past the end of the last scan so scans do
                 // not overlap.

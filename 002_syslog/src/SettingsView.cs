@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using JALVATRA.RadioTools.Utilities;
 
-public sealed partial class SettingsDialog : Form
+public sealed partial class SettingsView : Form
 {
     private IContainer components;
     private Panel settingsPanel;
@@ -28,7 +28,7 @@ public sealed partial class SettingsDialog : Form
     private ComboBox rateCombo;
     internal CheckBox warningBox;
 
-    public SettingsDialog()
+    public SettingsView()
     {
         InitializeComponent();
         // Mode starts at 5 and the rate text is set after the combos are filled; a value with no
@@ -65,6 +65,20 @@ public sealed partial class SettingsDialog : Form
     public int GetRate()
     {
         return int.Parse(Regex.Match(rateCombo.Text, StringTable.bpv(-2109384425)).Value);
+    }
+
+    /// <summary>
+    /// True when the number in an entry's text, found as GetMode and GetRate find it, is the value.
+    /// </summary>
+    private static bool IsDisplayValue(string text, int value)
+    {
+        int number;
+        return int.TryParse(Regex.Match(text, StringTable.bpv(-2109384425)).Value, out number) && number == value;
+    }
+
+    private static bool IsRateValue(string text, int rate)
+    {
+        return IsDisplayValue(text, rate);
     }
 
     private void enableCheckBox_CheckedChanged(object sender, EventArgs e)
@@ -357,7 +371,7 @@ public sealed partial class SettingsDialog : Form
         this.okButton.UseVisualStyleBackColor = true;
         this.okButton.Click += new EventHandler(this.okButton_Click);
         // 
-        // SettingsDialog
+        // SettingsView
         // 
         this.AcceptButton = this.okButton;
         this.AutoScaleDimensions = new SizeF(6f, 13f);
