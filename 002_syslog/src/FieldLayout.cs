@@ -14,7 +14,7 @@ internal static class FieldLayout
     {
         int top = 12 + RowHeight * (view.Controls.Count / 2);
         view.Controls.Add(new Label { Text = caption, Location = new Point(12, top + 3), AutoSize = true });
-        field.Location = new Point(160, top);
+        field.Location = new Point(175, top);
         field.Width = 220;
         view.Controls.Add(field);
         return field;
@@ -24,7 +24,7 @@ internal static class FieldLayout
     public static void AddResult(Control view, Button button, Control result)
     {
         int top = 12 + RowHeight * (view.Controls.Count / 2);
-        button.Location = new Point(160, top);
+        button.Location = new Point(175, top);
         button.Width = 120;
         result.Location = new Point(12, top + 35);
         result.Size = new Size(view.ClientSize.Width - 24, System.Math.Max(view.ClientSize.Height - top - 47, 100));
