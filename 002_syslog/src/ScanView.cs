@@ -74,6 +74,10 @@ public sealed class ScanView : Form
                 resultList.Items.Add(new ListViewItem(new[] { address, BaseSnmp.ResultToString(values[0].Data), BaseSnmp.ResultToString(values[1].Data) }));
             }
             Application.DoEvents();
+            if (IsDisposed)
+            {
+                return;
+            }
         }
         Cursor = Cursors.Default;
     }

@@ -83,9 +83,17 @@ public sealed class ToolsView : Form
 
     private void Process_DataReceived(object sender, DataReceivedEventArgs e)
     {
-        if (e.Data != null && IsHandleCreated)
+        if (e.Data == null || !IsHandleCreated)
+        {
+            return;
+        }
+        try
         {
             BeginInvoke(new Action(() => outputBox.AppendText(e.Data + Environment.NewLine)));
+        }
+        catch (InvalidOperationException)
+        {
+            // The view was closed while iperf3 still wrote.
         }
     }
 
