@@ -77,7 +77,8 @@ namespace JALVATRA.RadioTools.Devices.v2
             if (connectionProperties.SnmpVersion == SnmpVersion.Ver3)
             {
                 this.SetValue(Metrics.SnmpUsername, connectionProperties.ReadCommunityOrUsername, null);
-                this.SetValue(Metrics.SnmpPassword, connectionProperties.WriteCommunityOrPassword, null);
+                // Stored hashed like the key; ConstructConnectionProperties unhashes it.
+                this.SetValue(Metrics.SnmpPassword, connectionProperties.WriteCommunityOrPassword.Hash(), null);
                 this.SetValue(Metrics.SnmpAuthentication, connectionProperties.AuthenticationDigest.ToString(), null);
                 this.SetValue(Metrics.SnmpEncryption, connectionProperties.PrivacyProtocol.ToString(), null);
                 // The key is stored hashed and is unhashed again when the connection properties
@@ -395,6 +396,15 @@ namespace JALVATRA.RadioTools.Devices.v2
             var devDesc = GetDeviceSetup(type);
 
             return devDesc != null ? devDesc.ModelName : null;
+        }
+
+        /// <summary>
+        /// Whether the device answered the metric: it holds a value for it other than NA.
+        /// </summary>
+        public bool IsSupported(DeviceMetric metric)
+        {
+            var value = this[metric];
+            return !string.IsNullOrWhiteSpace(value) && value != Constants.Messages.NA;
         }
 
         public string GetIpAddress()

@@ -25,6 +25,36 @@ namespace JALVATRA.RadioTools.Devices.v2.Metadata
 		{ }
 
 		/// <summary>
+		/// A standalone metric added by a device class in code, named after the metric, with its
+		/// data id.
+		/// </summary>
+		public MetricMetadata(
+			DeviceMetric metric, string dataId, MetricValueType valueType, MetricValueMeaning valueMeaning,
+			string displayName, string displayUnits, UIPage targetPage, string targetPageName = null
+		) : this(
+			metric.Name, dataId, null, MetricAffiliationType.Standalone,
+			valueType, valueMeaning, null, null, null, null, targetPage, targetPageName,
+			UIPage.Unset, null, displayName, displayUnits, false, 0, null, 0
+		)
+		{ }
+
+		/// <summary>
+		/// A metric defined at run time (a JSON-defined device): indented metrics are table
+		/// columns; the display column is kept as the delimited column.
+		/// </summary>
+		public MetricMetadata(
+			string name, string deviceNameAlias, ICondition displayPredicate, int indentation,
+			MetricValueType valueType, MetricValueMeaning valueMeaning, IValueMapper mapper, UIPage page,
+			string group, int displayMemoryStyleRowCount, string displayName
+		) : this(
+			name, deviceNameAlias, displayPredicate,
+			indentation > 0 ? MetricAffiliationType.TableColumn : MetricAffiliationType.Standalone,
+			valueType, valueMeaning, null, mapper, null, null, page, null,
+			UIPage.Unset, null, displayName, null, false, displayMemoryStyleRowCount, group, 0
+		)
+		{ }
+
+		/// <summary>
 		/// Values are stored as given; only the page name gets a fallback, so callers must supply
 		/// null where a setting does not apply.
 		/// </summary>
