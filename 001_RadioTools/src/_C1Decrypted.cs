@@ -1293,20 +1293,20 @@ internal sealed class ChannelIndexMapper : ValueMapper
 /// </summary>
 internal sealed class MetricCollection : List<MetricBinding>
 {
-	public void AddBinding(DeviceMetric metric, string name, Func<string, string[], string> converter)
+	public void Add(DeviceMetric metric, string name, Func<string, string[], string> converter)
 	{
 		Add(new MetricBinding(metric, name, converter));
 	}
 
-	public void AddBinding(DeviceMetric metric, string name)
+	public void Add(DeviceMetric metric, string name)
 	{
-		AddBinding(metric, name, null);
+		Add(metric, name, null);
 	}
 
 	/// <summary>
 	/// Bindings added with this overload all share one fixed name.
 	/// </summary>
-	public void AddBinding(DeviceMetric metric, Func<string, string[], string> converter)
+	public void Add(DeviceMetric metric, Func<string, string[], string> converter)
 	{
 		Add(new MetricBinding(metric, StringTable.ToOid(199478312), converter));
 	}

@@ -4,11 +4,9 @@ namespace JALVATRA.RadioTools.Common.PulseNET
 	using System.Collections.Generic;
 	using System.IO;
 	using System.Linq;
-	using JALVATRA.RadioTools.Devices.Impl;
 	using JALVATRA.RadioTools.Devices.Storage;
 	using JALVATRA.RadioTools.Devices.v2;
 	using JALVATRA.RadioTools.Devices.v2.Impl;
-	using JALVATRA.RadioTools.Network;
 	using JALVATRA.RadioTools.Utilities;
 
 	// PulseNetFileProcessor converts given PulseNet FormatX.csv files into device representations
