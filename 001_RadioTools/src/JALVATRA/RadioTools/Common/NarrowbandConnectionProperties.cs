@@ -1,8 +1,8 @@
 namespace JALVATRA.RadioTools.Common
 {
     /// <summary>
-    /// Address of a narrowband (D-Link) unit behind a TCP terminal server: the server's IP address
-    /// and port, and the unit ID on the radio network.
+    /// How a narrowband radio is reached: the IP address and port of its D-Link terminal server and
+    /// the radio's unit ID.
     /// </summary>
     public class NarrowbandConnectionProperties : ConnectionProperties
     {
@@ -17,9 +17,12 @@ namespace JALVATRA.RadioTools.Common
         public int IpPort { get; private set; }
         public int UnitID { get; private set; }
 
+        /// <summary>
+        /// Fields are joined with ";" in the order InternalDeserialize reads them back.
+        /// </summary>
         protected override string InternalSerialize()
         {
-            return string.Join(";", new[] {IpAddress, IpPort.ToString(), UnitID.ToString()});
+            return string.Join(";", IpAddress, IpPort, UnitID);
         }
 
         protected override void InternalDeserialize(string data)

@@ -1,5 +1,7 @@
 namespace JALVATRA.RadioTools.Common.PulseNET
 {
+	using System;
+	using System.Collections.Generic;
 	using System.Linq;
 	using JALVATRA.RadioTools.Devices;
 	using JALVATRA.RadioTools.Utilities;
@@ -13,6 +15,15 @@ namespace JALVATRA.RadioTools.Common.PulseNET
 		public static readonly int OPTIONAL_RADIO_NAME_PNET = Converters.A1NameToNumber(StringTable.ToOid(199478312));
 		public static readonly int RADIO_IP = Converters.A1NameToNumber(StringTable.ToOid(199478342));
 		public static readonly int DEVICE_IP = Converters.A1NameToNumber(StringTable.ToOid(199478241));
+	}
+
+	internal static class HierarchyExtensions
+	{
+		/// <summary>The item, then each of its children's hierarchies in order (depth first).</summary>
+		public static IEnumerable<RadioHierarchyItem> EnumerateHierarchy(this RadioHierarchyItem item, Func<RadioHierarchyItem, IEnumerable<RadioHierarchyItem>> children)
+		{
+			return new[] { item }.Concat(children(item).SelectMany(child => child.EnumerateHierarchy(children)));
+		}
 	}
 
 	internal static class PNEvaluation

@@ -86,7 +86,7 @@ namespace JALVATRA.RadioTools.Common.PulseNET
 				// Each device is tested against one kind at a time. A device accepted by several
 				// kinds takes part in several hierarchies, and a later kind can overwrite the
 				// parent id set by an earlier one.
-				var currentKindDevices = devices.Where(x => true == kind.ShouldProcessDeviceDelegate(x))
+				var currentKindDevices = devices.Where(x => kind.RadioTypes.Contains(x.DeviceType))
 				.ToList();
 
 				// if we have less than two, we don't have anything to assign relationships to
@@ -103,7 +103,7 @@ namespace JALVATRA.RadioTools.Common.PulseNET
 				foreach (RadioHierarchyItem radio in radioHierarchyItems)
 				{
 					foreach (RadioHierarchyItem node in radio
-						.EnumerateHierarchy(x => x.Children))
+						.EnumerateHierarchy(x => x.ChildItems))
 					{
 						// ignore any of the group wrappers
 						if (node.IsGroupNode || node.Parent == null || node.Parent.IsGroupNode)
@@ -111,7 +111,7 @@ namespace JALVATRA.RadioTools.Common.PulseNET
 
 						// of the device list, find our device and set the parent id
 						currentKindDevices
-							.First(dev => dev.DeviceId == node.DeviceId)
+							.First(dev => dev.Id == node.DeviceId)
 							.SetParentId(node.Parent.DeviceId);
 					}
 				}
@@ -417,8 +417,8 @@ namespace JALVATRA.RadioTools.Common.PulseNET
 			{
 				// pull the snmp version from the existing stored device
 				var pulsenetDatabaseFind = DeviceStorageFactory.Default.List()
-					.Where(m => m.Name == row[Cols.OPTIONAL_RADIO_NAME_PNET])
-					.Where(m => m.IpAddress == row[Cols.RADIO_IP])
+					.Where(m => m.GetName() == row[Cols.OPTIONAL_RADIO_NAME_PNET])
+					.Where(m => (m as SnmpDevice)?.GetIpAddress() == row[Cols.RADIO_IP])
 					.FirstOrDefault() as SnmpDevice;
 
 				if (pulsenetDatabaseFind != null && int.TryParse(pulsenetDatabaseFind.GetSnmpVersion(), out int version))

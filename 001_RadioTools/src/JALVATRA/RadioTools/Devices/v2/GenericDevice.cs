@@ -498,8 +498,9 @@ namespace JALVATRA.RadioTools.Devices.v2 {
 				: column != null ? MetricAffiliationType.InventoryRecord : MetricAffiliationType.Standalone;
 			var mapper = type?.ValueMapperType != null ? (IValueMapper) Activator.CreateInstance(type.ValueMapperType, true) : null;
 
+			// A metric declared in a class that has a Condition field applies only where it holds.
 			return new MetricMetadata(
-				CreateMetricInfo(metric, field, device), null, null, affiliation,
+				CreateMetricInfo(metric, field, device), null, GetConditionInstance(field.DeclaringType), affiliation,
 				type?.MetricValueType ?? MetricValueType.String,
 				field.GetCustomAttribute<MetricMeaningAttribute>()?.MetricValueMeaning ?? MetricValueMeaning.Unspecified,
 				type?.ValueObjectType, mapper, type?.EnumValueNames,
@@ -648,6 +649,19 @@ namespace JALVATRA.RadioTools.Devices.v2 {
 		public virtual string GetParentDevice() {
 			return this[Metrics.ParentDevice];
 		}
+
+		/// <summary>
+		/// The parent reference a device hierarchy is built from: the parent device name.
+		/// </summary>
+		public string GetParentSource() {
+			return GetParentDevice();
+		}
+
+		/// <summary>
+		/// The device type held in the type column (the connection type metric); the radio kinds
+		/// list their device types by these names.
+		/// </summary>
+		public string DeviceType => GetConnectionType();
 
 		public virtual string GetRelationship() {
 			return this[Metrics.Relationship];
