@@ -139,10 +139,10 @@ public sealed partial class ProfileView
                         // The marker is kept as-is, and other stored secrets are unhashed for
                         // display.
                         this.snmpV3AuthPanel.SetPassword(snmpPassword == AppContext.crp ? AppContext.crp : Strings.Unhash(snmpPassword));
-                        // An empty value parses as the "Default" member. An unknown name makes
+                        // An empty value parses as the "None" member. An unknown name makes
                         // Enum.Parse throw.
-                        this.snmpV3AuthPanel.SetAuthenticationDigest((AuthenticationDigests)Enum.Parse(typeof(AuthenticationDigests), String.IsNullOrWhiteSpace(snmpAuthentication) ? "Default" : snmpAuthentication));
-                        this.snmpV3AuthPanel.SetPrivacyProtocol((PrivacyProtocols)Enum.Parse(typeof(PrivacyProtocols), String.IsNullOrWhiteSpace(snmpEncryption) ? "Default" : snmpEncryption));
+                        this.snmpV3AuthPanel.SetAuthenticationDigest((AuthenticationDigests)Enum.Parse(typeof(AuthenticationDigests), String.IsNullOrWhiteSpace(snmpAuthentication) ? "None" : snmpAuthentication));
+                        this.snmpV3AuthPanel.SetPrivacyProtocol((PrivacyProtocols)Enum.Parse(typeof(PrivacyProtocols), String.IsNullOrWhiteSpace(snmpEncryption) ? "None" : snmpEncryption));
                         this.snmpV3AuthPanel.SetPrivacyKey(snmpEncryptionKey == AppContext.crp ? AppContext.crp : Strings.Unhash(snmpEncryptionKey));
                     }
 

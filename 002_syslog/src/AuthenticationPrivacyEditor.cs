@@ -163,7 +163,7 @@ public sealed class AuthenticationPrivacyEditor : UserControl
         // SHA is checked before MD5, so SHA wins if both were ever checked.
         if (this.radRadioAuthenticationDigestSHA.CheckState == CheckState.Checked)
         {
-            return AuthenticationDigests.SHA;
+            return AuthenticationDigests.SHA1;
         }
         else if (this.radRadioAuthenticationDigestMD5.CheckState == CheckState.Checked)
         {
@@ -172,7 +172,7 @@ public sealed class AuthenticationPrivacyEditor : UserControl
 
         // NONE is returned when neither SHA nor MD5 is checked, including the initial state where
         // the None button starts checked.
-        return AuthenticationDigests.NONE;      // default
+        return AuthenticationDigests.None;      // default
     }
 
     /// <summary>
@@ -189,7 +189,7 @@ public sealed class AuthenticationPrivacyEditor : UserControl
                 this.radRadioAuthenticationDigestMD5.CheckState = CheckState.Checked;
                 return;
 
-            case AuthenticationDigests.SHA:
+            case AuthenticationDigests.SHA1:
                 this.radRadioAuthenticationDigestSHA.CheckState = CheckState.Checked;
                 return;
 
@@ -228,7 +228,7 @@ public sealed class AuthenticationPrivacyEditor : UserControl
         // DES56 is checked before AES128, so DES56 wins if both were ever checked.
         if (this.radRadioPrivacyDES56.CheckState == CheckState.Checked)
         {
-            return PrivacyProtocols.DES56;
+            return PrivacyProtocols.DES;
         }
         else if (this.radRadioPrivacyAES128.CheckState == CheckState.Checked)
         {
@@ -236,7 +236,7 @@ public sealed class AuthenticationPrivacyEditor : UserControl
         }
 
         // NONE is returned when neither DES56 nor AES128 is checked.
-        return PrivacyProtocols.NONE;      // default
+        return PrivacyProtocols.None;      // default
     }
 
     /// <summary>
@@ -251,7 +251,7 @@ public sealed class AuthenticationPrivacyEditor : UserControl
                 this.radRadioPrivacyAES128.CheckState = CheckState.Checked;
                 return;
 
-            case PrivacyProtocols.DES56:
+            case PrivacyProtocols.DES:
                 this.radRadioPrivacyDES56.CheckState = CheckState.Checked;
                 return;
 

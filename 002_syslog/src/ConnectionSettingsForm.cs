@@ -107,4 +107,47 @@ public sealed partial class ConnectionSettingsForm : Form
     {
         return SerialPortTool.DetectBaudRate(cbPort.Text, StringTable.Get(-2109384396), StringTable.Get(-2109349959));
     }
+
+    private void btnApply_Click(object sender, EventArgs e)
+    {
+        RunInBackground(worker => ApplySelectedBaudRate(worker), result => lbInfo.Text = "Baud rate changed to " + cbNewBaud.Text + ".");
+    }
+
+    /// <summary>
+    /// A detected rate becomes the connection's baud rate; none found is reported.
+    /// </summary>
+    private void btnDetect_Click(object sender, EventArgs e)
+    {
+        RunInBackground(worker => DetectBaudRate(worker), result =>
+        {
+            if ((int)result == 0)
+            {
+                MessageBox.Show("No baud rate detected on " + cbPort.Text + ".");
+                return;
+            }
+            cbBaud.Text = result.ToString();
+            lbInfo.Text = "Detected baud rate: " + result + ".";
+        });
+    }
+
+    /// <summary>
+    /// Runs the work on a background worker with the buttons disabled; its progress texts show in
+    /// lbInfo, and a failure is reported in a message box.
+    /// </summary>
+    private void RunInBackground(Func<BackgroundWorker, object> work, Action<object> done)
+    {
+        var worker = new BackgroundWorker { WorkerReportsProgress = true };
+        worker.DoWork += (s, args) => args.Result = work(worker);
+        worker.ProgressChanged += (s, args) => lbInfo.Text = (string)args.UserState;
+        worker.RunWorkerCompleted += (s, args) =>
+        {
+            btnApply.Enabled = btnDetect.Enabled = true;
+            if (args.Error != null)
+                MessageBox.Show(args.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else
+                done(args.Result);
+        };
+        btnApply.Enabled = btnDetect.Enabled = false;
+        worker.RunWorkerAsync();
+    }
 }

@@ -5,9 +5,11 @@ using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
+using JALVATRA.RadioTools.Core;
 using JALVATRA.RadioTools.Devices;
 using JALVATRA.RadioTools.Devices.Storage;
 using JALVATRA.RadioTools.Devices.v2;
+using JALVATRA.RadioTools.Devices.v2.Controllers;
 using JALVATRA.RadioTools.Devices.v2.Impl;
 using JALVATRA.RadioTools.Utilities;
 using Telerik.WinControls.UI;
@@ -133,7 +135,7 @@ public sealed partial class ProfileView : RadForm
     public void LoadDevice(String deviceId)
     {
         // The storage result must be a DeviceLoadResult<GenericDevice>, or the cast throws.
-        device = ((DeviceLoadResult<GenericDevice>)DeviceStorageFactory.Default.Load(new DeviceLoadRequest { Scope = LoadScope.AllDevices, DeviceId = deviceId })).Device;
+        device = ((DeviceLoadResult<GenericDevice>)DeviceStorageFactory.Default.Load(new DeviceLoadRequest { Scope = LoadScope.All, DeviceId = deviceId })).Device;
         applyDeviceFromSupportedModel();
         DisableForm();
         // Pumps pending window messages while IsEditMode is still false, so any handler run here
@@ -503,7 +505,10 @@ public sealed partial class ProfileView : RadForm
         var selectedSupportedModel = (SupportedModel)cb_deviceName_Items.SelectedItem.Value;
         String modelId = selectedSupportedModel.ModelId;
 
+        // In edit mode the new device takes the loaded one's id, so saving replaces it.
+        String editedId = IsEditMode ? device.Id : null;
         device = (GenericDevice.Create(modelId, true));
+        if (editedId != null) device.SetId(editedId);
         device.SetValue(GenericDevice.Metrics.Name, this.tb_name.Text);
         device.SetValue(GenericDevice.Metrics.ConnectionType, this.cb_connType_Items.Text);
         device.SetValue(GenericDevice.Metrics.Model, modelId);
@@ -786,6 +791,49 @@ public sealed partial class ProfileView : RadForm
         if (checkBox.Checked)
             this.cb_configType.SelectedIndex = -1;
         this.cb_configType.Enabled = !checkBox.Checked;
+    }
+
+    /// <summary>
+    /// Tests the connection to the device as the form describes it, through the library's
+    /// controller for that device, and reports the result.
+    /// </summary>
+    private void tb_rangeTimeout_TestConnection(object sender, EventArgs e)
+    {
+        string message;
+        bool connected;
+        try
+        {
+            connected = DeviceController.Create(BuildDeviceFromForm()).TestConnection(out message);
+        }
+        catch (Exception exception)
+        {
+            connected = false;
+            message = exception.Message;
+        }
+        MessageBox.Show(connected ? "Connection test succeeded." : "Connection test failed: " + message);
+    }
+
+    /// <summary>
+    /// Opens an SSH session to the device as the form describes it: its IP address and the SSH
+    /// user and password (the defaults where "use default" is checked).
+    /// </summary>
+    private void btn_sshPayWare_Click(object sender, EventArgs e)
+    {
+        var snmpDevice = BuildDeviceFromForm() as SnmpDevice;
+        if (snmpDevice == null)
+            return;
+        try
+        {
+            using (var client = SshConnectionBuilder.CreateSshClient(SshConnectionBuilder.Build(snmpDevice)))
+            {
+                client.Connect();
+                MessageBox.Show("SSH session opened to " + snmpDevice.GetIpAddress() + " (" + client.ConnectionInfo.ServerVersion + ").");
+            }
+        }
+        catch (Exception exception)
+        {
+            MessageBox.Show("SSH session to " + snmpDevice.GetIpAddress() + " failed: " + exception.Message);
+        }
     }
 
     #endregion

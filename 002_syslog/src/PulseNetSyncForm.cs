@@ -564,8 +564,8 @@ public sealed partial class PulseNetSyncForm : RadForm
         var pulseNetRecords = new PulseNetFileProcessor(filePath, DefaultSettings.Instance.PulseNet).GetDevices().ToList();
         var devicesToRemove = storage.List().Where(x => x.EnumOrigin.EndsWith("PulseNET")).ToList();
 
-        // Devices from other origins are left untouched. Removal is by serial number.
-        storage.Remove(devicesToRemove.Select(x => x.Serial));
+        // Devices from other origins are left untouched. Removal is by device id.
+        storage.Remove(devicesToRemove.Select(x => x.Id));
 
         storage.Save(pulseNetRecords);
     }
@@ -667,8 +667,38 @@ public sealed partial class PulseNetSyncForm : RadForm
 
     private sealed partial class DeviceEntry
     {
+        private const string NotPresent = "Column is not present on the remote site.";
         private string selectedColumnValue;
         private string deviceType;
         private string radioFirmware;
+
+        /// <summary>
+        /// The column requested from the export: its name, or, once the server has said it lacks
+        /// it (DeviceType set to the notice), an empty name, which the export answers with an
+        /// empty field.
+        /// </summary>
+        public string SelectedColumnValue
+        {
+            get { return deviceType == NotPresent ? string.Empty : selectedColumnValue; }
+            set { selectedColumnValue = value; }
+        }
+
+        public string DeviceType
+        {
+            get { return deviceType; }
+            set { deviceType = value; }
+        }
+
+        public string RadioFirmware
+        {
+            get { return radioFirmware; }
+            set { radioFirmware = value; }
+        }
+
+        /// <summary>The column's name in the export, as the header row and server errors give it.</summary>
+        public string ColumnName => selectedColumnValue;
+
+        /// <summary>A date column, which the export gives as Unix seconds.</summary>
+        public bool ExportDate => selectedColumnValue != null && selectedColumnValue.EndsWith("Date");
     }
 }

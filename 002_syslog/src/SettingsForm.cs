@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using JALVATRA.RadioTools;
+using Common = JALVATRA.RadioTools.Common;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 

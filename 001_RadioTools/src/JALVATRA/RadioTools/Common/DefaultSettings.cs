@@ -13,7 +13,7 @@ namespace JALVATRA.RadioTools.Common
     /// <summary>
     /// Default radio tools settings as well as deserialization from settings file
     /// </summary>
-    public class DefaultSettings
+    public partial class DefaultSettings
     {
         /// <summary>
         /// Default value label, shown in views, should be replaced after initialization
@@ -1665,6 +1665,16 @@ namespace JALVATRA.RadioTools.Common
                 get { return syncPassword; }
                 set { syncPassword = value; }
             }
+
+            /// <summary>
+            /// API key for syncing, kept hashed like the password; used instead of the user name
+            /// and password when UseApiKey is set
+            /// </summary>
+            [PropertySource("PNServerSyncApiKey")]
+            public string SyncApiKey { get; set; }
+
+            [PropertySource("PNServerSyncUseApiKey")]
+            public bool UseApiKey { get; set; }
 
             private bool useEncoding;
             /// <summary>

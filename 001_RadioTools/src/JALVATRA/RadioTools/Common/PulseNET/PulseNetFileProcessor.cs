@@ -436,6 +436,7 @@ namespace JALVATRA.RadioTools.Common.PulseNET
 		{
 			MetricCollection metrics = new MetricCollection();
 			metrics.Add(GenericDevice.Metrics.Name, StringTable.ToOid(199478312));
+			metrics.Add(GenericDevice.Metrics.Origin, (val, row) => "PulseNET");
 			// In CreateDevice this parameter receives the detected device type, so the Model
 			// metric is set to that type string.
 			metrics.Add(GenericDevice.Metrics.Model, (val, row) => serialNumber);

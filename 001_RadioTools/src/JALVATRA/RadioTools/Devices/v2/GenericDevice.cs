@@ -646,6 +646,12 @@ namespace JALVATRA.RadioTools.Devices.v2 {
 			return this[Metrics.ExplicitModel];
 		}
 
+		/// <summary>
+		/// Where the device came from ("PulseNET" for one a PulseNET sync imported); empty for one
+		/// entered by hand.
+		/// </summary>
+		public string EnumOrigin => this[Metrics.Origin] ?? string.Empty;
+
 		public virtual string GetParentDevice() {
 			return this[Metrics.ParentDevice];
 		}
@@ -965,6 +971,8 @@ namespace JALVATRA.RadioTools.Devices.v2 {
 
 			[BindDelimitedColumn(20)]
 			public static readonly SetupMetric ExplicitModel = new SetupMetric("ExplicitModel");
+
+			public static readonly SetupMetric Origin = new SetupMetric("Origin");
 		}
 	}
 
