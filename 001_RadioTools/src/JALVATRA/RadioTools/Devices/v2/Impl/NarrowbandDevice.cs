@@ -10,7 +10,9 @@ using JALVATRA.RadioTools.Utilities;
 
 namespace JALVATRA.RadioTools.Devices.v2.Impl
 {
-   [DeviceSetup( "GE", "DLink" )]
+   // "199476848": the narrowband model id that SupportedModel offers and PulseNetFileProcessor
+   // creates, named as the string-table stand-in returns it.
+   [DeviceSetup( "GE", "DLink", "199476848" )]
    public partial class NarrowbandDevice : GenericDevice, IEndpoint
    {
       private NarrowbandConnectionProperties m_connectionProperties = null;
