@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.Storage;
 using JALVATRA.RadioTools.Devices.v2.Impl;
@@ -64,6 +65,58 @@ namespace RadioTools.Tests
             var edited = (NarrowbandDevice)storage.List().Single();
             Assert.Equal(added.Id, edited.Id);
             Assert.Equal("0250", edited.GetDeviceUnitID());
+        }
+
+        [Fact]
+        public void SettingsAreSavedToTheIniAndReadBack()
+        {
+            EmptyStorage();
+            using (var form = new SettingsForm())
+            {
+                form.Show();
+                F<RadCheckBox>(form, "chkRedLion").Checked = true;
+                F<RadCheckBox>(form, "chkNarrowband").Checked = true;
+                FormDriver.Answer(() => F<RadButton>(form, "btnSave").PerformClick(), 1);
+            }
+            var saved = DefaultSettings.ReadFromIni();
+            Assert.True(saved.RedLion.Enabled && saved.Narrowband.Enabled);
+            Assert.False(saved.Kinetics.Enabled || saved.Cambium.Enabled);
+            using (var again = new SettingsForm())
+            {
+                Assert.True(F<RadCheckBox>(again, "chkRedLion").Checked);
+                Assert.False(F<RadCheckBox>(again, "chkKinetics").Checked);
+            }
+            File.Delete(SettingsManager.GetSettingsFileName());
+        }
+
+        [Fact]
+        public void ConnectionSettingsSendTheBaudCommandsOverTelnetAndDetectTheSerialRate()
+        {
+            string dir = StandIn.TempDir(), log = Path.Combine(dir, "unit.log"), tty = Path.Combine(dir, "ttyRPI0");
+            using (var unit = new StandIn("python3", $"stubs/raspberrypi/telnet_unit.py --port 0 --serial {tty} --baud 19200 --user {(global::AppContext.TelnetUserName)} --password {(global::AppContext.TelnetPassword)} --log {log}", "SERIAL"))
+            using (var form = new ConnectionSettingsForm())
+            {
+                form.Show();
+                var info = F<Label>(form, "lbInfo");
+                var apply = F<Button>(form, "btnApply");
+                F<RadioButton>(form, "rbTcp").Checked = true;
+                F<TextBox>(form, "txtHost").Text = "127.0.0.1";
+                F<NumericUpDown>(form, "numTcpPort").Value = unit.Port("TELNET");
+                apply.PerformClick();
+                Assert.True(FormDriver.WaitFor(() => apply.Enabled, 20000));
+                Assert.Equal("Baud rate changed to -2109348922.", info.Text);
+                // The rate command's format is a hidden string, so it reaches the unit without the rate.
+                Assert.Equal(new[] { "login 199700001", "command -2109382972", "command -2109383302", "command -2109383259", "command -2109383192", "command exit" }, File.ReadAllLines(log));
+
+                F<ComboBox>(form, "cbPort").Items.Add(tty);
+                F<ComboBox>(form, "cbPort").SelectedItem = tty;
+                F<Button>(form, "btnDetect").PerformClick();
+                Assert.True(FormDriver.WaitFor(() => apply.Enabled, 20000));
+                Assert.Equal("Detected baud rate: 19200.", info.Text);
+
+                F<NumericUpDown>(form, "numTcpPort").Value = StandIn.FreePort();
+                Assert.Single(FormDriver.Answer(() => apply.PerformClick(), 1));
+            }
         }
     }
 }
