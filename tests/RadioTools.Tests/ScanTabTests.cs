@@ -118,5 +118,28 @@ namespace RadioTools.Tests
                 Assert.Single(FormDriver.Answer(() => apply.PerformClick(), 1));
             }
         }
+
+        [Fact]
+        public void LegacyDeviceListIsBuiltFromAnExportAndItsChannelNames()
+        {
+            string dir = StandIn.TempDir(), export = Path.Combine(dir, "site.txt"), list = SettingsManager.GetDeviceListFileName();
+            File.WriteAllText(export, "1\tNorth Hill\tPayload (10.1.0.5:4001)\t\t\t\tDSP-9600\n");
+            File.WriteAllText(Path.Combine(dir, "site_TREnames.txt"), "NH-Master\tunit\n01\tChannel A\n02\t Channel B\n");
+            Directory.CreateDirectory(SettingsManager.SettingsPath);
+            File.WriteAllText(list, "old list\n");
+            using (var form = new DeviceListImportForm())
+            {
+                form.Show();
+                FormDriver.Answer(() => F<RadButton>(form, "btn_Browse").PerformClick(), 0, export);
+                var create = F<RadButton>(form, "btn_Create");
+                Assert.Equal(new[] { "Please select the Device type first : Try again" }, FormDriver.Answer(() => create.PerformClick(), 1));
+                Select(form, "cmb_Mode", "Create New");
+                Assert.Equal(new[] { "File Successfully Created" }, FormDriver.Answer(() => create.PerformClick(), 1));
+            }
+            Assert.Equal(new[] { "North Hill,10.1.0.5:4001,DSP-9600,NH-Master", "Channel A,10.1.0.5:4001,DSP-9600,01,North Hill", "Channel B,10.1.0.5:4001,DSP-9600,02,North Hill" }, File.ReadAllLines(list));
+            Assert.Equal("old list\n", File.ReadAllText(list + ".bk"));
+            File.Delete(list);
+            File.Delete(list + ".bk");
+        }
     }
 }
