@@ -173,10 +173,13 @@ public sealed partial class NarrowbandSetupForm : RadForm
                 throw new Exception("Loading address map failed");
             }
 
+            this._deviceList.Clear();
+            this._deviceList.Add(selected);
+
             var loadRequest = new DeviceLoadRequest
             {
                 DeviceId = selected.Id,
-                Scope = LoadScope.Children
+                Scope = LoadScope.DeviceChildren
             };
             List<GenericDevice> children =
                 ((DeviceLoadResult<GenericDevice>)DeviceStorageFactory.Default.Load(loadRequest)).Children;
@@ -194,6 +197,8 @@ public sealed partial class NarrowbandSetupForm : RadForm
                 {
                     throw new Exception(string.Format("", childUnitId));
                 }
+
+                this._deviceList.Add(child);
             }
         }
 
@@ -204,6 +209,65 @@ public sealed partial class NarrowbandSetupForm : RadForm
         }
 
         return true;
+    }
+
+    private static bool StepReset()
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// The last step: the units set up stay listed until Cancel starts over.
+    /// </summary>
+    private bool StepComplete()
+    {
+        return true;
+    }
+
+    private static NarrowbandDevice ToNarrowbandDevice(GenericDevice device)
+    {
+        return device as NarrowbandDevice;
+    }
+
+    private static NarrowbandDevice ChildToNarrowbandDevice(GenericDevice device)
+    {
+        return (NarrowbandDevice)device;
+    }
+
+    private static bool IsNarrowband(NarrowbandDevice device)
+    {
+        return device != null;
+    }
+
+    /// <summary>
+    /// The setup reaches a unit only over TCP, with DLinkDevice.Connect.
+    /// </summary>
+    private static bool IsSupported(NarrowbandDevice device)
+    {
+        return device.GetConnectionType() == Constants.NarrowbandIPConnectionType;
+    }
+
+    /// <summary>
+    /// A unit without an address or unit ID can't be reached, so it isn't offered.
+    /// </summary>
+    private static bool IsEnabled(NarrowbandDevice device)
+    {
+        return !string.IsNullOrWhiteSpace(device.GetIpAddress()) && !string.IsNullOrWhiteSpace(device.GetDeviceUnitID());
+    }
+
+    private static string GetDeviceName(NarrowbandDevice device)
+    {
+        return device.GetName();
+    }
+
+    private static string GetDeviceLabel(NarrowbandDevice device)
+    {
+        return string.Format("{0} ({1})", device.GetName(), device.GetDeviceUnitID());
+    }
+
+    private static KeyValuePair<string, object> ToDeviceEntry(NarrowbandDevice device)
+    {
+        return new KeyValuePair<string, object>(GetDeviceLabel(device), device);
     }
 
     private Dictionary<int, Tuple<int, int, int>> ReadChannels(NarrowbandDevice device)

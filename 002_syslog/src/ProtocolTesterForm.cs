@@ -1506,14 +1506,28 @@ public sealed partial class ProtocolTesterForm : Telerik.WinControls.UI.RadForm
 
     #endregion
 
+    /// <summary>
+    /// A status picture box carries the control index of its checkbox as its TabIndex (see
+    /// InitializeComponent), so the index sent finds the icon to mark.
+    /// </summary>
     private sealed partial class SerialControlFilter
     {
         public int serialIndex;
+
+        public bool Matches(System.Windows.Forms.PictureBox status)
+        {
+            return status.TabIndex == serialIndex;
+        }
     }
 
     private sealed partial class TcpControlFilter
     {
         public int tcpIndex;
+
+        public bool Matches(System.Windows.Forms.PictureBox status)
+        {
+            return status.TabIndex == tcpIndex;
+        }
     }
 
     public sealed partial class IniFile
@@ -1521,8 +1535,7 @@ public sealed partial class ProtocolTesterForm : Telerik.WinControls.UI.RadForm
         #region NativeKernelApi
 
         /// <summary>
-        /// These are the Windows profile-string API entries. ReadValue and WriteValue are not
-        /// defined here.
+        /// These are the Windows profile-string API entries that ReadValue and WriteValue call.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
         static extern long WritePrivateProfileString(string section,
@@ -1542,6 +1555,21 @@ public sealed partial class ProtocolTesterForm : Telerik.WinControls.UI.RadForm
         public IniFile(string path)
         {
             this.path = path;
+        }
+
+        public void WriteValue(string section, string key, string value)
+        {
+            WritePrivateProfileString(section, key, value, this.path);
+        }
+
+        /// <summary>
+        /// A missing file, section or key reads as an empty string.
+        /// </summary>
+        public string ReadValue(string section, string key)
+        {
+            var value = new System.Text.StringBuilder(255);
+            GetPrivateProfileString(section, key, string.Empty, value, 255, this.path);
+            return value.ToString();
         }
     }
 }
