@@ -83,6 +83,7 @@ namespace RadioTools.Tests
         {
             string folder = StandIn.TempDir();
             Directory.CreateDirectory(SettingsManager.SettingsPath);
+            Directory.CreateDirectory(SettingsManager.DeviceDataPath);
             IDeviceStorage storage = DeviceStorageFactory.Default;
             using (var radio = StartRadio(folder, "--set 1 --set 2 --set 3"))
             {
