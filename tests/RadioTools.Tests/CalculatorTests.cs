@@ -106,12 +106,12 @@ namespace RadioTools.Tests
                 Control<NumericUpDown>(eirp, -2109358411).Value = 20m;
 
                 Assert.Equal(new[] { StringTable.bpv(-2109365286) },
-                    ModalWindows.Answer(() => Control<Button>(eirp, -2109346677).PerformClick()));
+                    FormDriver.Answer(() => Control<Button>(eirp, -2109346677).PerformClick()));
                 Assert.Equal(0m, both.Value);
                 Assert.Equal(new[] { StringTable.bpv(-2109365745) },
-                    ModalWindows.Answer(() => Control<Button>(eirp, -2109346677).PerformClick()));
+                    FormDriver.Answer(() => Control<Button>(eirp, -2109346677).PerformClick()));
                 Assert.Equal(new[] { StringTable.bpv(-2109345905) },
-                    ModalWindows.Answer(() => Control<Button>(bandwidth, -2109346677).PerformClick()));
+                    FormDriver.Answer(() => Control<Button>(bandwidth, -2109346677).PerformClick()));
                 Assert.Equal("", Control<TextBox>(eirp, -2109347024).Text);
             }
         }
