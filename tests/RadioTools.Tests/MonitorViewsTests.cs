@@ -24,7 +24,7 @@ namespace RadioTools.Tests
                 RedirectStandardError = true,
             });
             var agent = new JALVATRA.RadioTools.Devices.BaseSnmp("127.0.0.1", Port) { Version = SnmpVersion.Ver2, ReadCommunity = "private", Timeout = 200, ThrowExceptions = false };
-            ModalWindows.WaitFor(() => agent.Get(new[] { "1.3.6.1.2.1.1.5.0" }) != null, 10000);
+            FormDriver.WaitFor(() => agent.Get(new[] { "1.3.6.1.2.1.1.5.0" }) != null, 10000);
         }
 
         public void Dispose()
@@ -114,7 +114,7 @@ namespace RadioTools.Tests
                     form.Show();
                     Assert.True(view.IsScanning());
                     var list = Field<Telerik.WinControls.UI.RadListControl>(view, "traceWLANScanList");
-                    Assert.True(ModalWindows.WaitFor(() => list.Items.Count == 2));
+                    Assert.True(FormDriver.WaitFor(() => list.Items.Count == 2));
                     Assert.Equal("Name: PlantNet  RSS: -61  LQ: 78  @002  MAC: 001122AABBCC", list.Items[0].Text);
                     Assert.Equal("Yard", ((WlanScanPanel.NetworkData)list.Items[1].Value).SSID);
                 }
@@ -140,7 +140,7 @@ namespace RadioTools.Tests
                 Assert.True(view.warningBox.Visible);
 
                 view.addressBox.Text = "10.1";
-                Assert.Equal(new[] { StringTable.bpv(-2109367066) }, ModalWindows.Answer(() => Field<Button>(view, "okButton").PerformClick()));
+                Assert.Equal(new[] { StringTable.bpv(-2109367066) }, FormDriver.Answer(() => Field<Button>(view, "okButton").PerformClick()));
                 Assert.Equal(DialogResult.None, view.DialogResult);
                 view.addressBox.Text = "127.0.0.1";
                 Field<Button>(view, "okButton").PerformClick();
@@ -182,7 +182,7 @@ namespace RadioTools.Tests
             var server = Process.Start(new ProcessStartInfo("iperf3", "-s -1 -B 127.0.0.1 -p 15201") { UseShellExecute = false, RedirectStandardOutput = true });
             try
             {
-                ModalWindows.WaitFor(() => false, 500);
+                FormDriver.WaitFor(() => false, 500);
                 using (var view = new ToolsView())
                 {
                     view.Show();
@@ -192,7 +192,7 @@ namespace RadioTools.Tests
                     Field<Button>(view, "startButton").PerformClick();
 
                     var output = Field<TextBox>(view, "outputBox");
-                    Assert.True(ModalWindows.WaitFor(() => output.Text.Contains("iperf Done."), 15000), output.Text);
+                    Assert.True(FormDriver.WaitFor(() => output.Text.Contains("iperf Done."), 15000), output.Text);
                     Assert.Contains("receiver", output.Text);
                     Assert.Contains("Protocol=TCP", File.ReadAllText(SettingsManager.GetIPerfToolConfigFileName()));
                 }
@@ -247,10 +247,10 @@ namespace RadioTools.Tests
                 var ok = Field<Telerik.WinControls.UI.RadButton>(view, "okButton");
 
                 box.Text = "3" + separator + "7" + delimiter + "x" + separator + "9";
-                Assert.Equal(new[] { StringTable.Get(-2109406373) + "x" + StringTable.Get(-2109353488) }, ModalWindows.Answer(() => ok.PerformClick()));
+                Assert.Equal(new[] { StringTable.Get(-2109406373) + "x" + StringTable.Get(-2109353488) }, FormDriver.Answer(() => ok.PerformClick()));
                 Assert.Empty(ranges.Items);
                 box.Text = " ";
-                Assert.Equal(new[] { StringTable.Get(-2109406458) }, ModalWindows.Answer(() => ok.PerformClick()));
+                Assert.Equal(new[] { StringTable.Get(-2109406458) }, FormDriver.Answer(() => ok.PerformClick()));
 
                 box.Text = "3" + separator + "7" + delimiter + "9";
                 ok.PerformClick();
