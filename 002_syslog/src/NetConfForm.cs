@@ -4,8 +4,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -179,6 +181,30 @@ public sealed partial class NetConfForm:RadForm {
 	}
 
 	private void NetConfForm_Load(object sender, EventArgs e) { }
+
+	/// <summary>
+	/// Reads the configuration on a background worker, keeping the form responsive meanwhile, and
+	/// shows it in the result box; the worker's progress messages go to the log. Returns once the
+	/// worker is done and throws what it threw.
+	/// </summary>
+	private void LoadConfiguration() {
+		RunWorkerCompletedEventArgs completed = null;
+		using(var worker = new BackgroundWorker{WorkerReportsProgress = true}) {
+			worker.DoWork += (sender, e) => e.Result = ReadConfiguration(worker);
+			worker.ProgressChanged += (sender, e) => AppContext.GetLogger().Info(e.UserState);
+			worker.RunWorkerCompleted += (sender, e) => completed = e;
+			worker.RunWorkerAsync();
+			while(completed == null) {
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+		}
+
+		if(completed.Error != null) {
+			ExceptionDispatchInfo.Capture(completed.Error).Throw();
+		}
+		resultTextBox.Text = (string)completed.Result;
+	}
 
 	private string ReadConfiguration(BackgroundWorker worker) {
 		worker.ReportProgress(0, StringTable.Get(-2109383018));

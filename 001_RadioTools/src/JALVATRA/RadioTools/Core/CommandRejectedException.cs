@@ -2,7 +2,8 @@ using System;
 
 namespace JALVATRA.RadioTools.Core {
     /// <summary>
-    /// A D-Link request answered with a failure message; carries the data of that answer.
+    /// A command the device answered with a refusal (a D-Link failure message, a shell's "% " line);
+    /// carries that answer.
     /// </summary>
     public class CommandRejectedException : Exception {
         public CommandRejectedException(string hexData)
