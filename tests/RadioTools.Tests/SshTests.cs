@@ -1,22 +1,63 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
 using JALVATRA.RadioTools.Core;
 using JALVATRA.RadioTools.Devices;
+using Renci.SshNet;
 using Xunit;
+using static RadioTools.Tests.FormDriver;
 
 namespace RadioTools.Tests
 {
+    /// <summary>
+    /// The sshd stand-in, one for all SSH tests (each start resets the user's password), on
+    /// 127.0.0.1:22 because SshBatchForm connects to no other port: it cannot start if 22 is taken.
+    /// </summary>
+    public sealed class SshServer : IDisposable
+    {
+        public const int Port = 22;
+        public readonly string Dir = StandIn.TempDir();
+        private readonly StandIn sshd;
+
+        public SshServer()
+        {
+            sshd = new StandIn("bash", "stubs/sshd/start.sh " + Port + " " + Dir, "Server listening on 127.0.0.1 port " + Port);
+        }
+
+        public string User => Read("user");
+        public string Password => Read("password");
+
+        public string Read(string file) => File.ReadAllText(Path.Combine(Dir, file)).Trim();
+
+        /// <summary>The commands recorded from the given log line on, by connection (client port).</summary>
+        public List<string[]> Sessions(int fromLine, string kind) =>
+            File.ReadAllLines(Path.Combine(Dir, "commands.log")).Skip(fromLine).Select(l => l.Split('\t'))
+                .Where(f => f[1] == kind).GroupBy(f => f[0]).Select(g => g.Select(f => f[2]).ToArray()).ToList();
+
+        public int LogLines => File.ReadAllLines(Path.Combine(Dir, "commands.log")).Length;
+
+        public void Dispose() => sshd.Dispose();
+    }
+
+    [CollectionDefinition("ssh")]
+    public class SshCollection : ICollectionFixture<SshServer> { }
+
+    [Collection("ssh")]
     public class SshTests
     {
+        private readonly SshServer server;
+
+        public SshTests(SshServer server) => this.server = server;
+
         [Fact]
         public void OrbitCommandsRunOverSshAndTheirOutputIsParsed()
         {
-            string dir = StandIn.TempDir();
-            File.WriteAllText(Path.Combine(dir, "state"), "interface.eth0=10.20.30.40\nftp.files=fw.bin\n");
-            int port = StandIn.FreePort();
-            using (new StandIn("bash", "stubs/sshd/start.sh " + port + " " + dir, "Server listening on 127.0.0.1 port " + port))
-            using (var ssh = SshConnectionBuilder.CreateSshClient(SshConnectionBuilder.Build("127.0.0.1", port,
-                File.ReadAllText(Path.Combine(dir, "user")).Trim(), File.ReadAllText(Path.Combine(dir, "password")).Trim())))
+            File.WriteAllText(Path.Combine(server.Dir, "state"), "interface.eth0=10.20.30.40\nftp.files=fw.bin\n");
+            using (var ssh = SshConnectionBuilder.CreateSshClient(SshConnectionBuilder.Build("127.0.0.1", SshServer.Port, server.User, server.Password)))
             {
                 ssh.Connect();
                 string output = ssh.RunCommand(OrbitRadioHelper.BuildShowInterfaceIpAddressCommand("eth0")).Result;
@@ -40,5 +81,118 @@ namespace RadioTools.Tests
                 }
             }
         }
+
+        // NetConfForm sends StringTable.Get(-2109430484) as its RPC: the stand-in's number is no XML,
+        // so the load stops at SendReceiveRpc, after the NETCONF session is open and before anything
+        // is sent. The form's own error path reports it, as it reports a refused login.
+        [Fact]
+        public void NetConfLoadConnectsAndReportsWhatFails()
+        {
+            using (var form = new NetConfForm())
+            {
+                form.Show();
+                Field<TextBox>(form, "hostTextBox").Text = "127.0.0.1";
+                Field<NumericUpDown>(form, "portSpinEditor").Value = SshServer.Port;
+                Field<TextBox>(form, "userTextBox").Text = server.User;
+                Field<TextBox>(form, "passwordTextBox").Text = server.Password + "x";
+                var texts = Answer(() => Field<Button>(form, "loadButton").PerformClick(), 1);
+                Assert.Contains("Permission denied", Assert.Single(texts));
+
+                Field<TextBox>(form, "passwordTextBox").Text = server.Password;
+                var rpcError = Assert.Throws<XmlException>(() => new XmlDocument().LoadXml(StringTable.Get(-2109430484)));
+                Assert.Equal(new[] { rpcError.Message }, Answer(() => Field<Button>(form, "loadButton").PerformClick(), 1));
+                Assert.False(Field<Button>(form, "saveButton").Visible);
+            }
+        }
+
+        // The form's excluded paths and their namespaces are hidden strings (numbers, which
+        // SelectNodes refuses), and so is its RPC: this test gives the form paths of its own and
+        // sends the get-config itself through the form's connection, then cleans the answer with
+        // the form's code. The hidden indent and line-end texts are the stand-in's numbers.
+        [Fact]
+        public void NetConfConfigurationLosesTheExcludedNodes()
+        {
+            File.WriteAllText(Path.Combine(server.Dir, "netconf-running.xml"),
+                "<system xmlns=\"urn:t:sys\"><name>r1</name><user><login>admin</login><secret>x</secret></user></system>" +
+                "<interfaces xmlns=\"urn:t:if\"><interface><name>eth0</name><counters><in>5</in></counters></interface></interfaces>");
+            using (var form = new NetConfForm())
+            {
+                Set(form, "namespaces", new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>("s", "urn:t:sys"), new KeyValuePair<string, string>("i", "urn:t:if") });
+                Set(form, "excludedPaths", new[] { "//s:secret", "//i:counters" });
+                string text;
+                using (var client = (NetConfClient)Call(form, "ConnectClient", "127.0.0.1", SshServer.Port, server.User, server.Password, true))
+                {
+                    var rpc = new XmlDocument();
+                    rpc.LoadXml("<rpc message-id=\"7\" xmlns=\"urn:ietf:params:xml:ns:netconf:base:1.0\"><get-config><source><running/></source></get-config></rpc>");
+                    text = (string)Call(form, "CleanConfiguration", client.SendReceiveRpc(rpc));
+                }
+                var saved = new XmlDocument();
+                saved.LoadXml(text.Replace(StringTable.Get(-2109349959), "").Replace(StringTable.Get(-2109364284), ""));
+                Assert.Equal("<rpc-reply xmlns=\"urn:ietf:params:xml:ns:netconf:base:1.0\" message-id=\"7\"><data>" +
+                    "<system xmlns=\"urn:t:sys\"><name>r1</name><user><login>admin</login></user></system>" +
+                    "<interfaces xmlns=\"urn:t:if\"><interface><name>eth0</name></interface></interfaces></data></rpc-reply>", saved.OuterXml);
+            }
+        }
+
+        private static readonly string[] TopologyCommands =
+        {
+            "configure terminal", "voice-mgr station-admin 10.20.30.0", "ip address 10.20.30.1 255.255.255.255 10.20.30.0",
+            "exit", "exit", "write memory", "exit", "write memory", "reload"
+        };
+
+        [Fact]
+        public void BatchSendsEachCsvStationItsCommands()
+        {
+            string csv = Path.Combine(server.Dir, "stations.csv");
+            File.WriteAllText(csv, "IP Address,User Name,Password\n" + string.Concat(Enumerable.Repeat("127.0.0.1," + server.User + "," + server.Password + "\n", 2)));
+            using (var form = Batch("10"))
+            {
+                Field<RadioButton>(form, "csvFileRadioButton").Checked = true;
+                Field<TextBox>(form, "csvFileNameTextBox").Text = csv;
+                int from = server.LogLines;
+                Field<Button>(form, "changeButton").PerformClick();
+                Assert.DoesNotContain("Error", Field<TextBox>(form, "outputTextBox").Text);
+                var sessions = server.Sessions(from, "shell");
+                Assert.Equal(2, sessions.Count);
+                Assert.All(sessions, commands => Assert.Equal(TopologyCommands, commands));
+            }
+        }
+
+        [Fact]
+        public void BatchReportsARejectedCommandAndARefusedLogin()
+        {
+            using (var form = Batch("300"))
+            {
+                Field<TextBox>(form, "ipAddressTextBox").Text = "127.0.0.1";
+                Field<TextBox>(form, "userNameTextBox").Text = server.User;
+                Field<TextBox>(form, "passwordTextBox").Text = server.Password;
+                int from = server.LogLines;
+                Field<Button>(form, "changeButton").PerformClick();
+                Assert.Contains("Error: [127.0.0.1] Rejecting changes", Field<TextBox>(form, "outputTextBox").Text);
+                Assert.Equal(new[] { "configure terminal", "voice-mgr station-admin 300.20.30.0" }, Assert.Single(server.Sessions(from, "shell")));
+
+                Field<TextBox>(form, "passwordTextBox").Text = server.Password + "x";
+                Field<Button>(form, "changeButton").PerformClick();
+                Assert.Contains("Error: [127.0.0.1] Error while updating topology parameters: Permission denied", Field<TextBox>(form, "outputTextBox").Text);
+            }
+        }
+
+        /// <summary>The batch form with topology values whose first part is given.</summary>
+        private static SshBatchForm Batch(string first)
+        {
+            var form = new SshBatchForm();
+            form.Show();
+            var values = new[] { first, "20", "30", "1", "255.255.255", "10.20.30" };
+            var boxes = new[] { "gatewayIpAddressTextBox", "gatewaySubnetTextBox", "stationSubnetMaskTextBox", "stationGatewayTextBox", "stationIpAddressTextBox", "stationRangeTextBox" };
+            for (int i = 0; i < boxes.Length; i++)
+                Field<TextBox>(form, boxes[i]).Text = values[i];
+            return form;
+        }
+
+        private static void Set(object owner, string name, object value) =>
+            owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
+
+        private static object Call(object owner, string name, params object[] args) =>
+            owner.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
     }
 }
