@@ -20,7 +20,8 @@ HTTP export (what the application's StingrayClient(address, user, password, apiK
     GET /api/export/NAME?column=C1&column=C2...   (NAME: --export, "devices" by default)
     200 text/plain: one line per device row, the requested columns in the requested order (all
         columns when none is asked for), joined by '|', lines ended by CR LF, no header line
-    500 "Cannot perform operation because column with name: C." for a column the CSV lacks
+    500 "Cannot perform operation because column with name: C." for a column the CSV lacks; an
+        empty column name (column=) gives an empty field
     404 for another export name or path; 401 when --user/--password or --api-key are given and
         the request carries neither "Authorization: Basic base64(user:password)" nor
         "X-Api-Key: KEY"
@@ -152,12 +153,12 @@ class ExportHandler(http.server.BaseHTTPRequestHandler):
             return self.reply(404, 'No export at %s.' % url.path)
         if not self.authorized():
             return self.reply(401, 'Not authorized.')
-        wanted = urllib.parse.parse_qs(url.query).get('column', [])
+        wanted = urllib.parse.parse_qs(url.query, keep_blank_values=True).get('column', [])
         for name in wanted:
-            if name not in columns:
+            if name and name not in columns:
                 return self.reply(500, 'Cannot perform operation because column with name: %s.' % name)
-        index = [columns.index(n) for n in wanted] or list(range(len(columns)))
-        lines = ('|'.join(r[i] if i < len(r) else '' for i in index) + '\r\n' for r in rows)
+        index = [columns.index(n) if n else None for n in wanted] or list(range(len(columns)))
+        lines = ('|'.join(r[i] if i is not None and i < len(r) else '' for i in index) + '\r\n' for r in rows)
         self.reply(200, ''.join(lines))
 
     def log_message(self, *a):

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.Storage;
+using JALVATRA.RadioTools.Devices.v2;
 using JALVATRA.RadioTools.Devices.v2.Impl;
 using JALVATRA.RadioTools.Utilities;
 using Telerik.WinControls.UI;
@@ -140,6 +141,69 @@ namespace RadioTools.Tests
             Assert.Equal("old list\n", File.ReadAllText(list + ".bk"));
             File.Delete(list);
             File.Delete(list + ".bk");
+        }
+
+        private static StandIn PulseNetServer(string csvText, string options, out string log)
+        {
+            string dir = StandIn.TempDir(), csv = Path.Combine(dir, "devices.csv");
+            log = Path.Combine(dir, "log");
+            File.WriteAllText(csv, csvText);
+            return new StandIn("python3", $"stubs/pulsenet/pulsenet_server.py --csv {csv} --port 0 --http-port 0 --log {log} {options}", "HTTP");
+        }
+
+        /// <summary>Saves the sync settings on the form, then syncs; returns the messages shown.</summary>
+        private static string[] SaveAndSync(PulseNetSyncForm form)
+        {
+            Assert.Equal(new[] { "Exportjob Updated!" }, FormDriver.Answer(() => F<RadButton>(form, "btn_CancelPulseNet").PerformClick(), 1));
+            return FormDriver.Answer(() => F<RadButton>(form, "btn_SyncPulseNet").PerformClick(), 1).ToArray();
+        }
+
+        [Fact]
+        public void PulseNetSyncOverRawTcpReplacesThePulseNetDevices()
+        {
+            var storage = EmptyStorage();
+            var kept = new NarrowbandDevice();
+            var fromPulseNet = new NarrowbandDevice();
+            fromPulseNet.SetValue(GenericDevice.Metrics.Origin, "PulseNET");
+            storage.Save(new GenericDevice[] { kept, fromPulseNet });
+            // An export without device rows: the processor finds a row's columns by hidden A1
+            // names, which the string-table stand-in can't give (see the README).
+            using (var server = PulseNetServer("Serial,Name\n", "", out string log))
+            using (var form = new PulseNetSyncForm())
+            {
+                form.Show();
+                F<RadCheckBox>(form, "cb_UseLegacySync").Checked = true;
+                F<RadTextBox>(form, "tb_MachineAddress").Text = "127.0.0.256";
+                Assert.Equal(new[] { "\"127.0.0.256\" is not a valid IP address." }, FormDriver.Answer(() => F<RadButton>(form, "btn_CancelPulseNet").PerformClick(), 1));
+
+                F<RadTextBox>(form, "tb_MachineAddress").Text = "127.0.0.1";
+                F<RadSpinEditor>(form, "spn_RetriesCount").Value = server.Port("PULSENET");
+                Assert.Equal(new[] { "Successfully synced with PulseNET" }, SaveAndSync(form));
+                Assert.Contains("PNEXPORT", File.ReadAllLines(log));
+            }
+            Assert.Equal(kept.Id, storage.List().Single().Id);
+            Assert.Equal(2, DeviceStorageFactory.OpenStorage(SettingsManager.GetDeviceSetupFileName() + ".bak", SettingsManager.DeviceDataPath + ".bak").List().Count);
+        }
+
+        [Fact]
+        public void PulseNetSyncOverHttpWritesTheExportWithTheSavedLogin()
+        {
+            EmptyStorage();
+            string csvPath = Path.Combine(System.Environment.CurrentDirectory, "pulse_net.csv");
+            using (var server = PulseNetServer("Serial,Name\nSN100,North Hill\n", "--user admin --password secret", out string log))
+            using (var form = new PulseNetSyncForm())
+            {
+                form.Show();
+                F<RadTextBox>(form, "tb_MachineAddress").Text = "127.0.0.1:" + server.Port("HTTP");
+                F<RadTextBox>(form, "tb_SyncUsername").Text = "admin";
+                F<RadTextBox>(form, "tb_SyncPassword").Text = "secret";
+                // The export arrives and is written; its import then stops at the processor's
+                // hidden column names (see the README).
+                Assert.Equal(new[] { "Unable to sync PulseNet records. Error: Not a column name: 199479106\nParameter name: columnName" }, SaveAndSync(form));
+                Assert.Equal(new[] { "GET /api/export/devices" }, File.ReadAllLines(log));
+            }
+            Assert.Equal(new[] { "", "SN100|North Hill" }, File.ReadAllLines(csvPath));
+            File.Delete(csvPath);
         }
     }
 }

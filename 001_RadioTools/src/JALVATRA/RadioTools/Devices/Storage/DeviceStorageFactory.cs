@@ -42,13 +42,45 @@ namespace JALVATRA.RadioTools.Devices.Storage
         {
             if (storage == null) throw new ArgumentNullException(nameof(storage));
 
-            // Only the single-file storage can be backed up; any other type throws.
+            // The single-file storage and the setup-file storage can be backed up; any other type
+            // throws.
             if (storage is DeviceFileStorage fileStorage)
             {
                 return CreateBackup(fileStorage);
             }
 
+            if (storage is DeviceStorage deviceStorage)
+            {
+                return CreateBackup(deviceStorage);
+            }
+
             throw new NotSupportedException($"Backup for type: '{storage.GetType()}' is not supported");
+        }
+
+        /// <summary>
+        /// Copies the setup file to "&lt;setup&gt;.bak" and the device data files into a fresh
+        /// "&lt;data folder&gt;.bak" folder, and returns the storage over the copies.
+        /// </summary>
+        private static IDeviceStorage CreateBackup(DeviceStorage storage)
+        {
+            string setupBackup = storage.DevicesSetupFileName + ".bak";
+            string dataBackup = storage.DevicesDataPath.TrimEnd(Path.DirectorySeparatorChar) + ".bak";
+            if (File.Exists(storage.DevicesSetupFileName))
+            {
+                File.Copy(storage.DevicesSetupFileName, setupBackup, true);
+            }
+
+            if (Directory.Exists(dataBackup))
+            {
+                Directory.Delete(dataBackup, true);
+            }
+            Directory.CreateDirectory(dataBackup);
+            foreach (string dataFile in Directory.GetFiles(storage.DevicesDataPath))
+            {
+                File.Copy(dataFile, Path.Combine(dataBackup, Path.GetFileName(dataFile)));
+            }
+
+            return OpenStorage(setupBackup, dataBackup);
         }
 
         private static IDeviceStorage CreateBackup(DeviceFileStorage storage)
