@@ -21,7 +21,7 @@ internal sealed class BitFlagEditor: ValueEditorBase
     /// <summary>
     /// 为控件赋与新的值，无论原先的值是什么，这个函数都应该被调用以重新设定控件的值，而不仅仅是设置为控件的默认值
     /// </summary>
-    public override void SetValue(MetricDefinition metric, string value)
+    public override void BindControl(MetricDefinition metric, string value)
     {
         // An empty or non-numeric value keeps the previous originalMask, so the boxes show the
         // last good mask instead of clearing.
@@ -34,7 +34,7 @@ internal sealed class BitFlagEditor: ValueEditorBase
         SetBits(originalMask);
     }
 
-    public override string GetValue()
+    public override string GetControlValue()
     {
         return GetBits().ToString();
     }

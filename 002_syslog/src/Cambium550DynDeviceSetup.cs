@@ -5,7 +5,7 @@ internal sealed class Cambium550DynDeviceSetup : DeviceViewBuilder<Cambium550Dyn
 {
     public Cambium550DynDeviceSetup()
     {
-        jin(ActionItem.Keys.NameKeyA, StringTable.bpv(-2109396164));
-        base.bnw(ActionItem.Keys.NameKeyB, (Func<object>)null);
+        CreateUIActionOnly(ActionItem.Keys.NameKeyA, StringTable.bpv(-2109396164));
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, (Func<object>)null);
     }
 }

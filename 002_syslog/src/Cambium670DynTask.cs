@@ -9,7 +9,7 @@ internal sealed class Cambium670DynTask : DeviceViewBuilder<Cambium670DynDevice>
     public Cambium670DynTask()
     {
         // Registers the two action names this task exposes; the second one has no value.
-        jin(ActionItem.Keys.NameKeyA, StringTable.bpv(-2109396164));
-        base.bnw(ActionItem.Keys.NameKeyB, null);
+        CreateUIActionOnly(ActionItem.Keys.NameKeyA, StringTable.bpv(-2109396164));
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, null);
     }
 }

@@ -9,7 +9,7 @@ internal sealed class CambiumForceXYZDynDeviceInitializer : DeviceViewBuilder<Ca
 {
     public CambiumForceXYZDynDeviceInitializer()
     {
-        jin(ActionItem.Keys.NameKeyA, StringTable.bpv(-2109396164));
-        base.bnw(ActionItem.Keys.NameKeyB, (Func<object>)null);
+        CreateUIActionOnly(ActionItem.Keys.NameKeyA, StringTable.bpv(-2109396164));
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, (Func<object>)null);
     }
 }

@@ -17,8 +17,8 @@ internal sealed class CradlepointAer1600Descriptor : DeviceViewBuilder<Cradlepoi
     {
         // Both builders register the same two items under the same keys; NameKeyA gets a string
         // from the string table and NameKeyB gets no factory.
-        this.SetItemValue(ActionItem.Keys.NameKeyA, StringTable.GetString(-2109396164));
+        this.CreateUIActionOnly(ActionItem.Keys.NameKeyA, StringTable.GetString(-2109396164));
         // A null factory is passed on purpose, so this builder supplies nothing for NameKeyB.
-        base.SetItemFactory(ActionItem.Keys.NameKeyB, null);
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, null);
     }
 }

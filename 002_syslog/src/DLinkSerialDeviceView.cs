@@ -21,8 +21,8 @@ internal sealed partial class DLinkSerialDeviceView : DeviceFormBase<DLinkSerial
         base.InitializeDevice();
         // The reset action asks for confirmation before ResetRequested runs. Its bulk flag follows
         // the TransNET check made here, once, when the device is initialised.
-        AddAction(StringTable.Get(-2109220372), null, StringTable.Get(-2109220413), ActionFlags.Confirm, ResetRequested).BulkEnabled(true, GetDevice().IsTransNETModel());
-        ((SerialDeviceController)GetController()).LoginRequired = PromptLogin;
+        CreateUIActionWithHandler(StringTable.Get(-2109220372), null, StringTable.Get(-2109220413), ActionFlags.Confirm, ResetRequested).Update(true, GetDevice().IsTransNETModel());
+        ((SerialDeviceController)Controller).LoginRequired = PromptLogin;
         // Every incoming metric value reruns SetupForm. The model checks (TransNET, SDx, frequency
         // edit) can depend on device values, so the hide and enable rules are applied again with
         // the latest data.
@@ -36,11 +36,11 @@ internal sealed partial class DLinkSerialDeviceView : DeviceFormBase<DLinkSerial
     protected override void OnNavigatedTo(NavigationState state)
     {
         base.OnNavigatedTo(state);
-        if (GetWorker() != null)
+        if (GetSyncContext() != null)
         {
             // When a worker is present, SetupForm goes through its Send and is not called
             // directly. Without a worker it runs on the current call.
-            GetWorker().Send(a => SetupForm(), null);
+            GetSyncContext().Send(a => SetupForm(), null);
         }
         else
         {
@@ -111,7 +111,7 @@ internal sealed partial class DLinkSerialDeviceView : DeviceFormBase<DLinkSerial
         // This finds the first StatusPanel inside any container on any DevicePage. The two
         // selectors are created once and kept in static fields, so later calls reuse the same
         // delegates.
-        var oldFoot = GetPages().OfType<DevicePage>()
+        var oldFoot = ControlRoot.OfType<DevicePage>()
             .SelectMany(MetricDelegateCache.PageMetricSelector ?? (MetricDelegateCache.PageMetricSelector = MetricDelegateCache.Instance.SelectContainers))
             .SelectMany(MetricDelegateCache.PanelMetricSelector ?? (MetricDelegateCache.PanelMetricSelector = MetricDelegateCache.Instance.SelectStatusPanels))
             .FirstOrDefault();
@@ -139,11 +139,11 @@ internal sealed partial class DLinkSerialDeviceView : DeviceFormBase<DLinkSerial
         request.Password = password;
         // Succeeded starts as false, so if the prompt never sets it, the login counts as failed.
         request.Succeeded = false;
-        if (GetWorker() != null)
+        if (GetSyncContext() != null)
         {
             // With a worker, the prompt is sent through it and is not shown directly. Whatever
             // request.Prompt writes into the request is what gets returned.
-            GetWorker().Send(request.Prompt, null);
+            GetSyncContext().Send(request.Prompt, null);
         }
         else
         {
@@ -162,7 +162,7 @@ internal sealed partial class DLinkSerialDeviceView : DeviceFormBase<DLinkSerial
     /// This builds three pages, in order: summary, configuration, and performance with its charts
     /// and repeater zones. The returned list keeps that order.
     /// </summary>
-    protected override IList<Control> CreateMetricControls()
+    protected override IList<Control> BuildControls()
     {
         // This is the summary block. Most rows have their own filter and a formatter built from
         // the same two strings; only AlarmStatus uses the compact format.
@@ -184,7 +184,7 @@ internal sealed partial class DLinkSerialDeviceView : DeviceFormBase<DLinkSerial
         var newFootpanel = GetPageBuilder().CreatePage(StringTable.Get(-2109220811), ConnectionOptions.Default);
         // These rows are laid out in two columns with Enabled set to false.
         var summaryOptions = new ConnectionOptions { Enabled = false };
-        summaryOptions.SetColumnCount(2);
+        summaryOptions.SetSelectedIndex(2);
         // The null group title means the summary rows are placed without a heading.
         GetPageBuilder().SplitIntoColumns(newFootpanel, configOnTopRowAsWell, summaryOptions, null);
 
@@ -247,7 +247,7 @@ internal sealed partial class DLinkSerialDeviceView : DeviceFormBase<DLinkSerial
         // As with the summary, the configuration rows are split into two columns with Enabled set
         // to false.
         var configOptions = new ConnectionOptions { Enabled = false };
-        configOptions.SetColumnCount(2);
+        configOptions.SetSelectedIndex(2);
         GetPageBuilder().SplitIntoColumns(newOldFooter, configRows, configOptions, StringTable.Get(-2109220825));
 
         var performanceRows = new[] {
@@ -261,12 +261,12 @@ internal sealed partial class DLinkSerialDeviceView : DeviceFormBase<DLinkSerial
         performanceRows.ForEachMatching(DLinkSerialDevice.Metrics.Temperature, MetricDelegateCache.TemperatureBinder ?? (MetricDelegateCache.TemperatureBinder = MetricDelegateCache.Instance.BindTemperature));
         var pageOptions = new ConnectionOptions();
         // The performance tab is the one page created with DisplayMode.Normal set explicitly.
-        pageOptions.SetDisplayMode(DisplayMode.Normal);
+        pageOptions.SetFormatter(DisplayMode.Normal);
         var dataSeriesTab = GetPageBuilder().CreatePage(StringTable.Get(-2109386473), pageOptions);
         var performanceOptions = new ConnectionOptions();
         // Performance readings take up a single column, which leaves room for the chart and the
         // repeater group.
-        performanceOptions.SetColumnCount(1);
+        performanceOptions.SetSelectedIndex(1);
         performanceOptions.Enabled = false;
         GetPageBuilder().SplitIntoColumns(dataSeriesTab, performanceRows, performanceOptions, StringTable.Get(-2109220825));
         // A single chart holds two column series, RSSI and SNR, so the two readings appear side by
@@ -284,34 +284,34 @@ internal sealed partial class DLinkSerialDeviceView : DeviceFormBase<DLinkSerial
         var groupOptions = new ConnectionOptions();
         // The group is shown only when IsTransNetVisible returns true, which is the same rule
         // SetupForm applies to the panel it finds.
-        groupOptions.SetVisibleWhen(IsTransNetVisible);
-        dataSeriesTab.AddGroup(repeaterDP, 375, 0, StringTable.Get(-2109220846), groupOptions);
+        groupOptions.SetFilter(IsTransNetVisible);
+        dataSeriesTab.AddColumnPanel(repeaterDP, 375, 0, StringTable.Get(-2109220846), groupOptions);
         // Each of the 8 zones maps three metrics, Tx, Rx and Error, to their buttons, so there are
         // 24 mappings in total. A new zone needs all three metrics and all three buttons.
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_1_Tx, repeaterGroup.btnZone1Transmit);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_1_Rx, repeaterGroup.btnZone1Receive);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_1_Error, repeaterGroup.btnZone1Error);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_2_Tx, repeaterGroup.btnZone2Transmit);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_2_Rx, repeaterGroup.btnZone2Receive);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_2_Error, repeaterGroup.btnZone2Error);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_3_Tx, repeaterGroup.btnZone3Transmit);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_3_Rx, repeaterGroup.btnZone3Receive);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_3_Error, repeaterGroup.btnZone3Error);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_4_Tx, repeaterGroup.btnZone4Transmit);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_4_Rx, repeaterGroup.btnZone4Receive);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_4_Error, repeaterGroup.btnZone4Error);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_5_Tx, repeaterGroup.btnZone5Transmit);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_5_Rx, repeaterGroup.btnZone5Receive);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_5_Error, repeaterGroup.btnZone5Error);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_6_Tx, repeaterGroup.btnZone6Transmit);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_6_Rx, repeaterGroup.btnZone6Receive);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_6_Error, repeaterGroup.btnZone6Error);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_7_Tx, repeaterGroup.btnZone7Transmit);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_7_Rx, repeaterGroup.btnZone7Receive);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_7_Error, repeaterGroup.btnZone7Error);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_8_Tx, repeaterGroup.btnZone8Transmit);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_8_Rx, repeaterGroup.btnZone8Receive);
-        dataSeriesTab.MapControl(DLinkSerialDevice.Metrics.Zone_8_Error, repeaterGroup.btnZone8Error);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_1_Tx, repeaterGroup.btnZone1Transmit);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_1_Rx, repeaterGroup.btnZone1Receive);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_1_Error, repeaterGroup.btnZone1Error);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_2_Tx, repeaterGroup.btnZone2Transmit);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_2_Rx, repeaterGroup.btnZone2Receive);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_2_Error, repeaterGroup.btnZone2Error);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_3_Tx, repeaterGroup.btnZone3Transmit);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_3_Rx, repeaterGroup.btnZone3Receive);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_3_Error, repeaterGroup.btnZone3Error);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_4_Tx, repeaterGroup.btnZone4Transmit);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_4_Rx, repeaterGroup.btnZone4Receive);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_4_Error, repeaterGroup.btnZone4Error);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_5_Tx, repeaterGroup.btnZone5Transmit);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_5_Rx, repeaterGroup.btnZone5Receive);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_5_Error, repeaterGroup.btnZone5Error);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_6_Tx, repeaterGroup.btnZone6Transmit);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_6_Rx, repeaterGroup.btnZone6Receive);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_6_Error, repeaterGroup.btnZone6Error);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_7_Tx, repeaterGroup.btnZone7Transmit);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_7_Rx, repeaterGroup.btnZone7Receive);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_7_Error, repeaterGroup.btnZone7Error);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_8_Tx, repeaterGroup.btnZone8Transmit);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_8_Rx, repeaterGroup.btnZone8Receive);
+        dataSeriesTab.BindMetric(DLinkSerialDevice.Metrics.Zone_8_Error, repeaterGroup.btnZone8Error);
         return new List<Control>() { newFootpanel, newOldFooter, dataSeriesTab };
     }
 

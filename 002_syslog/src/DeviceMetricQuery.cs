@@ -211,7 +211,7 @@ internal sealed partial class DeviceMetricQuery
                 }
             }
         }
-        return CreateMetricRows(device, task.SelectedMetrics, task.Thresholds, specialFilters);
+        return CreateMetricRows(device, specialFilters, task.Thresholds, task.SelectedMetrics);
     }
     public static GenericDevice CreateDeviceByModel(string modelId)
     {
@@ -227,7 +227,7 @@ internal sealed partial class DeviceMetricQuery
                 // Fallback for a model id that Create does not recognise: AliasMap sends it to
                 // another id. A null result from the map means no alias exists, and the null
                 // device is returned.
-                string alternateModelId = AliasMap.GetValueOrDefault(modelId);
+                string alternateModelId; AliasMap.TryGetValue(modelId, out alternateModelId);
                 if (alternateModelId != null)
                 {
                     device = GenericDevice.Create(alternateModelId, false);

@@ -17,6 +17,16 @@ public sealed class DeviceState
     {
     }
 
+    /// <summary>
+    /// The state's metric's value under another modifier (index), or null.
+    /// </summary>
+    public string this[string modifier] => device?.GetValue(metric, modifier);
+
+    /// <summary>
+    /// Another metric's value in the state's row (its secondary text), or null.
+    /// </summary>
+    public string this[JALVATRA.RadioTools.Devices.v2.DeviceMetric other] => device?.GetValue(other, secondaryText);
+
     public JALVATRA.RadioTools.Devices.v2.GenericDevice GetDevice()
     {
         return device;

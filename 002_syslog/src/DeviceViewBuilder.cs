@@ -340,7 +340,7 @@ internal abstract class DeviceViewBuilder<TDevice> : DynamicDeviceBase<TDevice>
                     }
                     AddSpecialMetrics(items, view, area, column, j);
                     var cmd = new ConnectionOptions();
-                    cmd.SetGraphTypesUnavailableQuery(null);
+                    cmd.SetFilter(null);
                     var box = GetPageBuilder().AddColumn(panel, items, j, area.Title, cmd);
 
                     // Only the first column of the first area on the System page is attached to
@@ -372,7 +372,7 @@ internal abstract class DeviceViewBuilder<TDevice> : DynamicDeviceBase<TDevice>
                         var tableOptions = new ConnectionOptions();
                         // Whether the table's data is available is judged by its first column's
                         // metric alone.
-                        tableOptions.SetGraphTypesUnavailableQuery(HasMetricValue(firstProp));
+                        tableOptions.SetFilter(HasMetricValue(firstProp));
                         var table = GetPageBuilder().AddListPanel(panel, -1, area.Title, tableOptions);
                         GetPageBuilder().AddListColumnItems(table, propService);
                     }

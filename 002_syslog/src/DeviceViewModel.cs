@@ -34,16 +34,16 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynDevi
 
     public DeviceViewModel()
     {
-        this.RegisterDeviceAction(ActionItem.Keys.NameKeyA, () => new NewGEOrbitDynDevice());
-        base.RegisterDeviceAction(ActionItem.Keys.NameKeyB, (Func<object>)null);
+        this.CreateFuncUIAction(ActionItem.Keys.NameKeyA, () => new NewGEOrbitDynDevice());
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, (Func<object>)null);
 
-        this.RegisterDeviceAction(ActionItem.Keys.NameKeyD, null, this.ClearServerConfig);
+        this.CreateUIActionWithCallback(ActionItem.Keys.NameKeyD, null, this.ClearServerConfig);
         // Both configuration-sending actions are enabled only for master users, and their handlers
         // check again because the user role can differ by the time the action runs.
-        this.RegisterDeviceAction(ActionItem.Keys.NameKeyE, null, this.ApplyServerConfig)
+        this.CreateUIActionWithCallback(ActionItem.Keys.NameKeyE, null, this.ApplyServerConfig)
             .Update(true, AppContext.IsMasterUser());
 
-        this.RegisterDeviceAction(
+        this.CreateUIActionWithHandler(
             ActionItem.Keys.NameKeyF,
             "APPLY_MODULATOR_CONFIG",
             StringTable.Get(-2109221569),
@@ -54,7 +54,7 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynDevi
         // This shares NameKeyF and the handler with the manual action. The "_AUTO" state string
         // skips the pilot-data prompt, and the action starts hidden until a Tx-locked status is
         // seen.
-        haltAction = this.RegisterDeviceAction(
+        haltAction = this.CreateUIActionWithHandler(
             ActionItem.Keys.NameKeyF,
             "APPLY_MODULATOR_CONFIG_AUTO",
             StringTable.Get(-2109221604),
@@ -62,16 +62,16 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynDevi
             this.ApplyModulatorConfig)
                 .Update(false, AppContext.IsMasterUser());
 
-        this.RegisterDeviceAction(ActionItem.Keys.NameKeyG, () => new GEOrbitDynDevice());
+        this.CreateFuncUIAction(ActionItem.Keys.NameKeyG, () => new GEOrbitDynDevice());
         // This string must stay identical to the one in RequestApplyModulatorConfigToServer, or
         // the label click resolves to no action.
-        this.RegisterDeviceAction("APPLY_MODULATOR_CONFIG_TO_SERVER", this.ApplyModulatorConfigToServer);
-        this.RegisterDeviceAction(StringTable.Get(-2109345361), this.ShowConfigurationView);
+        this.RegisterAction("APPLY_MODULATOR_CONFIG_TO_SERVER", this.ApplyModulatorConfigToServer);
+        this.RegisterAction(StringTable.Get(-2109345361), this.ShowConfigurationView);
     }
 
-    protected override void OnAttached()
+    protected override void AttachMetricEvents()
     {
-        base.OnAttached();
+        base.AttachMetricEvents();
 
         // Tab visibility depends on cfgStatus, so status changes after attach must trigger a
         // refresh.
@@ -111,14 +111,14 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynDevi
         var tsDetails = defaultTabStrips.FirstOrDefault(c => c.Name == "tsDevice");
         if (tsDetails != null)
         {
-            this.tableLayout.PlaceControlInRowColumn(
+            this.GetPageBuilder().AddMetricButton(
                 tsDetails,
                 this.Device.LookupMetric("3fDeviceId"),
                 "lblDeviceId",
                 100,
                 this.RequestApplyModulatorConfigToServer,
                 true);
-            this.tableLayout.PlaceControlInRowColumn(
+            this.GetPageBuilder().AddMetricButton(
                 tsDetails,
                 this.Device.LookupMetric("3fDeviceModel"),
                 "lblDeviceModelCode",
@@ -138,7 +138,7 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynDevi
                 // A copy is taken so the lambda captures this iteration's page and not the value
                 // after the loop increments.
                 var currentPage = page;
-                this.tableLayout.PlaceControlInRowColumn(
+                this.GetPageBuilder().AddPageButton(
                     defaultTabStrips[i],
                     "tsDvb",
                     StringTable.Get(-2109395024),
@@ -197,7 +197,7 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynDevi
         }
     }
 
-    protected override IEnumerable<DeviceMetric> GetMetricsFor(
+    protected override IEnumerable<DeviceMetric> GetPollMetrics(
         NavigationState state)
     {
         if (state.GetDevice() == MetricValueKind.Custom)
@@ -213,7 +213,7 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynDevi
             return metricList;
         }
 
-        return base.GetMetricsFor(state);
+        return base.GetPollMetrics(state);
     }
 
     /// <summary>

@@ -5,7 +5,7 @@ using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
 internal sealed class FreeWaveFGR2DynDeviceEditor:DeviceViewBuilder<FreeWaveFGR2DynDevice>{
 
     public FreeWaveFGR2DynDeviceEditor(){
-        this.SetOption(ActionItem.Keys.NameKeyA, "FreeWave Control");
-        this.SetControlsTemplate(ActionItem.Keys.NameKeyB,null);
+        this.CreateUIActionOnly(ActionItem.Keys.NameKeyA, "FreeWave Control");
+        this.CreateFuncUIAction(ActionItem.Keys.NameKeyB,null);
     }
 }

@@ -9,7 +9,7 @@ internal sealed class FreeWaveWP201DynDeviceInitializer : DeviceViewBuilder<Free
 {
     public FreeWaveWP201DynDeviceInitializer()
     {
-        jin(ActionItem.Keys.NameKeyA, StringTable.bpv(-2109396164));
-        base.bnw(ActionItem.Keys.NameKeyB, (Func<object>)null);
+        CreateUIActionOnly(ActionItem.Keys.NameKeyA, StringTable.bpv(-2109396164));
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, (Func<object>)null);
     }
 }

@@ -5,7 +5,7 @@ using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
 internal sealed class GEReasonDynDeviceEditor:DeviceViewBuilder<GEReasonDynDevice>{
 
     public GEReasonDynDeviceEditor(){
-        this.SetOption(ActionItem.Keys.NameKeyA, "GE REASON Control");
-        this.SetControlsTemplate(ActionItem.Keys.NameKeyB,null);
+        this.CreateUIActionOnly(ActionItem.Keys.NameKeyA, "GE REASON Control");
+        this.CreateFuncUIAction(ActionItem.Keys.NameKeyB,null);
     }
 }

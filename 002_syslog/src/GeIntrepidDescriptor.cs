@@ -17,8 +17,8 @@ internal sealed class GeIntrepidDescriptor : DeviceViewBuilder<GEIntrepidDynDevi
     {
         // Same registration as the AER1600 builder: one string value for NameKeyA and no factory
         // for NameKeyB.
-        this.SetItemValue(ActionItem.Keys.NameKeyA, StringTable.GetString(-2109396164));
+        this.CreateUIActionOnly(ActionItem.Keys.NameKeyA, StringTable.GetString(-2109396164));
         // A null factory is passed on purpose, so this builder supplies nothing for NameKeyB.
-        base.SetItemFactory(ActionItem.Keys.NameKeyB, null);
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, null);
     }
 }

@@ -48,7 +48,7 @@ internal sealed class IpAddressPanel : ValueEditorBase{
     #endregion
     #region Value editor
 
-    public override void LoadValues(MetricDefinition definition, string value){
+    public override void BindControl(MetricDefinition definition, string value){
 
         var ips = value.Split(',').Select(s => s.Trim()).Where(ss => ss.Length > 0).ToList();
 
@@ -61,11 +61,11 @@ internal sealed class IpAddressPanel : ValueEditorBase{
 
     }
 
-    public override string GetValue() {
+    public override string GetControlValue() {
         return string.Join(",", this.FirstIpAddress(), this.SecondIpAddress(), this.ThirdIpAddress());
     }
 
-    public override bool TryValidate(out string err){
+    public override bool ValidateControl(out string err){
         err = null;
         if (!JALVATRA.RadioTools.Utilities.DataValidation.IsValidIP(this.FirstIpAddress())){
             err = "Unit IP1 invalid.";

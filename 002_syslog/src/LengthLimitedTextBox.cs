@@ -20,7 +20,7 @@ internal sealed class LengthLimitedTextBox : ValueEditorBase
     /// A null argument or one without an interval leaves MaxLength and the hint label as they were,
     /// and the value is still shown.
     /// </summary>
-    public override void Bind(MetricDefinition argument, string value)
+    public override void BindControl(MetricDefinition argument, string value)
     {
         if (argument != null)
             if (argument.Interval().HasValue)
@@ -34,7 +34,7 @@ internal sealed class LengthLimitedTextBox : ValueEditorBase
         txtFreeText.Text = value;
     }
 
-    public override string GetValue()
+    public override string GetControlValue()
     {
         return txtFreeText.Text;
     }

@@ -54,6 +54,11 @@ public sealed class MetricDefinition2
 
     public DeviceMetric GetMetric() { return deviceMetric; }
 
+    /// <summary>
+    /// The metric's name (a data id for JSON-defined models), by which columns are sorted.
+    /// </summary>
+    public string MetricString => deviceMetric?.Name;
+
     private void SetMetric(DeviceMetric value) { deviceMetric = value; }
 
     public string GetLabel() { return caption; }

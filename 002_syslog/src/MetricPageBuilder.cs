@@ -48,12 +48,12 @@ internal sealed class MetricPageBuilder<T> : MetricPageBuilder2 where T : Generi
 
         // A negative root index is clamped to 0. A page size of 0 makes Take return nothing, so no
         // pages are built.
-        int pageMetricIndex = Math.Max(0, options.GetRootPanelMetricIndex());
-        if (options.GetDevicesPerColumn() > 0)
+        int pageMetricIndex = Math.Max(0, options.GetTimeout());
+        if (options.GetSelectedIndex() > 0)
         {
             // Rounds up so nothing is dropped: 10 metrics at 3 per column gives 4 per page, so the
             // pages hold 4, 4 and 2.
-            pageMetricIndex = (int)Math.Ceiling((double)metrics.Count / (double)options.GetDevicesPerColumn());
+            pageMetricIndex = (int)Math.Ceiling((double)metrics.Count / (double)options.GetSelectedIndex());
         }
         //Split the device metric into pages
 
@@ -76,7 +76,7 @@ internal sealed class MetricPageBuilder<T> : MetricPageBuilder2 where T : Generi
         DevicePage result = CreatePage(Enum.GetName(typeof(UIPage), uiPage), options, metricPages.ToArray());
 
         // The Ethernet RI control is added only when the ETH_RI flag is set.
-        if ((options.GetPageFlags() & PageFlags.ETH_RI) == PageFlags.ETH_RI)
+        if ((options.GetDevice() & PageFlags.ETH_RI) == PageFlags.ETH_RI)
         {
             AttachToPanel(result, null);
         }
@@ -114,15 +114,15 @@ internal sealed class MetricPageBuilder<T> : MetricPageBuilder2 where T : Generi
         page.AddMetricGroupUpdatedHandler((sender, arg) =>
         {
             bool installed = false;
-            if (page.GetQuickMax()?.EthRI != null)
+            if (page.GetQuickMax()?.EthRi != null)
             {
-                installed = page.GetQuickMax().EthRI.Installed;
+                installed = page.GetQuickMax().EthRi.Installed;
             }
             control.StatusPanel.Visible = installed;
             control.AddressTextBox.Text = installed ? StringTable.Get(-2109362064) : StringTable.Get(-2109362172);
             if (installed)
             {
-                control.StatusPanel.SetEtherRiProperties(page.GetQuickMax().EthRI);
+                control.StatusPanel.SetEtherRiProperties(page.GetQuickMax().EthRi);
             }
         });
     }

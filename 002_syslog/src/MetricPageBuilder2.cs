@@ -25,7 +25,7 @@ internal partial class MetricPageBuilder2
 
     public DevicePage CreatePage(string name, ConnectionOptions gridDesc, IEnumerable<MetricDefinition2>[] list)
     {
-        DevicePage tab = new DevicePage(name, gridDesc.GetColumns());
+        DevicePage tab = new DevicePage(name, gridDesc.GetFormatter());
 
         if (this.showDebugColors)
         {
@@ -60,13 +60,13 @@ internal partial class MetricPageBuilder2
         List<List<MetricDefinition2>> splitMetricGroups = new List<List<MetricDefinition2>>();
         // Negative group sizes are clamped to zero. With a zero size and no split count, the first
         // Take returns nothing and the loop below stops, so no columns are added.
-        int runningGroupCount = Math.Max(0, grid.GetGroupSize());
-        if (grid.GetSplitCount() > 0)
+        int runningGroupCount = Math.Max(0, grid.GetTimeout());
+        if (grid.GetSelectedIndex() > 0)
         {
-            // Sizes groups so the metrics fall into at most GetSplitCount() columns: 10 metrics
+            // Sizes groups so the metrics fall into at most GetSelectedIndex() columns: 10 metrics
             // with a split count of 3 gives groups of 4, so columns of 4, 4 and 2. A split count
             // above zero overrides the group size.
-            runningGroupCount = (int)Math.Ceiling((double)orderedMetricsList.Count / (double)grid.GetSplitCount());
+            runningGroupCount = (int)Math.Ceiling((double)orderedMetricsList.Count / (double)grid.GetSelectedIndex());
         }
         for (i = 0; i < orderedMetricsList.Count; )
         {

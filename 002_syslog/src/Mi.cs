@@ -5,11 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using JALVATRA.RadioTools.Devices.v2;
 using JALVATRA.RadioTools.Devices.v2.Dynamic;
-using JALVATRA.RadioTools.Devices.v2.Dynamic.Contracts;
-using JALVATRA.RadioTools.Devices.v2.Dynamic.Contracts.Models;
-using JALVATRA.RadioTools.Devices.v2.Dynamic.Features;
 using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
-using JALVATRA.RadioTools.Devices.v2.Static.Devices;
+using Entry = JALVATRA.RadioTools.Devices.v2.Objects.RemotesTable.Entry;
 
 /// <summary>
 /// Plain holder for device settings. Nothing is validated, and every field stays null or zero until
@@ -213,8 +210,8 @@ internal sealed class ZumlinkDeviceEditor : DeviceViewBuilder<FreeWaveZumlinkDyn
 {
     public ZumlinkDeviceEditor()
     {
-        SetOption(ActionItem.Keys.NameKeyA, StringTable.Get(-2109396164));
-        base.SetFactory(ActionItem.Keys.NameKeyB, null);
+        CreateUIActionOnly(ActionItem.Keys.NameKeyA, StringTable.Get(-2109396164));
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, null);
     }
 }
 
@@ -245,7 +242,7 @@ internal sealed partial class SerialPortSettingsControl : ValueEditorBase
     /// Accepts either four comma-separated fields or the compact pattern below. If neither form
     /// matches, the panel and shortFormat keep their previous values.
     /// </summary>
-    public override void ParseValue(MetricDefinition metric, string value)
+    public override void BindControl(MetricDefinition metric, string value)
     {
         var holder = new MatchHolder();
         // Exactly four fields selects the long form. Any other count, including a single field,
@@ -253,7 +250,7 @@ internal sealed partial class SerialPortSettingsControl : ValueEditorBase
         var parts = value.Split(',').Select(SelectorCache.CachedSelector ?? (SelectorCache.CachedSelector = SelectorCache.Instance.SelectEntry)).ToArray();
         if (parts.Length == 4)
         {
-            // Records which form was read, so that FormatValue writes the value back in the same
+            // Records which form was read, so that GetControlValue writes the value back in the same
             // form.
             shortFormat = false;
             portSettings.BaudRate = int.Parse(parts[0]);
@@ -286,10 +283,10 @@ internal sealed partial class SerialPortSettingsControl : ValueEditorBase
         }
     }
 
-    public override string FormatValue()
+    public override string GetControlValue()
     {
         // The branch is chosen by the form last parsed. The long form joins the same four fields
-        // in the order ParseValue reads them, using the list names for parity and stop bits.
+        // in the order BindControl reads them, using the list names for parity and stop bits.
         return shortFormat
             ? string.Format("{0}{1}-{2}", portSettings.BaudRate.ToString(),
                 portSettings.DataBits.ToString(),
@@ -308,7 +305,7 @@ internal sealed partial class SerialPortSettingsControl : ValueEditorBase
     /// Returns true only when ValidateSettings completes without throwing. The exception's message
     /// is handed back as the error text.
     /// </summary>
-    public override bool TryCommit(out string error)
+    public override bool ValidateControl(out string error)
     {
         try
         {

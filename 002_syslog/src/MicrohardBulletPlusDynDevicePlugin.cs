@@ -6,7 +6,7 @@ sealed class MicrohardBulletPlusDynDevicePlugin
     public MicrohardBulletPlusDynDevicePlugin()
     {
         // Registers the default first name value and clears any factory for the second key.
-        SetValue(ActionItem.Keys.NameKeyA, "admin");
-        base.SetFactory(ActionItem.Keys.NameKeyB, (Func<object>)null);
+        CreateUIActionOnly(ActionItem.Keys.NameKeyA, "admin");
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, (Func<object>)null);
     }
 }

@@ -6,7 +6,7 @@ internal sealed class MimoMaxTornadoDynDeviceDefaults : DeviceViewBuilder<MimoMa
     public MimoMaxTornadoDynDeviceDefaults()
     {
         // The first key gets a fixed value, and the second key's factory is set to null.
-        SetDefault(ActionItem.Keys.NameKeyA, "");
-        base.SetFactory(ActionItem.Keys.NameKeyB, (Func<object>)null);
+        CreateUIActionOnly(ActionItem.Keys.NameKeyA, "");
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, (Func<object>)null);
     }
 }

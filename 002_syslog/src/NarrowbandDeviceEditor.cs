@@ -18,7 +18,6 @@ using JALVATRA.RadioTools.Devices.v2.Impl;
 using JALVATRA.RadioTools.Devices.v2.Mappers;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
 using JALVATRA.RadioTools.Devices.v2.Objects.Narrowband;
-using JALVATRA.RadioTools.Events;
 using RadioAdmin.Properties;
 using Telerik.WinControls.UI;
 using Metrics = JALVATRA.RadioTools.Devices.v2.Impl.NarrowbandDevice.Metrics;
@@ -68,10 +67,10 @@ internal sealed partial class NarrowbandDeviceEditor : DeviceFormBase<Narrowband
 
         DevicePage cfgSummaryGroup = builder.CreatePage(Resources.CFG_NB_DeviceSummary, ConnectionOptions.Default);
         ConnectionOptions ipSettingsOptions = new ConnectionOptions { Enabled = false };
-        ipSettingsOptions.SetColumnCount(1);
+        ipSettingsOptions.SetSelectedIndex(1);
         builder.SplitIntoColumns(cfgSummaryGroup, DeviceMetricExtensions.ToMetricSequence(cfgMetricsIpSettings), ipSettingsOptions, null);
         ConnectionOptions otherOptions = new ConnectionOptions { Enabled = false };
-        otherOptions.SetColumnCount(1);
+        otherOptions.SetSelectedIndex(1);
         builder.SplitIntoColumns(cfgSummaryGroup, DeviceMetricExtensions.ToMetricSequence(cfgMetricsOther), otherOptions, null);
 
         DevicePage cfgConfigGroup = builder.CreatePage(Resources.CFG_NB_Configuration, ConnectionOptions.Default);
@@ -97,15 +96,15 @@ internal sealed partial class NarrowbandDeviceEditor : DeviceFormBase<Narrowband
         DeviceMetricExtensions.ForEachMatching(cfgMetricsList, Metrics.Configuration.MACTTL, ApplyMacTtlFormat);
         DeviceMetricExtensions.ForEachMatching(cfgMetricsList, Metrics.Configuration.Bridging, ApplyBridgingFormat);
         ConnectionOptions configOptions = new ConnectionOptions();
-        configOptions.SetColumnCount(2);
+        configOptions.SetSelectedIndex(2);
         builder.SplitIntoColumns(cfgConfigGroup, cfgMetricsList, configOptions, null);
 
         ConnectionOptions perfPageOptions = new ConnectionOptions();
-        perfPageOptions.SetDisplayMode(DisplayMode.Normal);
+        perfPageOptions.SetFormatter(DisplayMode.Normal);
         DevicePage cfgPerfGroup = builder.CreatePage(Resources.CFG_NB_Performance, perfPageOptions);
 
         ConnectionOptions perfOptions = new ConnectionOptions();
-        perfOptions.SetColumnCount(1);
+        perfOptions.SetSelectedIndex(1);
         // The page-3 list used for the chart columns is filtered by IsPageThreeMetric, while the
         // formatting below is applied to a separate unfiltered list built from the same page.
         builder.SplitIntoColumns(cfgPerfGroup, DeviceMetricExtensions.ToMetricSequence(Device.AllMetrics.FilterByUIPage(Device, (UIPage)3, false).Where(IsPageThreeMetric)), perfOptions, string.Empty);
@@ -127,8 +126,8 @@ internal sealed partial class NarrowbandDeviceEditor : DeviceFormBase<Narrowband
         grpZones.Controls.Add(perfMetricsGrid);
 
         ConnectionOptions zoneOptions = new ConnectionOptions();
-        zoneOptions.SetVisibilityCondition(IsZoneDataVisible);
-        cfgPerfGroup.AddPanel(grpZones, 375, 0, Resources.CFG_NB_ZoneData, zoneOptions);
+        zoneOptions.SetFilter(IsZoneDataVisible);
+        cfgPerfGroup.AddColumnPanel(grpZones, 375, 0, Resources.CFG_NB_ZoneData, zoneOptions);
         cfgPerfGroup.BindMetric(Metrics.Performance.Zone_1_Tx, perfMetricsGrid.Zone1TxLabel);
         cfgPerfGroup.BindMetric(Metrics.Performance.Zone_1_Rx, perfMetricsGrid.Zone1RxLabel);
         cfgPerfGroup.BindMetric(Metrics.Performance.Zone_1_Error, perfMetricsGrid.Zone1ErrorLabel);
@@ -155,7 +154,7 @@ internal sealed partial class NarrowbandDeviceEditor : DeviceFormBase<Narrowband
         cfgPerfGroup.BindMetric(Metrics.Performance.Zone_8_Error, perfMetricsGrid.Zone8ErrorLabel);
 
         ConnectionOptions macRoutesOptions = new ConnectionOptions();
-        macRoutesOptions.SetVisibilityCondition(IsMacRoutesVisible);
+        macRoutesOptions.SetFilter(IsMacRoutesVisible);
         builder.AddCompositeMetricList(cfgPerfGroup, Metrics.Performance.MACRoutes, 0, Resources.CFG_NB_MACRoutes, macRoutesOptions);
         builder.AddMetricButton(cfgPerfGroup, Metrics.Performance.PerformanceLastPoll, Resources.CFG_NB_ClearStatistics, 100, RefreshPerformanceData, true);
 
@@ -165,7 +164,7 @@ internal sealed partial class NarrowbandDeviceEditor : DeviceFormBase<Narrowband
     public IEnumerable<DeviceMetric> GetPollingMetrics()
     {
         NavigationState state = new NavigationState();
-        state.SetDevice(MetricValueKind.LimitedPoll);
+        state.SetProfile(MetricValueKind.LimitedPoll);
         return GetPollMetrics(state);
     }
 

@@ -1,13 +1,13 @@
 using JALVATRA.RadioTools.Devices.v2;
 
 /// <summary>
-/// Holds the selected profile, device settings and current page; the page starts as Unknown.
+/// Holds the selected profile, device settings and current page; the page starts as Unset.
 /// </summary>
 public sealed class NavigationState
 {
     private MetricValueKind _profile;
-    private DeviceSettings _settings;
-    private UIPage _page = UIPage.Unknown;
+    private DeviceActions _settings;
+    private UIPage _page = UIPage.Unset;
     public NavigationState()
     {
         
@@ -29,12 +29,12 @@ public sealed class NavigationState
     /// <summary>
     /// Returns the value stored by SetDeviceSettings.
     /// </summary>
-    public DeviceSettings GetSession()
+    public DeviceActions GetSession()
     {
         return _settings;
     }
 
-    public void SetDeviceSettings(DeviceSettings value)
+    public void SetDeviceSettings(DeviceActions value)
     {
         _settings = value;
     }

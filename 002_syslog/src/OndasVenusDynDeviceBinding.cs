@@ -5,7 +5,7 @@ internal sealed class OndasVenusDynDeviceBinding : DeviceViewBuilder<OndasVenusD
     public OndasVenusDynDeviceBinding()
     {
         // Registers a default for NameKeyA and a null factory for NameKeyB.
-        SetValue(ActionItem.Keys.NameKeyA, StringTable.Get(-2109396164));
-        base.SetValueFactory(ActionItem.Keys.NameKeyB, null);
+        CreateUIActionOnly(ActionItem.Keys.NameKeyA, StringTable.Get(-2109396164));
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, null);
     }
 }

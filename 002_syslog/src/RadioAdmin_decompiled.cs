@@ -33,15 +33,15 @@ internal sealed class IpAddressEditor : ValueEditorBase
 	{
 		ipMaskedEditBox.Value = value;
 	}
-	public override void SetValue(MetricDefinition metric, string value)
+	public override void BindControl(MetricDefinition metric, string value)
 	{
 		SetAddress(value);
 	}
-	public override string GetValue()
+	public override string GetControlValue()
 	{
 		return GetAddress();
 	}
-	public override bool Validate(out string error)
+	public override bool ValidateControl(out string error)
 	{
 		error = null;
 		// The address is checked in the same cleaned form that GetValue returns.
@@ -127,15 +127,15 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 	/// </summary>
 	public FreeWaveSerialDeviceView()
 	{
-		jin(ActionItem.Keys.NameKeyA, StringTable.bpv(-2109396164));
-		base.bnw(ActionItem.Keys.NameKeyB, (Func<object>)null);
-		bnw(StringTable.bpv(-2109220862), SleepDevice);
-		bnw(StringTable.bpv(-2109220850), DiscoverDevices);
+		CreateUIActionOnly(ActionItem.Keys.NameKeyA, StringTable.bpv(-2109396164));
+		base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, (Func<object>)null);
+		RegisterAction(StringTable.bpv(-2109220862), SleepDevice);
+		RegisterAction(StringTable.bpv(-2109220850), DiscoverDevices);
 	}
 	protected override IEnumerable<DeviceView> GetViewsToRender(List<DeviceView> views)
 	{
 		DeviceFilterState filterState = new DeviceFilterState();
-		filterState.IsMaster2 = ((GenericDevice)cju()).IsMaster();
+		filterState.IsMaster2 = ((GenericDevice)GetDevice()).IsMaster();
 		// The master flag is read once, when the filter is built, and the filter captures it.
 		// Every view in this pass is judged against the same value.
 		return views.Where(new Func<DeviceView, bool>(filterState.brz));
@@ -148,7 +148,7 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 		DevicePage snmpPage = list.OfType<DevicePage>().FirstOrDefault(DelegateCache.IsSnmpPanelFilter ?? (DelegateCache.IsSnmpPanelFilter = new Func<DevicePage, bool>(DelegateCache.Instance.brw)));
 		if (snmpPage != null)
 		{
-			cjy().fms(snmpPage, ((DynamicSnmpDevice)cju()).LookupMetric(StringTable.bpv(-2109220738)), StringTable.bpv(-2109220776), 122, new Action(RequestDiscovery), true);
+			GetPageBuilder().AddMetricButton(snmpPage, ((DynamicSnmpDevice)GetDevice()).LookupMetric(StringTable.bpv(-2109220738)), StringTable.bpv(-2109220776), 122, new Action(RequestDiscovery), true);
 		}
 		DevicePage panelPage = list.OfType<DevicePage>().FirstOrDefault(DelegateCache.IsPanelFilter ?? (DelegateCache.IsPanelFilter = new Func<DevicePage, bool>(DelegateCache.Instance.brx)));
 		if (panelPage != null)
@@ -165,14 +165,14 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 			// hooked to the same delegate instance.
 			container.VisibleChanged += DelegateCache.PanelVisibleChangedHandler ?? (DelegateCache.PanelVisibleChangedHandler = new EventHandler(DelegateCache.Instance.brw));
 			container.Controls.Add(panelState.Panel);
-			panelPage.cwh(container, 312, 1, StringTable.bpv(-2109220825), ConnectionOptions.Default);
+			panelPage.AddColumnPanel(container, 312, 1, StringTable.bpv(-2109220825), ConnectionOptions.Default);
 		}
 		return list;
 	}
-	protected override IEnumerable<DeviceMetric> GetMetrics(NavigationState navigation)
+	protected override IEnumerable<DeviceMetric> GetPollMetrics(NavigationState navigation)
 	{
-		IEnumerable<DeviceMetric> result = base.GetMetrics(navigation);
-		if (((GenericDevice)cju()).IsMaster())
+		IEnumerable<DeviceMetric> result = base.GetPollMetrics(navigation);
+		if (((GenericDevice)GetDevice()).IsMaster())
 		{
 			// Master and remote units see different metric subsets, chosen by the device's current
 			// role each time metrics are requested.
@@ -183,9 +183,9 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 	public override void Initialize(GenericDevice device)
 	{
 		base.Initialize(device);
-		if (((GenericDevice)cju()).IsRemote())
+		if (((GenericDevice)GetDevice()).IsRemote())
 		{
-			GenericDevice genericDevice = cju();
+			GenericDevice genericDevice = GetDevice();
 			// Follows ParentId links upward, one storage load per level, until a device that is
 			// not remote is reached. A failed load yields null and stops the walk.
 			while (genericDevice.IsRemote())
@@ -207,20 +207,20 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 			{
 				throw new Exception(StringTable.bpv(-2109220687));
 			}
-			((SnmpDevice)cju()).SetConnectionProperties(((SnmpDevice)(FreeWaveSerialDynDevice)(object)genericDevice).ConnectionProperties);
+			((SnmpDevice)GetDevice()).SetConnectionProperties(((SnmpDevice)(FreeWaveSerialDynDevice)(object)genericDevice).ConnectionProperties);
 		}
 		else
 		{
 			// The discovery action with its extra arguments is registered only for non-remote
 			// units; remote units keep the registration made in the constructor.
-			bnw(StringTable.bpv(-2109220850), null, StringTable.bpv(-2109220776), ActionFlags.Visible, new Action<object>(DiscoverDevices));
+			CreateUIActionWithHandler(StringTable.bpv(-2109220850), null, StringTable.bpv(-2109220776), ActionFlags.Visible, new Action<object>(DiscoverDevices));
 		}
 	}
 	protected override bool ValidateMetrics(IEnumerable<DeviceMetric> metrics, NavigationState navigation)
 	{
 		// A remote unit is reached through an interface of its master, so an interface number of
 		// -1 is rejected before any metric is validated.
-		if (((GenericDevice)cju()).IsRemote() && cju().GetInterfaceNumber() == -1)
+		if (((GenericDevice)GetDevice()).IsRemote() && GetDevice().GetInterfaceNumber() == -1)
 		{
 			throw new Exception(StringTable.bpv(-2109220614));
 		}
@@ -230,8 +230,8 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 	{
 		try
 		{
-			cjw().PrepareExecution();
-			((FreeWaveSerialDynDeviceController)(object)cjw()).Sleep((int)value);
+			Controller.PrepareExecution();
+			((FreeWaveSerialDynDeviceController)(object)Controller).Sleep((int)value);
 			MessageBox.Show(StringTable.bpv(-2109221014), StringTable.bpv(-2109220862), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 		catch (Exception ex)
@@ -243,14 +243,14 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 		{
 			// Runs whether the action succeeded or threw, so every PrepareExecution is paired with
 			// a CleanupExecution.
-			cjw().CleanupExecution();
+			Controller.CleanupExecution();
 		}
 	}
 	private void DiscoverDevices(object value)
 	{
 		try
 		{
-			cjw().PrepareExecution();
+			Controller.PrepareExecution();
 			RunDiscovery();
 			MessageBox.Show(StringTable.bpv(-2109220955), StringTable.bpv(-2109220850), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
@@ -261,13 +261,13 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 		}
 		finally
 		{
-			cjw().CleanupExecution();
+			Controller.CleanupExecution();
 		}
 	}
 	private void RunDiscovery()
 	{
 		DiscoveryState state = new DiscoveryState();
-		FreeWaveSerialDynDeviceController freeWaveSerialDynDeviceController = (FreeWaveSerialDynDeviceController)(object)cjw();
+		FreeWaveSerialDynDeviceController freeWaveSerialDynDeviceController = (FreeWaveSerialDynDeviceController)(object)Controller;
 		// ToList runs the whole discovery before the action is requested, so the callback gets a
 		// finished list rather than a lazy query over the connection.
 		state.Devices = FreeWaveSerialHelper.Discovery(freeWaveSerialDynDeviceController.Connection, DeviceName).ToList();

@@ -4,8 +4,8 @@ internal sealed class RedLionNt5000Setup : DeviceViewBuilder<RedLionNT5000DynDev
 {
     public RedLionNt5000Setup()
     {
-        SetOption(ActionItem.Keys.NameKeyA, StringTable.Get(-2109396164));
+        CreateUIActionOnly(ActionItem.Keys.NameKeyA, StringTable.Get(-2109396164));
         // Registers a null factory for NameKeyB.
-        base.SetFactory(ActionItem.Keys.NameKeyB, null);
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, null);
     }
 }

@@ -51,6 +51,12 @@ internal sealed class ReportDefinition
         set { m_SelectedMetrics = value; }
     }
 
+    /// <summary>
+    /// The user's own reports are those not shipped as system reports; only they are saved.
+    /// </summary>
+    [Newtonsoft.Json.JsonIgnore]
+    public bool UserReport => !IsSystemReport;
+
     public List<Threshold> Thresholds
     {
         get { return m_Thresholds; }

@@ -7,7 +7,7 @@ sealed class SierraLs300Setup : DeviceViewBuilder<SierraLS300DynDevice>
     public SierraLs300Setup()
     {
         // Key B gets no variable info, while key A uses the device-specific text.
-        this.SetVariableInfo(ActionItem.Keys.NameKeyA, Strings.SierraLs300VariableInfo);
-        this.SetNonDotVariableInfo(ActionItem.Keys.NameKeyB, null);
+        this.CreateUIActionOnly(ActionItem.Keys.NameKeyA, Strings.SierraLs300VariableInfo);
+        this.CreateFuncUIAction(ActionItem.Keys.NameKeyB, null);
     }
 }

@@ -32,7 +32,7 @@ class SpinValueEditor : ValueEditorBase
         // mode below touch them.
         this.InitWinFormControls();
         // These bits make decimal.MaxValue. It stands for "no upper bound" and is compared against
-        // in ApplySpecification.
+        // in BindControl.
         SpinEditor.Maximum = new decimal(-1, -1, -1, false, 0);
         // With the sign flag set, these bits make decimal.MinValue, which stands for "no lower
         // bound".
@@ -84,7 +84,7 @@ class SpinValueEditor : ValueEditorBase
     /// </summary>
     /// <param name="item">The metric definition</param>
     /// <param name="propertyValue">The value in string</param>
-    public override void ApplySpecification(MetricDefinition item, string propertyValue)
+    public override void BindControl(MetricDefinition item, string propertyValue)
     {
         if (item != null)
         {
@@ -145,7 +145,7 @@ class SpinValueEditor : ValueEditorBase
     /// The value in string
     /// </summary>
     /// <returns>The value in string type</returns>
-    public override string ReadValueText()
+    public override string GetControlValue()
     {
         return this.SpinEditor.Value.ToString();
     }

@@ -7,10 +7,10 @@ internal sealed class WlanDeviceView : DeviceFormBase<JALVATRA.RadioTools.Device
     {
     }
 
-    protected override IList<Control> OnCreateTabs()
+    protected override IList<Control> BuildControls()
     {
         // Both group tabs are built with connection options disabled, in this fixed order:
         // assignment first, then management.
-        return new List<Control>() { this.GetPageManager().CreateTab(JALVATRA.RadioTools.Devices.v2.UIPage.GroupAssignment, new ConnectionOptions() { Enabled = false }), this.GetPageManager().CreateTab(JALVATRA.RadioTools.Devices.v2.UIPage.ManageGroups, new ConnectionOptions() { Enabled = false })};
+        return new List<Control>() { this.GetPageBuilder().BuildFilteredPage(JALVATRA.RadioTools.Devices.v2.UIPage.GroupAssignment, new ConnectionOptions() { Enabled = false }), this.GetPageBuilder().BuildFilteredPage(JALVATRA.RadioTools.Devices.v2.UIPage.ManageGroups, new ConnectionOptions() { Enabled = false })};
     }
 }

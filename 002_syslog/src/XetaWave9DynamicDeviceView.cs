@@ -9,7 +9,7 @@ internal sealed class XetaWave9DynamicDeviceView : DeviceViewBuilder<XetaWaveXet
     public XetaWave9DynamicDeviceView()
     {
         // NameKeyA gets an empty string as its value, and NameKeyB a null factory.
-        SetOption(ActionItem.Keys.NameKeyA, "");
-        base.RegisterFactory(ActionItem.Keys.NameKeyB, null);
+        CreateUIActionOnly(ActionItem.Keys.NameKeyA, "");
+        base.CreateFuncUIAction(ActionItem.Keys.NameKeyB, null);
     }
 }

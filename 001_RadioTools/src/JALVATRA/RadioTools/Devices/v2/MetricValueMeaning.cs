@@ -47,6 +47,26 @@ namespace JALVATRA.RadioTools.Devices.v2
         CellularChannel = 16,
         CellularCarrier = 17,
         CellularAPN = 18,
-        Temperature = 19
+        Temperature = 19,
+
+        /// <summary>
+        /// Meanings the program's views and reports ask for: the vendor row and operation hours of
+        /// a view, readings listed first, bold labels, and the report columns.
+        /// </summary>
+        Vendor = 20,
+        OperationHours = 21,
+        ACTUAL_METRIC = 22,
+        IsDynamicLabel = 23,
+        AccessEnabled = 24,
+        SequenceNumber = 25,
+        NetworkIsolationEnabled = 26,
+
+        /// <summary>
+        /// The same meanings under the names the program uses.
+        /// </summary>
+        IpAddress = SystemIPAddress,
+        identification = SerialNumber,
+        SignalLevel = RSSI,
+        BinaryEncodedSignalStrength = RSSI
     }
 }

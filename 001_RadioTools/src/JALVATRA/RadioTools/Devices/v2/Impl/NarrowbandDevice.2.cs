@@ -32,6 +32,12 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
          public static readonly SetupMetric DeviceUnitID = new SetupMetric( "Device Unit ID" );
 
          /// <summary>
+         /// The unit ID of the radio this one is reached through (a report groups units under it).
+         /// </summary>
+         [MetricUISetup( UIPage.Setup )]
+         public static readonly SetupMetric ParentUnitID = new SetupMetric( "Parent Unit ID" );
+
+         /// <summary>
          /// Configuration columns skip 13, 22, 27 and 38 to 39. The two hidden owner fields use 47
          /// and 48, outside the visible sequence.
          /// </summary>
