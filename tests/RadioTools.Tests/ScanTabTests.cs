@@ -205,5 +205,25 @@ namespace RadioTools.Tests
             Assert.Equal(new[] { "", "SN100|North Hill" }, File.ReadAllLines(csvPath));
             File.Delete(csvPath);
         }
+
+        [Fact]
+        public void ScanTabButtonsOpenTheirViews()
+        {
+            EmptyStorage();
+            using (var tab = new MainForm())
+            {
+                tab.Show();
+                var panel = F<Panel>(tab, "mainPanel");
+                var views = new[] { ("rbAbout", typeof(ProfileView)), ("rbLinkLinkDynamicAccess", typeof(SettingsForm)), ("rbFreeWaveDynamicAccess", typeof(DiagnosticsView)),
+                    ("rbReasonDeviceDynamic", typeof(SettingsView2)), ("rbNetworkLinkCompare", typeof(TabbedPagesForm)) };
+                foreach (var (button, view) in views)
+                {
+                    F<RadButton>(tab, button).PerformClick();
+                    Assert.IsType(view, panel.Controls.Cast<Control>().Single());
+                }
+                var pages = F<RadPageView>(panel.Controls[0], "pageView").Pages.Select(p => p.Controls.Cast<Control>().Single().GetType());
+                Assert.Equal(new[] { typeof(PulseNetSyncForm), typeof(DeviceListImportForm) }, pages);
+            }
+        }
     }
 }
