@@ -12,8 +12,8 @@ using Telerik.WinControls.UI;
 
 internal static partial class ControlExtensions {
 	/// <summary>
-	/// Embeds the child as the container's only control. Any forms already in the container are
-	/// closed first, and then all of its controls are removed.
+	/// Embeds the child as the container's only control. Any other forms already in the container
+	/// are closed first, and then all of its controls are removed.
 	/// </summary>
 	public static void DockControl(this Control container, Control child, DockStyle dock) {
 		if(child != null) {
@@ -37,7 +37,8 @@ internal static partial class ControlExtensions {
 
 		foreach(var existing in container.Controls) {
 			var existingForm = existing as Form;
-			if(existingForm != null) {
+			// A kept form docked again (AppContext's form cache) stays open.
+			if(existingForm != null && existingForm != child) {
 				existingForm.Close();
 			}
 		}

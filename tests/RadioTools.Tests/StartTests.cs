@@ -79,5 +79,23 @@ namespace RadioTools.Tests
             Assert.Equal(1, refreshed);
             Assert.Equal(0, progressed);
         }
+            [Fact]
+        public void AKeptFormDockedAgainStaysOpen()
+        {
+            using (var host = new Form())
+            {
+                host.Show();
+                var form = AppContext.jlm("StartTests.Kept") ?? new Form();
+                AppContext.csg("StartTests.Kept", form);
+                ControlExtensions.DockControlFill(host, form);
+
+                ControlExtensions.DockControlFill(host, AppContext.jlm("StartTests.Kept"));
+
+                Assert.False(form.IsDisposed);
+                Assert.Same(form, host.Controls[0]);
+                ControlExtensions.DockControlFill(host, new Form());
+                Assert.Null(AppContext.jlm("StartTests.Kept"));
+            }
+        }
     }
 }
