@@ -22,6 +22,20 @@ namespace JALVATRA.RadioTools.Devices.v2
         /// </summary>
         public string ID => GenericDevice.GetMetricMetadata(this)?.MetricId;
 
+        /// <summary>
+        /// Setup metrics are settings; every other metric holds data read from the device.
+        /// </summary>
+        public DeviceMetricInfo Info => new DeviceMetricInfo(this is SetupMetric ? DeviceMetricSource.Settings : DeviceMetricSource.Data);
+
+        /// <summary>
+        /// Whether the metric applies to the device: true unless its metadata has a condition that
+        /// the device does not meet.
+        /// </summary>
+        public bool ConditionPassed(GenericDevice device) {
+            var condition = GenericDevice.GetMetricMetadata(this)?.Condition;
+            return condition == null || condition.Evaluate(device, new DeviceContext());
+        }
+
         public override string ToString() {
             return Name;
         }
