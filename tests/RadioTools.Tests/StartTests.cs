@@ -2,7 +2,9 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Utilities;
 using NLog;
 using Xunit;
@@ -13,13 +15,20 @@ namespace RadioTools.Tests
     public class StartTests
     {
         [Fact]
-        public void AnyLicenceKeyIsRefused()
+        public void AKeyEnteredOnTheHelpPageIsRefused()
         {
-            // The key file as LicenseActivationForm writes it.
-            string file = Path.GetTempFileName();
-            var ini = new IniConfigFile();
-            ini["Security"]["CustomerKey"] = "RA-0000-1111-2222";
-            ini.Save(file);
+            Directory.CreateDirectory(SettingsManager.SettingsPath);
+            string file = SettingsManager.GetLicenseFileName();
+            using (var host = new Form())
+            {
+                var help = new HelpPanel { Dock = DockStyle.Fill };
+                host.Controls.Add(help);
+                host.Show();
+                // The key entry writes the key as Continue does; Continue then quits the program.
+                var entry = help.Controls.OfType<LicenseActivationForm>().Single();
+                typeof(LicenseActivationForm).GetMethod("UpdateLicenseFile", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(entry, new object[] { "RA-0000-1111-2222", "Normal" });
+            }
 
             string key = LicenseHelper.ReadLicenseKeyFile(file);
             string type, message;
