@@ -5,11 +5,12 @@ using System.Linq;
 using System.Windows.Forms;
 using JALVATRA.RadioTools;
 using JALVATRA.RadioTools.Common;
-using JALVATRA.RadioTools.Devices.Storage;
 using JALVATRA.RadioTools.Devices.v2;
 using JALVATRA.RadioTools.Devices.v2.Controllers;
 using JALVATRA.RadioTools.Devices.v2.Mappers;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
+using JALVATRA.RadioTools.Devices.v2.Serialization;
+using Newtonsoft.Json;
 using Messages = JALVATRA.RadioTools.Constants.Messages;
 
 /// <summary>
@@ -137,12 +138,19 @@ internal abstract class DeviceFormBase<TDevice> : RadioControllerBase
     }
 
     /// <summary>
-    /// The metrics a poll reads: those of a page of the device, or all of them.
+    /// The metrics the pages show (the model's own metrics before the pages are built), or those
+    /// of one page of the device.
     /// </summary>
     protected virtual IEnumerable<DeviceMetric> GetPollMetrics(NavigationState state)
     {
-        var metrics = device.AllMetrics;
+        var metrics = GetShownMetrics();
         return state.GetCurrentPage() == UIPage.Unset ? metrics : metrics.FilterByUIPage(device, state.GetCurrentPage(), false);
+    }
+
+    private List<DeviceMetric> GetShownMetrics()
+    {
+        var shown = ControlRoot.OfType<DevicePage>().SelectMany(p => p.GetBoundMetrics()).Distinct().ToList();
+        return shown.Count > 0 ? shown : device.AllMetrics.ToList();
     }
 
     /// <summary>
@@ -182,8 +190,11 @@ internal abstract class DeviceFormBase<TDevice> : RadioControllerBase
             {
                 device.SetValue(result.Metric, result.Value, result.MetricModificatorValue);
             }
-            var failed = results.Where(r => !r.Success).ToList();
-            if (failed.Count > 0 && (failed.Count == results.Count || failedRegisterLimit > 0 && failed.Count >= failedRegisterLimit))
+            // Setup, function and constant values come from the program; the device is
+            // unreachable when none of the others could be read.
+            var fromDevice = results.Where(r => !(r.Metric is SetupMetric || r.Metric is FunctionMetric || r.Metric is ConstantMetric)).ToList();
+            var failed = fromDevice.Where(r => !r.Success).ToList();
+            if (failed.Count > 0 && (failed.Count == fromDevice.Count || failedRegisterLimit > 0 && failed.Count >= failedRegisterLimit))
             {
                 error = failed[0].ExceptionObject?.Message ?? failed[0].Value ?? Messages.TestConnectionFailed;
             }
@@ -359,7 +370,7 @@ internal abstract class DeviceFormBase<TDevice> : RadioControllerBase
     }
 
     /// <summary>
-    /// Reads the device and writes it, as the device storage serializes it, to
+    /// Reads the device and writes the values it shows, by metric name, in the backup format to
     /// ConfigurationBackups/NAME_DATE.cfg under the working folder; returns that file's path, or
     /// null when the device could not be read.
     /// </summary>
@@ -369,31 +380,23 @@ internal abstract class DeviceFormBase<TDevice> : RadioControllerBase
         {
             return null;
         }
+        var values = GetShownMetrics().Where(m => device.GetValue(m) != null).ToDictionary(m => m.Name, m => device.GetValue(m));
         var folder = Path.Combine(Environment.CurrentDirectory, "ConfigurationBackups");
         Directory.CreateDirectory(folder);
         var name = string.Concat(device.GetName().Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c));
         var path = Path.Combine(folder, string.Format("{0}_{1:yyyy-MM-dd_HH-mm-ss}.cfg", name, DateTime.Now));
-        File.WriteAllText(path, DeviceStorageFactory.Default.SerializeDevice(device, true));
+        File.WriteAllText(path, DeviceBackupSerializer.Serialize(JsonConvert.SerializeObject(values)));
         return path;
     }
 
     /// <summary>
-    /// Writes the values of the backup's writeable metrics to the device; true when all were
+    /// Writes the backup's values of the writeable metrics to the device; true when all were
     /// written.
     /// </summary>
     public override bool RestoreFromDeviceBackup(string backupPath)
     {
-        var backup = DeviceStorageFactory.Default.DeserializeDevice(File.ReadAllText(backupPath));
-        var values = new Dictionary<DeviceMetric, string>();
-        foreach (var saved in backup.MetricValues.Keys)
-        {
-            var metric = device.FindMetricByName(saved.Name);
-            var value = backup.GetValue(saved);
-            if (metric != null && value != null && IsWriteable(metric))
-            {
-                values[metric] = value;
-            }
-        }
+        var saved = JsonConvert.DeserializeObject<Dictionary<string, string>>(DeviceBackupSerializer.Deserialize(File.ReadAllText(backupPath)).DeviceData);
+        var values = GetShownMetrics().Where(m => saved.ContainsKey(m.Name) && IsWriteable(m)).ToDictionary(m => m, m => saved[m.Name]);
         try
         {
             var results = Execute(() => controller.WriteMetricValues(values, new WriteMetricSettings()).ToList());

@@ -101,7 +101,7 @@ internal sealed partial class DeviceMetricQuery
 					string name = branch[i][GenericDevice.Metrics.Name];
 					string serialNumber = branch[i][GenericDevice.Metrics.DeviceSerialNumber].Replace(StringTable.bpv(-2109368410), String.Empty);
 					if (String.IsNullOrWhiteSpace(serialNumber))
-						serialNumber = branch[i][((GenericDevice)narrowbandDevice).GetSpecialMetric(MetricValueMeaning.identification).First()];
+						serialNumber = branch[i][((GenericDevice)narrowbandDevice).GetSpecialMetric(MetricValueMeaning.SerialNumber).First()];
 
 					int j = 0;
 					while (j < items.Count) {

@@ -30,7 +30,7 @@ internal sealed partial class DeviceMetricQuery
                             ComparisonOperator.Contains,
                             ComparisonOperator.StartsWith,
                             ComparisonOperator.EndsWith, } },
-        { MetricValueType.Decimal, new List<ComparisonOperator> 
+        { MetricValueType.Numeric, new List<ComparisonOperator> 
                         { 
                             ComparisonOperator.Empty, 
                             ComparisonOperator.NotEmpty, 
@@ -56,7 +56,7 @@ internal sealed partial class DeviceMetricQuery
                             ComparisonOperator.GreaterOrEquals,
                             ComparisonOperator.Less,
                             ComparisonOperator.LessOrEquals, } },
-        { MetricValueType.Uptime, new List<ComparisonOperator> 
+        { MetricValueType.TimeSpan, new List<ComparisonOperator> 
                         { 
                             ComparisonOperator.Empty, 
                             ComparisonOperator.NotEmpty, 
@@ -66,19 +66,19 @@ internal sealed partial class DeviceMetricQuery
                             ComparisonOperator.GreaterOrEquals,
                             ComparisonOperator.Less,
                             ComparisonOperator.LessOrEquals, } },
-        { MetricValueType.ByteArray, new List<ComparisonOperator> 
+        { MetricValueType.Enumeration, new List<ComparisonOperator> 
                         { 
                             ComparisonOperator.Empty, 
                             ComparisonOperator.NotEmpty, 
                             ComparisonOperator.Equals,
                             ComparisonOperator.NotEquals, } },
-        { MetricValueType.ObjectIdentifier, new List<ComparisonOperator> 
+        { MetricValueType.Object, new List<ComparisonOperator> 
                         { 
                             ComparisonOperator.Empty, 
                             ComparisonOperator.NotEmpty, 
                             ComparisonOperator.Equals,
                             ComparisonOperator.NotEquals, } },
-        { MetricValueType.MacAddress, new List<ComparisonOperator> 
+        { MetricValueType.MACAddress, new List<ComparisonOperator> 
                         { 
                             ComparisonOperator.Empty, 
                             ComparisonOperator.NotEmpty, 
@@ -97,8 +97,8 @@ internal sealed partial class DeviceMetricQuery
     };
     private static Dictionary<MetricValueMeaning, MetricValueType> ValueTypeByMeaning = new Dictionary<MetricValueMeaning, MetricValueType>
     {
-        {MetricValueMeaning.IpAddress, MetricValueType.Decimal},
-        {MetricValueMeaning.AccessEnabled, MetricValueType.Decimal},
+        {MetricValueMeaning.SystemIPAddress, MetricValueType.Numeric},
+        {MetricValueMeaning.AccessEnabled, MetricValueType.Numeric},
         {MetricValueMeaning.Uptime, MetricValueType.Version},
         {MetricValueMeaning.SequenceNumber, MetricValueType.String},
         {MetricValueMeaning.NetworkIsolationEnabled, MetricValueType.String},
@@ -107,7 +107,7 @@ internal sealed partial class DeviceMetricQuery
     private static Dictionary<MetricValueMeaning, string> DisplayNameByMeaning = new Dictionary<MetricValueMeaning, string>
     {
         {MetricValueMeaning.Uptime, "大文字Uptimeをとおbbb"},
-        {MetricValueMeaning.IpAddress, "IPアドレス"},
+        {MetricValueMeaning.SystemIPAddress, "IPアドレス"},
         {MetricValueMeaning.SequenceNumber, "シーケンス"},
         {MetricValueMeaning.AccessEnabled, "AccessEnabled"},
         {MetricValueMeaning.NetworkIsolationEnabled, "NetworkIsolationEnabled"},
@@ -439,7 +439,7 @@ internal sealed partial class DeviceMetricQuery
         decimal result;
         // A parse failure and an input equal to decimal.MinValue both land on the sentinel, so
         // decimal.MinValue itself is rejected.
-        if (metricValueType == MetricValueType.Decimal)
+        if (metricValueType == MetricValueType.Numeric)
         {
             if (!decimal.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out result))
             {
@@ -453,7 +453,7 @@ internal sealed partial class DeviceMetricQuery
         }
         // Zero is the failure sentinel for ParseUptime, so "00:00:00" is rejected even if it
         // parses.
-        if (metricValueType == MetricValueType.Uptime && Converters.ParseUptime(value) == TimeSpan.Zero)
+        if (metricValueType == MetricValueType.TimeSpan && Converters.ParseUptime(value) == TimeSpan.Zero)
         {
             errorMessage = "Value must in format of hour:minutes:seconds";
             return false;
@@ -476,16 +476,16 @@ internal sealed partial class DeviceMetricQuery
         switch (valueType)
         {
             case MetricValueType.Boolean:
-            case MetricValueType.ByteArray:
+            case MetricValueType.Enumeration:
                 return "[yes]/no/true/false";
 
-            case MetricValueType.Decimal:
+            case MetricValueType.Numeric:
                 return "Value must be a decimal number";
 
             case MetricValueType.DateTime:
                 return "yyyy-MM-dd HH:mm:ss, timezone is UTC";
 
-            case MetricValueType.Uptime:
+            case MetricValueType.TimeSpan:
                 return "Format: 'hh:mm:ss'";
 
             case MetricValueType.Version:
@@ -505,9 +505,9 @@ internal sealed partial class DeviceMetricQuery
         switch (valueType)
         {
             case MetricValueType.String:
-            case MetricValueType.ByteArray:
-            case MetricValueType.ObjectIdentifier:
-            case MetricValueType.MacAddress:
+            case MetricValueType.Enumeration:
+            case MetricValueType.Object:
+            case MetricValueType.MACAddress:
                 switch (comparisonOperator)
                 {
                     case ComparisonOperator.Empty:
@@ -529,7 +529,7 @@ internal sealed partial class DeviceMetricQuery
                         return ComparisonFunctions.EndsWithIgnoreCase;
                 }
                 break;
-            case MetricValueType.Decimal:
+            case MetricValueType.Numeric:
                 switch (comparisonOperator)
                 {
                     case ComparisonOperator.Empty:
@@ -571,7 +571,7 @@ internal sealed partial class DeviceMetricQuery
                         return (x, y) => ComparisonFunctions.CompareDateTimes(x, y, (DateTime a, DateTime b) => a >= b);
                 }
                 break;
-            case MetricValueType.Uptime:
+            case MetricValueType.TimeSpan:
                 switch (comparisonOperator)
                 {
                     case ComparisonOperator.Empty:

@@ -75,6 +75,14 @@ internal sealed class DevicePage : UserControl
         return errorLabel.Visible ? errorLabel.Text : null;
     }
 
+    /// <summary>
+    /// The metrics the page shows.
+    /// </summary>
+    public IEnumerable<DeviceMetric> GetBoundMetrics()
+    {
+        return bindings.Select(b => b.Metric).Where(m => m != null).Distinct();
+    }
+
     public IEnumerable<StackedControlPanel> GetPanels()
     {
         return groups.Pages.SelectMany(p => p.Controls[0].Controls.OfType<StackedControlPanel>());

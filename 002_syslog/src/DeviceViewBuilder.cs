@@ -512,7 +512,7 @@ internal abstract class DeviceViewBuilder<TDevice> : DynamicDeviceBase<TDevice>
         }
         else
         {
-            if (metric.GetMetricMetadata().ValueMeaning == MetricValueMeaning.SignalLevel)
+            if (metric.GetMetricMetadata().ValueMeaning == MetricValueMeaning.RSSI)
             {
                 min = -135d;
                 max = 0d;

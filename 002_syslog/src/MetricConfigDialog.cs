@@ -24,12 +24,12 @@ internal sealed class MetricConfigDialog
 
     private static Dictionary<MetricValueType, Type> s_metricDic = new Dictionary<MetricValueType, Type>
     {
-        { MetricValueType.Bool, typeof(LengthLimitedTextBox) },
-        { MetricValueType.Str, typeof(SpinValueEditor) },
-        { MetricValueType.StrChoice, typeof(ChoiceToggleControl) },
-        { MetricValueType.StrChange , typeof(ChoiceToggleControl) },
-        { MetricValueType.Concurrent, typeof(IpAddressEditor) },
-        { MetricValueType.SerialPort, typeof(SerialPortSettingsControl) }
+        { MetricValueType.String, typeof(LengthLimitedTextBox) },
+        { MetricValueType.Numeric, typeof(SpinValueEditor) },
+        { MetricValueType.Boolean, typeof(ChoiceToggleControl) },
+        { MetricValueType.Enumeration , typeof(ChoiceToggleControl) },
+        { MetricValueType.IpAddress, typeof(IpAddressEditor) },
+        { MetricValueType.SerialConfiguration, typeof(SerialPortSettingsControl) }
     };
 
     public MetricDefinition GetSource()

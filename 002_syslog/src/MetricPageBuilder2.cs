@@ -282,7 +282,7 @@ internal partial class MetricPageBuilder2
 
         // The meaning is read once here and captured by the update callback below.
         MetricValueMeaning metricMeaning = metric.GetMetric().GetMetricMetadata().ValueMeaning;
-        if (metricMeaning == MetricValueMeaning.BinaryEncodedSignalStrength)
+        if (metricMeaning == MetricValueMeaning.RSSI)
         {
             // Signal-strength charts get a fixed Y range from -135 to 0. Crossing at MinValue
             // keeps the X axis at the bottom instead of at zero, since every value is negative.

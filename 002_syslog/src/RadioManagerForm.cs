@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 
 /// <summary>
-/// The devices page: the stored devices by radio kind. Only what the main window calls stands
-/// here; the device manager's views and actions belong to the devices tab's own work.
+/// The devices page: the stored devices by radio kind, and the view of the device opened
+/// (RadioManagerForm.View.cs).
 /// </summary>
 internal sealed partial class RadioManagerForm : UserControl
 {
@@ -11,6 +11,7 @@ internal sealed partial class RadioManagerForm : UserControl
     public RadioManagerForm()
     {
         Controls.Add(hierarchy);
+        InitializeView();
     }
 
     /// <summary>

@@ -11,6 +11,6 @@ internal sealed class WlanDeviceView : DeviceFormBase<JALVATRA.RadioTools.Device
     {
         // Both group tabs are built with connection options disabled, in this fixed order:
         // assignment first, then management.
-        return new List<Control>() { this.GetPageBuilder().BuildFilteredPage(JALVATRA.RadioTools.Devices.v2.UIPage.GroupAssignment, new ConnectionOptions() { Enabled = false }), this.GetPageBuilder().BuildFilteredPage(JALVATRA.RadioTools.Devices.v2.UIPage.ManageGroups, new ConnectionOptions() { Enabled = false })};
+        return new List<Control>() { this.GetPageBuilder().BuildFilteredPage(JALVATRA.RadioTools.Devices.v2.UIPage.Configuration, new ConnectionOptions() { Enabled = false }), this.GetPageBuilder().BuildFilteredPage(JALVATRA.RadioTools.Devices.v2.UIPage.Performance, new ConnectionOptions() { Enabled = false })};
     }
 }

@@ -23,12 +23,6 @@ namespace JALVATRA.RadioTools.Common
         Microhard = 14,
         XetaWave = 15,
         Serial = 255,
-        WLAN = 256,
-
-        /// <summary>
-        /// The names the device tree uses: no kind selected, and the Sierra Wireless AirLink radios.
-        /// </summary>
-        None = Unknown,
-        Airlink = SierraWireless
+        WLAN = 256
     }
 }

@@ -29,23 +29,7 @@ namespace JALVATRA.RadioTools.Devices.v2
         MACAddress = 12,
         Version = 13,
         SerialConfiguration = 15,
-        Object = 20,
-
-        /// <summary>
-        /// The names the program's editors and reports use for the same types.
-        /// </summary>
-        TextValue = String,
-        Bool = String,
-        Str = Numeric,
-        Decimal = Numeric,
-        StrChoice = Boolean,
-        Uptime = TimeSpan,
-        StrChange = Enumeration,
-        ByteArray = Enumeration,
-        Concurrent = IpAddress,
-        MacAddress = MACAddress,
-        SerialPort = SerialConfiguration,
-        ObjectIdentifier = Object
+        Object = 20
     }
 
     public enum UIPage
@@ -68,13 +52,7 @@ namespace JALVATRA.RadioTools.Devices.v2
         Page6 = 16,
         Page7 = 17,
         Page8 = 18,
-        Page9 = 19,
-
-        /// <summary>
-        /// The WLAN view's names for its two pages.
-        /// </summary>
-        GroupAssignment = Configuration,
-        ManageGroups = Performance
+        Page9 = 19
     }
 
 }

@@ -59,14 +59,6 @@ namespace JALVATRA.RadioTools.Devices.v2
         IsDynamicLabel = 23,
         AccessEnabled = 24,
         SequenceNumber = 25,
-        NetworkIsolationEnabled = 26,
-
-        /// <summary>
-        /// The same meanings under the names the program uses.
-        /// </summary>
-        IpAddress = SystemIPAddress,
-        identification = SerialNumber,
-        SignalLevel = RSSI,
-        BinaryEncodedSignalStrength = RSSI
+        NetworkIsolationEnabled = 26
     }
 }
