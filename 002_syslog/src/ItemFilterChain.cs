@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
+using RadioAdmin.ACS.ByLoopNum;
 
 /// <summary>
 /// Narrows a fixed metric list in stages; each stage is remembered so later stages can exclude

@@ -55,9 +55,12 @@ public sealed class MetricDefinition2
     public DeviceMetric GetMetric() { return deviceMetric; }
 
     /// <summary>
-    /// The metric's name (a data id for JSON-defined models), by which columns are sorted.
+    /// The metric's name (a data id for JSON-defined models), by which entries are picked and
+    /// columns are sorted.
     /// </summary>
-    public string MetricString => deviceMetric?.Name;
+    public string Name => deviceMetric?.Name;
+
+    public string MetricString => Name;
 
     private void SetMetric(DeviceMetric value) { deviceMetric = value; }
 
