@@ -54,6 +54,14 @@ public sealed class MetricDefinition2
 
     public DeviceMetric GetMetric() { return deviceMetric; }
 
+    /// <summary>
+    /// The metric's name (a data id for JSON-defined models), by which entries are picked and
+    /// columns are sorted.
+    /// </summary>
+    public string Name => deviceMetric?.Name;
+
+    public string MetricString => Name;
+
     private void SetMetric(DeviceMetric value) { deviceMetric = value; }
 
     public string GetLabel() { return caption; }
