@@ -185,13 +185,13 @@ internal sealed partial class DeviceSettingsForm : Form
             throw new Exception("If you wish to modify advanced settings, you must enter a valid IP Address.");
         }
         AddressSettings properties = new AddressSettings();
-        properties.UseCustomSetting(this._advancedCheckBox.Checked);
+        properties.cbv(this._advancedCheckBox.Checked);
         // Stored only when valid, so an entry never carries a malformed address, even with the
         // custom setting off.
-        properties.SetIPAddress(DataValidation.IsValidIP(this._ipAddress.Text) ? this._ipAddress.Text : string.Empty);
+        properties.cbv(DataValidation.IsValidIP(this._ipAddress.Text) ? this._ipAddress.Text : string.Empty);
         // The spin editor value is a decimal; the cast truncates any fraction toward zero.
-        properties.SetRetryCount(((int)this._retryCount.Value));
-        properties.SetTimeout((int)this._timeoutCount.Value);
+        properties.cbw(((int)this._retryCount.Value));
+        properties.cbv((int)this._timeoutCount.Value);
         return properties;
     }
 
@@ -207,7 +207,7 @@ internal sealed partial class DeviceSettingsForm : Form
         {
             // Throws if the panel is empty or holds a control that is not a ConnectionEditor; the
             // catch below then falls back to the device tree.
-            ConnectionProperties properties = (this._configurationPanel.Controls[0] as ConnectionEditor).SaveConfigData();
+            ConnectionProperties properties = (this._configurationPanel.Controls[0] as ConnectionEditor).GetConnectionProperties();
             // Stays empty for any other properties type, giving an entry with no display text.
             string display = string.Empty;
             if (properties is SnmpConnectionProperties)
@@ -227,8 +227,8 @@ internal sealed partial class DeviceSettingsForm : Form
             }
 
             DeviceEntry args = new DeviceEntry();
-            args.SetConnectionDisplayName(display);
-            args.SetConnectionProperties(properties);
+            args.dcm(display);
+            args.dcm(properties);
             return args;
         }
         catch (Exception)
@@ -254,11 +254,11 @@ internal sealed partial class DeviceSettingsForm : Form
             DeviceEntry args = new DeviceEntry();
 
             // The device name serves as both the display name and the device name.
-            args.SetConnectionDisplayName(this._deviceTree.SelectedItem.DeviceName);
-            args.SetDeviceId(this._deviceTree.SelectedItem.DeviceId);
-            args.SetDeviceName(this._deviceTree.SelectedItem.DeviceName);
-            args.SetDeviceModel(this._deviceTree.SelectedItem.DeviceModel);
-            args.SetSerialNumber(this._deviceTree.SelectedItem.Serial);
+            args.dcm(this._deviceTree.SelectedItem.DeviceName);
+            args.dcn(this._deviceTree.SelectedItem.DeviceId);
+            args.dcp(this._deviceTree.SelectedItem.DeviceName);
+            args.dco(this._deviceTree.SelectedItem.DeviceModel);
+            args.dcq(this._deviceTree.SelectedItem.Serial);
             return args;
         }
         catch (Exception)
@@ -361,7 +361,7 @@ internal sealed partial class DeviceSettingsForm : Form
             //Create the connection properties based on the configuration
             DeviceEntry connectionProperties = CreateConnectionProperties();
             //Update the connection properties with the advanced properties
-            connectionProperties.SetAdvancedProperties(advancedProperties);
+            connectionProperties.dcm(advancedProperties);
             //Trigger the event providing the connection properies as an arg
             OnValidating(connectionProperties);
             //Keep the accepted entry
@@ -454,6 +454,21 @@ internal sealed partial class DeviceSettingsForm : Form
             // state, which OnValidating turns into an exception.
             this.SetEntry(entry);
         }
+
+        private void SetEntry(DeviceEntry entry) { this._entry = entry; }
+
+        /// <summary>The entry to validate.</summary>
+        public DeviceEntry erc() { return this._entry; }
+
+        public bool HasError() { return this._error; }
+
+        /// <summary>Marks the entry as refused.</summary>
+        public void erc(bool error) { this._error = error; }
+
+        public string GetErrorMessage() { return this._errorMessage; }
+
+        /// <summary>The reason the entry is refused.</summary>
+        public void erc(string errorMessage) { this._errorMessage = errorMessage; }
     }
     #endregion Public Classes
 }

@@ -12,7 +12,7 @@ internal sealed partial class GpsDeviceController : DeviceController<SetupDevice
     /// Lazy reader. The first non-blank line is a header, and columns are found by name, so their
     /// order in the file does not matter.
     /// </summary>
-    private static IEnumerable<NmeaSample> ReadSentences(string path)
+    internal static IEnumerable<NmeaSample> ReadSentences(string path)
     {
         int timeIndex = -1;
         int modeIndex = -1;

@@ -294,6 +294,28 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
         double? alt;
         double? speed;
         double? rxPower;
+
+        public DateTime GetTime() { return time; }
+        public void SetTime(DateTime value) { time = value; }
+        public string GetLine() { return line; }
+        public void SetMode(string value) { line = value; }
+        public DateTime? GetTimestamp() { return timestamp; }
+        public void SetGpsTime(DateTime? value) { timestamp = value; }
+        public double? GetLatitude() { return lat; }
+        public void SetLatitude(double? value) { lat = value; }
+        public double? GetLongitude() { return lon; }
+        public void SetLongitude(double? value) { lon = value; }
+        public double? GetAltitude() { return alt; }
+        public void SetAltitude(double? value) { alt = value; }
+        public double? GetSpeed() { return speed; }
+        public void SetSpeed(double? value) { speed = value; }
+        public double? GetRxPower() { return rxPower; }
+
+        /// <summary>
+        /// The recording's received power column: its header is the name of SetupDevice's power
+        /// metric.
+        /// </summary>
+        public void SetDirection(double? value) { rxPower = value; }
     }
 
 

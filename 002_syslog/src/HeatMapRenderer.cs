@@ -302,7 +302,13 @@ public sealed class HeatMapRenderer : IDisposable
             this.backgroundMapsThread = new System.Threading.Thread (delegate ()
             {
                 // The token is read from the field when the thread runs, not when it is created.
-                this.GetBitmap (fns, this.cancellationTokenSource.Token);
+                // A finished map is cached under its points and the owner is told it is ready.
+                Image image = this.GetBitmap (fns, this.cancellationTokenSource.Token);
+                if (image != null)
+                {
+                    this.SaveImage (image, fns.ToList());
+                    this.WhenBitmapIsReady?.Invoke (this, EventArgs.Empty);
+                }
             });
             this.backgroundMapsThread.Start();
         }

@@ -101,7 +101,7 @@ public sealed class MainForm5 : Form
         this.zoomTrackBar.Value = 1900;
 
         // Map events
-        this.tileMap.AddTileRequestedHandler(OnTileRequested);
+        this.tileMap.AddTileRequestedHandler(new EventHandler(OnTileRequested));
         this.tileMap.Paint += OnMapPaint;
         this.tileMap.MouseWheel += OnMapMouseWheel;
 
@@ -202,7 +202,7 @@ public sealed class MainForm5 : Form
                     // ipAddress stays null and the index stays -1.
                     if (ipDeviceMetrics.Count > 1)
                     {
-                        var strIpAddresses = ipDeviceMetrics.Select(m_ => m_.MetricName).ToList();
+                        var strIpAddresses = ipDeviceMetrics.Select(m_ => m_.Name).ToList();
                         bool isDistinct = strIpAddresses.Distinct().Count() == 1;
 
                         if (isDistinct)
@@ -354,9 +354,9 @@ public sealed class MainForm5 : Form
     private string SelectWanIpAddress(GEOrbitDynDevice ipAssigner, DeviceController controller)
     {
         var ipAddresses = controller
-            .ReadMetricValues(new ReadMetricRequest(ipAssigner.LookupMetric(StringTable.bpv(-2109212789)), null, (metric, value) => metric.MetricName.Contains("IP")))
+            .ReadMetricValues(new ReadMetricRequest(ipAssigner.LookupMetric(StringTable.bpv(-2109212789)), null) { ReadChildMetricFilter = (metric, value) => metric.Name.Contains("IP") })
             .ToList()
-            .Where(r => r.Error == null)
+            .Where(r => r.ExceptionObject == null)
             .Where(r => !string.IsNullOrEmpty(r.Value))
             .Where(r => r.Metric.IpAssociation != null)
             .Where(r => r.Metric.IpAssociation.AssociationMask == "255.255.255.0")
@@ -495,9 +495,9 @@ public sealed class MainForm5 : Form
         }
 
         var renderer = new HeatMapRenderer();
-        renderer.hzv(true);
+        renderer.IsAllowBackgroundImageGeneration = true;
         heatMapRenderer = renderer;
-        heatMapRenderer.hzv(new EventHandler(OnRendererUpdated));
+        heatMapRenderer.WhenBitmapIsReady += new EventHandler(OnRendererUpdated);
 
         // The updates are batched between BeginUpdate and EndUpdate so the map does not reload
         // tiles after each step. finally keeps EndUpdate paired even if a step throws.
@@ -665,28 +665,28 @@ public sealed class MainForm5 : Form
 
             foreach (var sample in samples)
             {
-                if (sample.jrs() == null)
+                if (sample.GetLatitude() == null)
                 {
                     continue;
                 }
 
-                if (sample.fmk() == null)
+                if (sample.GetLongitude() == null)
                 {
                     continue;
                 }
 
                 var point = new TrackPoint();
-                point.SetLatitude(sample.jrs().Value);
-                point.SetLongitude(sample.fmk().Value);
-                point.SetValue(sample.fmn() ?? double.NegativeInfinity);
-                point.SetTime(sample.fmj());
+                point.SetLatitude(sample.GetLatitude().Value);
+                point.SetLongitude(sample.GetLongitude().Value);
+                point.SetValue(sample.GetRxPower() ?? double.NegativeInfinity);
+                point.SetTime(sample.GetTime());
                 tracks[connected_device].Add(point);
 
                 // First position
                 if (!set_bound)
                 {
-                    first_lat = sample.jrs().Value;
-                    first_lon = sample.fmk().Value;
+                    first_lat = sample.GetLatitude().Value;
+                    first_lon = sample.GetLongitude().Value;
                     set_bound = true;
                 }
             }
@@ -973,7 +973,7 @@ public sealed class MainForm5 : Form
     /// </summary>
     private void OnStatusTimerTick(object sender, EventArgs e)
     {
-        if (heatMapRenderer != null && heatMapRenderer.hzw())
+        if (heatMapRenderer != null && heatMapRenderer.IsMapGeneration)
         {
             this.tileLoadingProgressBar.Visible = true;
         }
@@ -1054,16 +1054,16 @@ public sealed class MainForm5 : Form
         var points = tracks[entry].Select(ToHeatPoint).ToList();
         if (points.Count > 5)
         {
-            points = MovingAverageCalculator.CreateSequence(points, 5, float.NegativeInfinity).ToList();
+            points = MovingAverageCalculator.MovingAverage(5, points, float.NegativeInfinity).ToList();
         }
 
         var options = new HeatMapRenderer.RenderOptions();
-        options.iaq(this.showTrackCheckBox.Checked);
-        options.iar(this.showHeatCheckBox.Checked);
-        options.ias(false);
-        options.iaq(this.opacityTrackBar.Value / 100f);
+        options.IsNumber = this.showTrackCheckBox.Checked;
+        options.IsEllipse = this.showHeatCheckBox.Checked;
+        options.IsRect = false;
+        options.BitmapOpacity = this.opacityTrackBar.Value / 100f;
 
-        heatMapRenderer.hzv(graphics, clipRectangle, points, options);
+        heatMapRenderer.GetBitmap(graphics, clipRectangle, points, options);
     }
 
     /// <summary>
@@ -1200,7 +1200,7 @@ public sealed class MainForm5 : Form
             // The points are built as (lat, lon), so X and Width of the bounds are latitude and Y
             // and Height are longitude. The center is the middle of the bounding box, e.g. lat
             // 10..12 gives 11.
-            var bounds = PathGeometry.guw(this.tracks[curDev].Select(p => new PointF((float)p.GetLatitude(), (float)p.GetLongitude())));
+            var bounds = PathGeometry.ToRectangle(this.tracks[curDev].Select(p => new PointF((float)p.GetLatitude(), (float)p.GetLongitude())));
 
             this.centerLatitude = bounds.X + bounds.Width / 2f;
             this.centerLongitude = bounds.Y + bounds.Height / 2f;
@@ -2731,7 +2731,7 @@ public sealed class MainForm5 : Form
     {
         if (heatMapRenderer != null)
         {
-            heatMapRenderer.hzv(this.tileMap.Center().GetCoordX(), this.tileMap.Center().GetCoordY(), this.tileMap.Zoom(), this.tileMap.Width, this.tileMap.Height);
+            heatMapRenderer.SetMapContext(this.tileMap.Center().GetCoordX(), this.tileMap.Center().GetCoordY(), this.tileMap.Zoom(), this.tileMap.Width, this.tileMap.Height);
         }
 
         this.zoomTrackBar.Value = (int)(this.tileMap.Zoom() * 100);
@@ -2818,7 +2818,7 @@ public sealed class MainForm5 : Form
     /// </summary>
     private Item ToHeatPoint(TrackPoint point)
     {
-        return new Item(heatMapRenderer.hzv(point.GetLatitude(), point.GetLongitude()), Math.Round(point.GetValue()));
+        return new Item(heatMapRenderer.PointToLatLng(point.GetLatitude(), point.GetLongitude()), Math.Round(point.GetValue()));
     }
 
     /// <summary>

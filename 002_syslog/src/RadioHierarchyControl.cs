@@ -93,7 +93,7 @@ internal sealed class RadioHierarchyControl : UserControl
 		{
 			if (this.devicesPageView.SelectedPage == null)
 			{
-				return RadioKind.None;
+				return RadioKind.Unknown;
 			}
 			// Every page carries a RadioKindItem tag from RebuildPages, so the cast holds.
 			return ((RadioKindItem)this.devicesPageView.SelectedPage.Tag).Kind;
@@ -313,7 +313,7 @@ internal sealed class RadioHierarchyControl : UserControl
 				radPageViewPage.Controls.Add(radTreeView);
 			}
 		}
-		if (this.SelectedKind != RadioKind.None)
+		if (this.SelectedKind != RadioKind.Unknown)
 		{
 			this.RestoreSelectedNode(this.SelectedKind);
 		}
@@ -337,7 +337,7 @@ internal sealed class RadioHierarchyControl : UserControl
 
 	private void RestoreSelectedNode(RadioKind kind)
 	{
-		if (kind == RadioKind.None)
+		if (kind == RadioKind.Unknown)
 		{
 			this.devicesPageView.SelectedPage = null;
 			return;
@@ -361,7 +361,7 @@ internal sealed class RadioHierarchyControl : UserControl
 	{
 		RadTreeView treeViewByKind = this.GetTreeViewByKind(kind);
 		// Airlink devices keep the order from storage; every other kind is sorted by name.
-		bool sortDevicesByName = kind != RadioKind.Airlink;
+		bool sortDevicesByName = kind != RadioKind.SierraWireless;
 		// Throws if the kind has no entry in KnownItems, but pages only exist for kinds that do.
 		IEnumerable<string> excludedFolders = RadioKindItem.KnownItems.First((RadioKindItem item) => item.Kind == kind).RadioTypes;
 		List<GenericDevice> list = new List<GenericDevice>();

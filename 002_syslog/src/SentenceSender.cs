@@ -7,6 +7,7 @@ internal class SentenceSender : ReportWriterBase
     private Boolean _logEnabled;
     private Boolean _encrypt;
     private Int32 _order;
+    private const String MESSAGE_SEPARATOR = ",";
 
     public SentenceSender() : base()
     {
@@ -34,14 +35,14 @@ internal class SentenceSender : ReportWriterBase
         _encrypt = value;
     }
 
-    public override void SendText(string res)
+    public override void ProcessSentence(string res)
     {
-        base.SendText(res);
+        base.ProcessSentence(res);
         if (LogEnabled())
-            jfc("Posição do equipamento Recebida.");
+            AppendLine("Posição do equipamento Recebida.");
     }
 
-    public override void SendNmeaReport(JALVATRA.RadioTools.Navigation.NMEA.GPGGAData gga, JALVATRA.RadioTools.Navigation.NMEA.GPRMCData rmc, DeviceMonitor.ReadingRecord record)
+    public override void UpdateFix(JALVATRA.RadioTools.Navigation.NMEA.GPGGAData gga, JALVATRA.RadioTools.Navigation.NMEA.GPRMCData rmc, DeviceMonitor.ReadingRecord record)
     {
         var data = new[]
 		{
@@ -85,6 +86,6 @@ internal class SentenceSender : ReportWriterBase
         }
         else
             res = message;
-        jfc(res);
+        AppendLine(res);
     }
 }

@@ -190,6 +190,14 @@ public sealed partial class ImageCache : ImageProvider {
       this.image = image;
       this.created = DateTime.Now;
     }
+
+    public PagerState GetKey() {
+      return this.key;
+    }
+
+    public ImageHolder GetImage() {
+      return this.image;
+    }
   }
   #endregion
   

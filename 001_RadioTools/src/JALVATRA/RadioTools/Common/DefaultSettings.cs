@@ -1899,6 +1899,18 @@ namespace JALVATRA.RadioTools.Common
                 set { treeAdvancedSearch = value; }
             }
 
+            private string mapTileUrl;
+
+            /// <summary>
+            /// Address of the GPS survey map's tiles, with {layer}, {z}, {x} and {y} in it; empty
+            /// leaves the map without tiles.
+            /// </summary>
+            [PropertySource("UI_MapTileUrl")]
+            public string MapTileUrl
+            {
+                get { return mapTileUrl; }
+                set { mapTileUrl = value; }
+            }
         }
         #endregion
     }

@@ -41,6 +41,16 @@ namespace JALVATRA.RadioTools.Devices.v2
             return condition == null || condition.Evaluate(device, new DeviceContext());
         }
 
+        /// <summary>
+        /// The device interface a per-interface metric belongs to, or -1; no model sets it yet.
+        /// </summary>
+        public int DeviceInterfaceIndex { get; set; } = -1;
+
+        /// <summary>
+        /// The network of an IP address metric, or null; no model sets it yet.
+        /// </summary>
+        public IpAssociation IpAssociation { get; set; }
+
         public override string ToString() {
             return Name;
         }

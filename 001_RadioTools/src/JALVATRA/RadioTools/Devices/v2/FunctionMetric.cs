@@ -16,6 +16,7 @@ namespace JALVATRA.RadioTools.Devices.v2
         {
             Timestamp = 0,
             IpAddress = 1,
+            UIViewMember = 2,
         }
     }
 }

@@ -29,7 +29,8 @@ namespace JALVATRA.RadioTools.Devices.v2
         MACAddress = 12,
         Version = 13,
         SerialConfiguration = 15,
-        Object = 20
+        Object = 20,
+        TextValue = String
     }
 
     public enum UIPage
@@ -52,7 +53,10 @@ namespace JALVATRA.RadioTools.Devices.v2
         Page6 = 16,
         Page7 = 17,
         Page8 = 18,
-        Page9 = 19
+        Page9 = 19,
+        General = 20,
+        Other = 21,
+        Radio = 22
     }
 
 }

@@ -47,6 +47,10 @@ namespace JALVATRA.RadioTools.Devices.v2
         CellularChannel = 16,
         CellularCarrier = 17,
         CellularAPN = 18,
-        Temperature = 19
+        Temperature = 19,
+        Name = 20,
+        ErrorString = 21,
+        DecimalDigits = 22,
+        IpAddress = SystemIPAddress
     }
 }
