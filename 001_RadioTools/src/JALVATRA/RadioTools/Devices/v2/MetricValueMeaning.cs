@@ -59,6 +59,10 @@ namespace JALVATRA.RadioTools.Devices.v2
         IsDynamicLabel = 23,
         AccessEnabled = 24,
         SequenceNumber = 25,
-        NetworkIsolationEnabled = 26
+        NetworkIsolationEnabled = 26,
+        Name = 27,
+        ErrorString = 28,
+        DecimalDigits = 29,
+        IpAddress = SystemIPAddress
     }
 }
