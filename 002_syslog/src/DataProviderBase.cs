@@ -8,14 +8,18 @@ using JALVATRA.RadioTools;
 /// </summary>
 internal interface DataProviderBase
 {
-    void ApplyChange(ConnectionSettings settings);
+    void ApplySettings(ConnectionSettings settings);
+    ConnectionSettings DefaultSettings();
+    ConnectionMode Kind();
     string GetDisplayName();
     string GetDescription();
-    string FormatValue(string value, bool flag);
-    ConfigResult FindSetting(string name);
-    string GetTitle();
-    bool Accepts(ConfigSource source);
-    void AddActionRequestHandler(EventHandler<ActionRequestEventArgs> handler);
+    string BuildOutput(string input, bool option);
+    ConfigResult ImportJson(string text);
+    string RunToString();
+    bool Execute(ConfigSource source);
+    bool Run();
+    void Cancel();
+    void AddActionRequested(EventHandler<ActionRequestEventArgs> handler);
     void RemoveActionRequestHandler(EventHandler<ActionRequestEventArgs> handler);
     void AddProgressChangedHandler(EventHandler<ProgressChangedEventArgs> handler);
     void RemoveProgressChangedHandler(EventHandler<ProgressChangedEventArgs> handler);

@@ -60,9 +60,36 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
 
     protected override void OnStarting() { base.OnStarting(); }
 
-    protected override void __n3d5ec5dbe5833feacdb05f5a()
+    public override ConnectionMode Kind() { return ConnectionMode.TCP; }
+
+    /// <summary>The device's system name, read over SNMP.</summary>
+    public override string GetDisplayName()
     {
-        base.__n3d5ec5dbe5833feacdb05f5a();
+        return GetSnmpDevice().Get(JALVATRA.RadioTools.Devices.v2.Impl.OidStrings.SystemName).ToString();
+    }
+
+    /// <summary>The device's system description, read over SNMP.</summary>
+    public override string GetDescription()
+    {
+        return GetSnmpDevice().Get(JALVATRA.RadioTools.Devices.v2.Impl.OidStrings.SystemDescription).ToString();
+    }
+
+    /// <summary>Runs the input as a command on the device's shell, or else alone over SSH, and returns its output.</summary>
+    public override string BuildOutput(string input, bool option)
+    {
+        return option ? RunShellCommand(input) : RunSshCommand(input);
+    }
+
+    /// <summary>The diagnostic: the device answers over SNMP and lets an SSH session in.</summary>
+    protected override bool Validate()
+    {
+        GetDescription();
+        return GetSshClient().IsConnected;
+    }
+
+    protected override void OnFinished()
+    {
+        base.OnFinished();
         // Connections are closed after the base handling of this override.
         CloseConnections();
     }
@@ -87,7 +114,7 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
         {
             // Cancellation is checked before each command, so a command already running always
             // completes and logs its result.
-            if (DefaultSettings()) throw new OperationCanceledException(StringTable.bpv(-2109438932));
+            if (IsCancelRequested) throw new OperationCanceledException(StringTable.bpv(-2109438932));
             DeviceItem item = items[index++];
             Log.Trace("Executing command [{0}], command index [{1}] of [{2}]", item.cxv(), index, items.Count);
             // Each command reports twice, before and after it runs. With 5 commands, step is
@@ -126,9 +153,9 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
         CreateSnmpDevice()
     {
         // SNMP timeout setting is in seconds, converted to milliseconds here.
-        return new JALVATRA.RadioTools.Devices.BaseSnmp(new SnmpConnectionProperties(CurrentSettings().fjj(), CurrentSettings().jra(),
-                CurrentSettings().fjm(), CurrentSettings().fjn(), CurrentSettings().jrb(), AuthenticationDigests.MD5, PrivacyProtocols.NONE, null))
-        { Timeout = CurrentSettings().jri() * 1000 };
+        return new JALVATRA.RadioTools.Devices.BaseSnmp(new SnmpConnectionProperties(CurrentSettings().GetHost(), CurrentSettings().GetPort(),
+                CurrentSettings().GetAuthPassword(), CurrentSettings().GetPrivacyPassword(), CurrentSettings().GetVersion(), AuthenticationDigests.MD5, PrivacyProtocols.None, null))
+        { Timeout = CurrentSettings().GetReadTimeout() * 1000 };
     }
 
     private static string
@@ -155,7 +182,7 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
         Exception lastError = null;
         // Retries only timeouts and connection failures until the configured number of seconds has
         // passed since the given start time; any other exception is rethrown at once.
-        while ((DateTime.Now - started).TotalSeconds < CurrentSettings().jrh())
+        while ((DateTime.Now - started).TotalSeconds < CurrentSettings().GetRetryCount())
         {
             ThrowIfCancelled(true);
             if (lastError != null)
@@ -164,9 +191,9 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
             }
             try
             {
-                Log.Trace($"Connecting to [{CurrentSettings().fjj()}] using [ssh] and port [{22}], Username [{CurrentSettings().fjk()}]");
-                SshClient client = new SshClient(SshConnectionBuilder.Build(CurrentSettings().fjj(), 22, CurrentSettings().fjk(), CurrentSettings().fjl()));
-                client.ConnectionInfo.Timeout = System.TimeSpan.FromSeconds(CurrentSettings().jrg());
+                Log.Trace($"Connecting to [{CurrentSettings().GetHost()}] using [ssh] and port [{22}], Username [{CurrentSettings().GetCommunity()}]");
+                SshClient client = new SshClient(SshConnectionBuilder.Build(CurrentSettings().GetHost(), 22, CurrentSettings().GetCommunity(), CurrentSettings().GetUserName()));
+                client.ConnectionInfo.Timeout = System.TimeSpan.FromSeconds(CurrentSettings().GetTimeout());
                 client.Connect();
                 return client;
             }
@@ -287,6 +314,12 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
     private sealed partial class ItemCollectionContext
     {
         public ConfigSource Parameters;
+
+        /// <summary>Reports the item's value under its name with the run's values.</summary>
+        public void isa(DeviceItem item)
+        {
+            Parameters.GetSettings()[item.cxv()] = item.cxw();
+        }
     }
 
     protected virtual IEnumerable<DeviceItem>
@@ -436,7 +469,7 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
     {
         string value = address;
         Match match;
-        SnmpValueType valueType = SnmpValueType.UnknownType;
+        SnmpValueType valueType = SnmpValueType.Unknown;
         string typeName;
         SnmpConversionOptions options = SnmpConversionOptions.None;
         typeName = null;
@@ -496,7 +529,7 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
             if (typeName == "ipaddr2hex")
             {
                 value = Hex.ConvertIpAddressToHex(value);
-                options |= SnmpConversionOptions.HexTransform;
+                options |= SnmpConversionOptions.HexadecimalValue;
             }
         }
         return new DeviceItem(name, value, forExport ? null : CreateSnmpSetAction(oid, value, valueType, options, typeName),
@@ -550,7 +583,7 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
         Log.Trace("Executing linux command : [{0}]", command);
         SshCommand sshCommand = GetSshClient().CreateCommand(command + StringTable.bpv(-2109349959));
         sshCommand.CommandTimeout = System.TimeSpan.FromSeconds(CurrentSettings()
-            .jri());
+            .GetReadTimeout());
         string output = sshCommand.Execute();
         Log.Trace("EXECUTION OUTPUT: [{0}] ", output);
         return output;

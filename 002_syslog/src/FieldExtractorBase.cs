@@ -69,9 +69,15 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
         cancelRequested = value;
     }
 
-    public virtual ConnectionMode DefaultSettings
+    public virtual ConnectionMode Kind()
     {
-        get { return ConnectionMode.none; }
+        return ConnectionMode.none;
+    }
+
+    /// <summary>The connection the device has out of the box; ConfigureConnection compares the saved serial settings with it.</summary>
+    public virtual ConnectionSettings DefaultSettings()
+    {
+        return new ConnectionSettings();
     }
 
 
@@ -118,6 +124,26 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
         }
     }
 
+    public void AddActionRequested(EventHandler<ActionRequestEventArgs> handler)
+    {
+        ActionRequested += handler;
+    }
+
+    public void RemoveActionRequestHandler(EventHandler<ActionRequestEventArgs> handler)
+    {
+        ActionRequested -= handler;
+    }
+
+    public void AddProgressChangedHandler(EventHandler<ProgressChangedEventArgs> handler)
+    {
+        ProgressChanged += handler;
+    }
+
+    public void RemoveProgressChangedHandler(EventHandler<ProgressChangedEventArgs> handler)
+    {
+        ProgressChanged -= handler;
+    }
+
     private EventHandler<ProgressChangedEventArgs> progressChanged;
 
     public event EventHandler<ProgressChangedEventArgs> ProgressChanged
@@ -156,9 +182,27 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
 
     }
 
+    // The vendor and model of the template last imported; an export names them again.
+    private string vendor;
+    private string model;
+
+    protected string Suffix
+    {
+        get { return vendor; }
+    }
+
+    protected string IP
+    {
+        get { return model; }
+    }
+
     public virtual ConfigResult ImportJson(String text)
     {
         var sb = new StringBuilder();
+
+        var data = JObject.Parse(text)[StringTable.bpv(-2109461593)];
+        vendor = data?[StringTable.bpv(-2109468920)]?.ToString();
+        model = data?[StringTable.bpv(-2109468802)]?.ToString();
 
         var df = (JObject)JObject.Parse(text).SelectToken(StringTable.bpv(-2109438139), true);
         foreach (var workAfterFinish in EnumerateValues(df))
@@ -444,6 +488,85 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
 
 
 
+    /// <summary>
+    /// A field's JsonPath can list several ';'-separated paths, and their values are joined. Fields
+    /// with no values are skipped.
+    /// </summary>
+    protected IEnumerable<KeyValuePair<FieldExtractorBase.ExtractionField, string>> EnumerateValues(JObject json)
+    {
+        foreach (FieldExtractorBase.ExtractionField field in fieldList)
+        {
+            string[] paths = field.hqw().Split(new char[] { ';' });
+            List<string> values = new List<string>();
+
+            foreach (string part in paths)
+            {
+                string path = part;
+                // A path without the prefix is wrapped into a full path. It then gets the suffix
+                // only if the suffixed token exists.
+                if (!path.StartsWith(StringTable.Get(-387609811)))
+                {
+                    path = string.Concat(StringTable.Get(-387470055), path, StringTable.Get(-387469982));
+                    if (JTokenExtensions.HasToken(json, string.Concat(path, StringTable.Get(-387475241))))
+                    {
+                        path = string.Concat(path, StringTable.Get(-387475241));
+                    }
+                }
+
+                JToken token = json.SelectToken(path);
+                // A missing first part is tolerated. A part that is missing after earlier parts
+                // matched is an error.
+                if (token == null && values.Count > 0)
+                {
+                    throw new Exception(string.Format(StringTable.Get(-387474655), path, field.hqx()));
+                }
+
+                if (token != null)
+                {
+                    values.Add(token.ToString());
+                }
+            }
+
+            string value = string.Join(StringTable.Get(-387649055), values);
+            if (string.IsNullOrEmpty(value))
+            {
+                continue;
+            }
+
+            if (field.Formatter != null)
+            {
+                value = field.Formatter(value);
+            }
+
+            yield return new KeyValuePair<FieldExtractorBase.ExtractionField, string>(field, value);
+        }
+    }
+
+    /// <summary>
+    /// Only fields that have a ValueProvider are yielded. Each provider runs lazily as the
+    /// enumeration reaches it.
+    /// </summary>
+    protected IEnumerable<KeyValuePair<FieldExtractorBase.ExtractionField, string>> EnumerateFields()
+    {
+        foreach (FieldExtractorBase.ExtractionField field in fieldList)
+        {
+            if (field.jvw() == null)
+            {
+                continue;
+            }
+
+            Log.Info(StringTable.Get(-387474668), field.hqx());
+            string value = field.jvw()();
+
+            if (field.ValueFormatter != null)
+            {
+                value = field.ValueFormatter(value);
+            }
+
+            yield return new KeyValuePair<FieldExtractorBase.ExtractionField, string>(field, value);
+        }
+    }
+
     protected sealed partial class ExtractionField
     {
         public ExtractionField()
@@ -468,6 +591,40 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
 
 
         private Action<string> writer;
+
+        public string hqw() { return fieldName; }
+
+        public string GetName() { return fieldName; }
+
+        public void hqw(string value) { fieldName = value; }
+
+        public string hqx() { return defaultValue; }
+
+        public void hqx(string value) { defaultValue = value; }
+
+        public Action<string> jvx() { return writer; }
+
+        public void hqw(Action<string> value) { writer = value; }
+
+        public Func<string> jvw() { return reader; }
+
+        public void hqw(Func<string> value) { reader = value; }
+
+        /// <summary>Turns a value from the JSON into what the writer sends.</summary>
+        public Func<string, string> Formatter
+        {
+            get { return toDisplay; }
+        }
+
+        public void hqw(Func<string, string> value) { toDisplay = value; }
+
+        /// <summary>Turns what the reader returns into the value written to the JSON.</summary>
+        public Func<string, string> ValueFormatter
+        {
+            get { return fromDisplay; }
+        }
+
+        public void hqx(Func<string, string> value) { fromDisplay = value; }
     }
 
 }

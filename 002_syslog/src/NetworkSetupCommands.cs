@@ -35,12 +35,12 @@ internal sealed partial class NetworkSetupCommands : ScriptBase
         Add("", "", FormatModeValue, ParseModeValue, "");
     }
 
-    public override ConnectionMode Kind
+    public override ConnectionMode Kind()
     {
-        get { return ConnectionMode.Terminal; }
+        return ConnectionMode.Terminal;
     }
 
-    protected override IEnumerable<string> BuildEntries(FieldExtractorBase.ExtractionField command, string chars)
+    protected override IEnumerable<string> FormatField(FieldExtractorBase.ExtractionField command, string chars)
     {
         if (command.GetName() == "IPAddress")
         {
@@ -51,17 +51,17 @@ internal sealed partial class NetworkSetupCommands : ScriptBase
             }
             return lines;
         }
-        return base.BuildEntries(command, chars);
+        return base.FormatField(command, chars);
     }
 
-    protected override bool BuildEntries(JObject setting, ConfigSource output)
+    protected override bool ProcessFields(JObject setting, ConfigSource output)
     {
         // The output is kept only while the base call runs so FormatPacket can record the address
         // it sends; the finally clears it so a later call with no output writes nothing.
         ipOut = output;
         try
         {
-            return base.BuildEntries(setting, output);
+            return base.ProcessFields(setting, output);
         }
         finally
         {
@@ -260,8 +260,8 @@ internal sealed partial class NetworkSetupCommands : ScriptBase
     private bool FormatLogin(ref string username, ref string password)
     {
         // Reuses the last stored login without prompting; returning true always accepts it.
-        username = CurrentSettings().GetLastUsername();
-        password = CurrentSettings().GetLastPassword();
+        username = CurrentSettings().GetCommunity();
+        password = CurrentSettings().GetUserName();
         return true;
     }
 }

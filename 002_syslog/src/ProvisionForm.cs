@@ -707,6 +707,32 @@ public sealed partial class ProvisionForm : Form
         return orbit.Execute(options);
     }
 
+    /// <summary>The provision button's work, on the background worker: the current template goes to the current provider.</summary>
+    private void RunProvisioning(string actionText, DoWorkEventArgs e)
+    {
+        logger.Info(actionText);
+        this.currentProvider.AddProgressChangedHandler(this.provider_ProgressChanged);
+        try
+        {
+            e.Result = this.StartProvision(this.templateJson, this.currentProvider);
+        }
+        catch (Exception ex)
+        {
+            logger.Error(ex, StringTable.bpv(-2109470600));
+            this.Invoke(new MethodInvoker(() => MessageBoxHelper.ShowMessage(string.Format(StringTable.bpv(-2109470613), ex.Message))));
+        }
+        finally
+        {
+            this.currentProvider.RemoveProgressChangedHandler(this.provider_ProgressChanged);
+        }
+    }
+
+    /// <summary>The diagnostic of the provider the loaded template chose.</summary>
+    private bool RunTemplateDiagnostic()
+    {
+        return this.RunDiagnostic(this.currentProvider);
+    }
+
     private void pageView_SelectedPageChanged(object sender, EventArgs e)
     {
         // Every page switch clears the shared log and both log boxes, so log output does not carry
@@ -1386,7 +1412,7 @@ public sealed partial class ProvisionForm : Form
         {
             logger.Info(StringTable.bpv(-2109471353));
 
-            bool result = orbit.__ncee444269de8160aa07308c1();
+            bool result = orbit.Run();
 
             logger.Info(result ? StringTable.bpv(-2109471284) : StringTable.bpv(-2109471262));
             return result;

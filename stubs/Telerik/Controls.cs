@@ -52,6 +52,8 @@ namespace Telerik.WinControls.UI
     {
     }
 
+    public delegate void StateChangedEventHandler(object sender, StateChangedEventArgs args);
+
     public class ValueChangingEventArgs : CancelEventArgs
     {
     }
@@ -227,6 +229,14 @@ namespace Telerik.WinControls.UI
         public ContentAlignment CheckAlignment { get => CheckAlign; set => CheckAlign = value; }
         public ToggleState ToggleState { get => (ToggleState)(int)CheckState; set => CheckState = (CheckState)(int)value; }
 
+        public event EventHandler ToggleStateChanged;
+
+        protected override void OnCheckStateChanged(EventArgs e)
+        {
+            base.OnCheckStateChanged(e);
+            ToggleStateChanged?.Invoke(this, e);
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
@@ -238,11 +248,13 @@ namespace Telerik.WinControls.UI
         public bool IsChecked { get => Checked; set => Checked = value; }
 
         public event EventHandler CheckStateChanged;
+        public event StateChangedEventHandler ToggleStateChanged;
 
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);
             CheckStateChanged?.Invoke(this, e);
+            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs());
         }
 
         void ISupportInitialize.BeginInit() { }

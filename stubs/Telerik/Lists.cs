@@ -152,6 +152,9 @@ namespace Telerik.WinControls.UI
 
         public new event PositionChangedEventHandler SelectedIndexChanged;
 
+        /// <summary>The combo box draws its entries itself, without visual items to format.</summary>
+        public event VisualListItemFormattingEventHandler VisualListItemFormatting { add { } remove { } }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);

@@ -1524,6 +1524,15 @@ namespace JALVATRA.RadioTools.Common
             [PropertySource("Provision_PKIOperationTimeout")]
             public int PKIOperationTimeout { get { return pkiOperationTimeout; } set { pkiOperationTimeout = value; } }
 
+            private int commitTimeout = default(int);
+            [PropertySource("Provision_CommitTimeout")]
+            public int CommitTimeout { get { return commitTimeout; } set { commitTimeout = value; } }
+
+            private int authScheme = default(int);
+            /// <summary>How the provisioning client signs in: 0 API key, 1 user name and password.</summary>
+            [PropertySource("Provision_AuthScheme")]
+            public int AuthScheme { get { return authScheme; } set { authScheme = value; } }
+
             private bool doIpReleaseAfterProvision = default(bool);
 
             [PropertySource("Provision_DoIpReleaseAfterProvision")]
