@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
@@ -184,6 +183,18 @@ namespace RadioTools.Tests
             {
                 // the console's configuration read back holds a line more than was written
                 Assert.Single(Provision(form, Path.Combine(dir, "tty")));
+            }
+        }
+
+        [Fact]
+        public void ProvisioningWithoutTheDeviceIsReported()
+        {
+            string dir = StandIn.TempDir();
+            using (var api = StartApi(dir))
+            using (var form = OpenWithTemplate(api.Port("listening on port")))
+            {
+                Assert.Single(Provision(form, Path.Combine(dir, "no-such-tty")));
+                Assert.True(FormDriver.Field<RadButton>(form, "provisionButton").Enabled);
             }
         }
     }
