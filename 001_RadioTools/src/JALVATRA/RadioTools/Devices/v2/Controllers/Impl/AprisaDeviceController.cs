@@ -7,6 +7,7 @@ using System.Net;
 using System.Text.RegularExpressions;
 using System.Threading;
 using JALVATRA.RadioTools.Common;
+using JALVATRA.RadioTools.Core;
 using JALVATRA.RadioTools.Devices.v2.Impl;
 using NLog;
 
@@ -186,9 +187,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                 }
                 finally { this.Connection.Timeout = previousTimeout; }
 
-                // Takes the text after the last slash of the device's configuration path; the
-                // whole match is kept, not the capture group.
-                var CONFIGURATION_FILENAME = Regex.Match((Connection.Get(".26543.2.2.9.3.1.1.1.5.1").ToString()), ".*/(.*)").Value;
+                // Takes the text after the last slash of the device's configuration path.
+                var CONFIGURATION_FILENAME = Regex.Match((Connection.Get(".26543.2.2.9.3.1.1.1.5.1").ToString()), ".*/(.*)").Groups[1].Value;
 
                 update(10, "Setting Up SSH");
                 // These settings must be in place before the transfer is triggered; the first
@@ -292,7 +292,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
                 // Must be read after the save completes, so the file fetched holds the current
                 // state.
-                var filename = Regex.Match((Connection.Get(".26543.2.2.9.3.1.1.1.5.1").ToString()), ".*/(.*)").Value;
+                var filename = Regex.Match((Connection.Get(".26543.2.2.9.3.1.1.1.5.1").ToString()), ".*/(.*)").Groups[1].Value;
 
                 update(5, "Starting Transfer");
                 apriSsh.Download(filename, output);

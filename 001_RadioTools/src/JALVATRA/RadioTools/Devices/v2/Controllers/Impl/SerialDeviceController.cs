@@ -110,7 +110,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             }
             // Zone data exists only on TransNET. Other models get NA for zone metrics instead of a
             // query.
-            if (metrics.Any(m => SerialDeviceHelper.ZoneCommands.Contains(m.Metric.Id)))
+            if (metrics.Any(m => SerialDeviceHelper.ZoneCommands.Contains(m.Metric.ID)))
             {
                 if (Device.GetExactModel() == NarrowbandModel.TransNET)
                 {
@@ -119,7 +119,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                 }
                 else
                 {
-                    foreach (ReadMetricRequest request in metrics.Where(m => SerialDeviceHelper.ZoneCommands.Contains(m.Metric.Id)))
+                    foreach (ReadMetricRequest request in metrics.Where(m => SerialDeviceHelper.ZoneCommands.Contains(m.Metric.ID)))
                         CacheResultValue(request.Metric, Messages.NA);
                 }
             }
@@ -329,7 +329,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                     // Lines whose key matches no known metric are ignored.
                     string metricKey = string.Format(SerialDeviceHelper.ZoneDataMetricKey, monitor,
                         remote == SerialDeviceHelper.Y ? rnet : SerialDeviceHelper.Zero);
-                    DeviceMetric metric = Device.AllMetrics.FirstOrDefault(m => m.Id == metricKey);
+                    DeviceMetric metric = Device.AllMetrics.FirstOrDefault(m => m.ID == metricKey);
                     if (metric != null)
                         CacheResultValue(metric, match.Groups[SerialDeviceHelper.Value].Value);
                 }
