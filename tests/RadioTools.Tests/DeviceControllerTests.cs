@@ -1,5 +1,9 @@
+using System;
+using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using JALVATRA.RadioTools.Common;
+using JALVATRA.RadioTools.Constants;
 using JALVATRA.RadioTools.Devices;
 using JALVATRA.RadioTools.Devices.v2;
 using JALVATRA.RadioTools.Devices.v2.Controllers;
@@ -60,6 +64,58 @@ namespace RadioTools.Tests
             controller.CleanupExecution();
             Assert.Equal("Rack 4", written.Value);
             Assert.Equal("Rack 4", BaseSnmp.ResultToString(snmpd.V2c("private").Get("1.3.6.1.2.1.1.6.0")));
+        }
+
+        [Fact]
+        public void SerialControllerReadsAndWritesInDiagnosticsMode()
+        {
+            // The device names its port by a prefix text and the stored port number (as "COM" and
+            // 3 would): the pty is linked under that name in the working directory.
+            string portName = "SerialDevice_SerialDevice_SERIAL_PORT_DEVICE_STRING" + StandIn.FreePort();
+            using (var radio = new StandIn("python3", "stubs/dlink/diag_radio.py --port 0 --set RXTXF=928.50000 --set DUID=1200", "LISTENING"))
+            using (new StandIn("socat", "-d -d pty,link=" + Path.Combine(Environment.CurrentDirectory, portName) + ",raw,echo=0 tcp:127.0.0.1:" + radio.Port("LISTENING"), "starting data transfer loop"))
+            {
+                var device = new DLinkSerialDevice();
+                device.SetConnectionProperties(portName, 9600, 8, Parity.None, StopBits.One);
+                var controller = DeviceController.Create(device);
+                Assert.IsType<SerialDeviceController>(controller);
+
+                controller.PrepareExecution();
+                try
+                {
+                    var metrics = new[] { DLinkSerialDevice.Metrics.Model, DLinkSerialDevice.Metrics.TxFrequency, DLinkSerialDevice.Metrics.UnitID };
+                    var read = controller.ReadMetricValues(metrics.Select(m => new ReadMetricRequest(m))).ToList();
+                    Assert.Equal(new[] { Messages.NotSupportedMessage, "928.50000", "1200" }, read.Select(r => r.Value));
+                    // Without a model reading, a 9xx MHz transmit frequency names the model.
+                    Assert.Equal(GlobalConstants.IPEthernettModel, device[DLinkSerialDevice.Metrics.Model]);
+
+                    var written = controller.WriteMetricValues(DLinkSerialDevice.Metrics.UnitID, "1300", new WriteMetricSettings { RereadWrittenValue = true });
+                    Assert.True(written.Success);
+                    Assert.Equal("1300", written.Value);
+                }
+                finally
+                {
+                    controller.CleanupExecution();
+                }
+            }
+        }
+
+        [Fact]
+        public void NarrowbandControllerChecksTheUnitsDeviceType()
+        {
+            // Register 104 holds the device type; its last four decimal digits are the unit's ID.
+            using (var radio = new StandIn("python3", "stubs/dlink/dlink_radio.py --port 0 --set 4567:104=0012D687 --set 12:104=0012D687", "LISTENING"))
+            {
+                string message;
+                var device = new NarrowbandDevice();
+                device.SetValue(GenericDevice.Metrics.Relationship, GenericDevice.RELATIONSHIP_MASTER);
+                device.SetConnectionProperties("127.0.0.1", radio.Port("LISTENING"), 4567);
+                Assert.True(DeviceController.Create(device).TestConnection(out message), message);
+
+                device.SetConnectionProperties("127.0.0.1", radio.Port("LISTENING"), 12);
+                Assert.False(DeviceController.Create(device).TestConnection(out message));
+                Assert.Equal("Device 12 does not match type 4567.", message);
+            }
         }
 
         [Fact]

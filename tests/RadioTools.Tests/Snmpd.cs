@@ -20,11 +20,17 @@ namespace RadioTools.Tests
         private readonly Process process;
         private readonly string stateDir = Path.Combine(Path.GetTempPath(), "snmpd-" + Guid.NewGuid().ToString("N"));
 
-        public Snmpd()
+        public Snmpd() : this(null)
+        {
+        }
+
+        /// <summary>With a configuration file of a test's own, read after stubs/snmpd/snmpd.conf.</summary>
+        internal Snmpd(string conf)
         {
             Port = FreeUdpPort();
             var script = Path.Combine(RepositoryRoot(), "stubs", "snmpd", "start.sh");
-            process = Process.Start(new ProcessStartInfo("sh", $"\"{script}\" {Port} \"{stateDir}\" -f")
+            var confs = conf == null ? "" : $" -c \"{Path.Combine(Path.GetDirectoryName(script), "snmpd.conf")},{conf}\"";
+            process = Process.Start(new ProcessStartInfo("sh", $"\"{script}\" {Port} \"{stateDir}\" -f{confs}")
             {
                 UseShellExecute = false,
                 RedirectStandardError = true,

@@ -3,10 +3,16 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Core;
 using JALVATRA.RadioTools.Devices;
+using JALVATRA.RadioTools.Devices.v2;
+using JALVATRA.RadioTools.Devices.v2.Controllers;
+using JALVATRA.RadioTools.Devices.v2.Controllers.Impl;
+using JALVATRA.RadioTools.Devices.v2.Impl;
 using Renci.SshNet;
 using Xunit;
 using static RadioTools.Tests.FormDriver;
@@ -176,6 +182,50 @@ namespace RadioTools.Tests
                 Assert.Contains("Error: [127.0.0.1] Error while updating topology parameters: Permission denied", Field<TextBox>(form, "outputTextBox").Text);
             }
         }
+
+        // The Aprisa radio's stand-in: snmpd serves its objects, and saving copies the running
+        // configuration to the file its configuration path names, in the sftp folder.
+        [Fact]
+        public void AprisaConfigurationDownloadsOverSftpOnceTheRadioSaved()
+        {
+            string dir = StandIn.TempDir(), running = Path.Combine(dir, "running.cfg"), conf = Path.Combine(dir, "aprisa.conf");
+            File.WriteAllText(running, "hostname aprisa-7\n");
+            File.WriteAllLines(conf, new[]
+            {
+                "pass_persist " + Save + " /usr/bin/python3 " + Path.Combine(StandIn.Root, "stubs/snmpd/aprisa.py") + " " + Save + " " + running + " " + Path.Combine(server.Dir, "files", "aprisa.cfg"),
+                "override .1.3.6.1.4.1.26543.2.2.9.3.1.1.1.5.1 octet_str \"/home/monitor/aprisa.cfg\"",
+                "override .1.3.6.1.4.1.26543.2.2.1.1.8.109 integer -855",
+                "override .1.3.6.1.4.1.26543.2.2.1.1.19.109 integer 10"
+            });
+            using (var snmpd = new Snmpd(conf))
+            {
+                var device = new AprisaDevice();
+                device.SetConnectionProperties(new SnmpConnectionProperties(Snmpd.Host, snmpd.Port, "private", "private", SnmpVersion.Ver2));
+                var controller = Assert.IsType<AprisaDeviceController>(DeviceController.Create(device));
+                var output = new MemoryStream();
+                int logins = 0;
+
+                controller.PrepareExecution();
+                var rssi = controller.ReadMetricValues(new[] { new ReadMetricRequest(Rssi()) }).Single();
+                // The first login is the empty one; the radio refuses it and the delegate gives the user's.
+                controller.DownloadConfiguration(output, null, (ref string user, ref string password) =>
+                {
+                    user = server.User;
+                    password = server.Password;
+                    return logins++ == 0;
+                });
+                controller.CleanupExecution();
+                Assert.Equal("-85.5", rssi.Value);
+                Assert.Equal(1, logins);
+                Assert.Equal("hostname aprisa-7\n", Encoding.ASCII.GetString(output.ToArray()));
+            }
+        }
+
+        private const string Save = ".1.3.6.1.4.1.26543.2.5.10.1.1.4.1";
+
+        // Not touched before the devices are registered: AprisaDevice.Metrics.Performance's
+        // initializer reaches GenericDevice's, which would read its fields while they are unset.
+        private static DeviceMetric Rssi() => AprisaDevice.Metrics.Performance.RSSI;
 
         /// <summary>The batch form with topology values whose first part is given.</summary>
         private static SshBatchForm Batch(string first)

@@ -20,10 +20,12 @@ namespace JALVATRA.RadioTools.Devices
         private const string END_KEY = "=";
 
         #region Diagnostics mode (SerialDeviceController)
-        // A command is its name and CR; the unit answers with the name, then "value=VALUE fault=0 OK"
-        // on the next line and the prompt '>'. The setup dump (CallScmd) holds one such pair per
-        // setting, the pairs separated by blank lines. The zone table (ZoneDataQueryCmd) has one
-        // line per counter: "Tx|Rx|Error NETWORK Y|N COUNT", Y for a remote network.
+        // A command is its name and CR; the unit answers with the name, then "value=VALUE fault=00 OK"
+        // on the next line (GetResponseValue cuts the last six characters, "=00 OK"). A write
+        // "NAME=VALUE" is answered with its echo, then YES (or Y) and the prompt '>'. The setup dump
+        // (CallScmd) holds one name and value pair per setting, the pairs separated by blank lines.
+        // The zone table (ZoneDataQueryCmd) has one line per counter: "Tx|Rx|Error NETWORK Y|N
+        // COUNT", Y for a remote network.
 
         public const string CallScmd = "SCMD";
         public const string CommandIP_Address = "IPAD";

@@ -35,80 +35,80 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             // of -855 with a scale of 10 gives "-85.5".
             if (metric == AprisaDevice.Metrics.Performance.RSSI)
             {
-                return DivideDecimals(Connection, ".26543.2.2.1.1.8.109", ".26543.2.2.1.1.19.109", 1);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.2.1.1.8.109", ".1.3.6.1.4.1.26543.2.2.1.1.19.109", 1);
             }
             if (metric == AprisaDevice.Metrics.Performance.SNR)
             {
-                return DivideDecimals(Connection, ".26543.2.2.1.1.9.109", ".26543.2.2.1.1.20.109", 1);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.2.1.1.9.109", ".1.3.6.1.4.1.26543.2.2.1.1.20.109", 1);
             }
             if (metric == AprisaDevice.Metrics.Performance.Temperature)
             {
                 // The divisor OID ".1" is fetched like any other; if it does not parse as a
                 // decimal, DivideDecimals returns NotAvailable.
-                return DivideDecimals(Connection, ".26543.2.2.10.1.1.3.0", ".1", 1);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.2.10.1.1.3.0", ".1", 1);
             }
             if (metric == AprisaDevice.Metrics.Performance.VDCPower)
             {
                 // Voltages are read in thousandths and shown to three places, so 12345 becomes
                 // "12.345".
-                return DivideDecimals(Connection, ".26543.2.2.10.2.1.2.1", ".1000", 3);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.2.10.2.1.2.1", ".1000", 3);
             }
             if (metric == AprisaDevice.Metrics.Performance.VDCPower33)
             {
-                return DivideDecimals(Connection, ".26543.2.2.10.2.1.2.3", ".1000", 3);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.2.10.2.1.2.3", ".1000", 3);
             }
             if (metric == AprisaDevice.Metrics.Performance.VDCPower50)
             {
-                return DivideDecimals(Connection, ".26543.2.2.10.2.1.2.2", ".1000", 3);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.2.10.2.1.2.2", ".1000", 3);
             }
             if (metric == AprisaDevice.Metrics.Performance.VDCPower72)
             {
-                return DivideDecimals(Connection, ".26543.2.2.14.3.31.2.1.3.1", ".1000", 3);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.2.14.3.31.2.1.3.1", ".1000", 3);
             }
             // Traffic counters use zero decimal places, so only the rounding step changes them.
             if (metric == AprisaDevice.Metrics.Performance.RF_InPackets)
             {
-                return DivideDecimals(Connection, ".26543.2.3.3.10.1.2.0", ".1", 0);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.3.3.10.1.2.0", ".1", 0);
             }
             if (metric == AprisaDevice.Metrics.Performance.RF_OutPackets)
             {
-                return DivideDecimals(Connection, ".26543.2.3.3.10.1.6.0", ".1", 0);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.3.3.10.1.6.0", ".1", 0);
             }
             if (metric == AprisaDevice.Metrics.Performance.RF_InOctets)
             {
-                return DivideDecimals(Connection, ".26543.2.3.3.10.1.3.0", ".1", 0);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.3.3.10.1.3.0", ".1", 0);
             }
             if (metric == AprisaDevice.Metrics.Performance.RF_OutOctets)
             {
-                return DivideDecimals(Connection, ".26543.2.3.3.10.1.7.0", ".1", 0);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.3.3.10.1.7.0", ".1", 0);
             }
             if (metric == AprisaDevice.Metrics.Performance.RF_ErrorsPackets)
             {
-                return DivideDecimals(Connection, ".26543.2.3.3.10.1.4.0", ".1", 0);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.3.3.10.1.4.0", ".1", 0);
             }
             if (metric == AprisaDevice.Metrics.Performance.RF_ErrorsOctets)
             {
-                return DivideDecimals(Connection, ".26543.2.3.3.10.1.8.0", ".1", 0);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.3.3.10.1.8.0", ".1", 0);
             }
             if (metric == AprisaDevice.Metrics.Performance.RF_OutDropPackets)
             {
-                return DivideDecimals(Connection, ".26543.2.3.3.10.1.5.0", ".1", 0);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.3.3.10.1.5.0", ".1", 0);
             }
             if (metric == AprisaDevice.Metrics.Performance.RF_OutDropOctets)
             {
-                return DivideDecimals(Connection, ".26543.2.3.3.10.1.9.0", ".1", 0);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.3.3.10.1.9.0", ".1", 0);
             }
             if (metric == AprisaDevice.Metrics.Performance.RF_InDropPackets)
             {
-                return DivideDecimals(Connection, ".26543.2.3.3.44.0", ".1", 0);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.3.3.44.0", ".1", 0);
             }
             if (metric == AprisaDevice.Metrics.Performance.RF_InDropOctets)
             {
-                return DivideDecimals(Connection, ".26543.2.3.3.45.0", ".1", 0);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.3.3.45.0", ".1", 0);
             }
             if (metric == AprisaDevice.Metrics.Performance.RF_MaxCapacity)
             {
-                return DivideDecimals(Connection, ".26543.2.3.3.6.1.2.0", ".1", 0);
+                return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.3.3.6.1.2.0", ".1", 0);
             }
             return base.ReadCustomMetric(metric);
         }
@@ -119,7 +119,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
         public bool SendApplyFirmwareRequest()
         {
             // Apply new firmware by configuring the SW to download the FW
-            return Connection.Set(".26543.2.5.1", new Integer32(1), false);
+            return Connection.Set(".1.3.6.1.4.1.26543.2.5.1", new Integer32(1), false);
         }
 
         #region Configuration transfer
@@ -143,7 +143,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
             // A transfer is refused while the radio reports Uploading or Downloading, so two
             // transfers never overlap.
-            var operationCode = (DeviceState)(Connection.Get(".26543.2.5.10.1.1.2.1") as Integer32).ToInt32();
+            var operationCode = (DeviceState)(Connection.Get(".1.3.6.1.4.1.26543.2.5.10.1.1.2.1") as Integer32).ToInt32();
 
             if (operationCode == DeviceState.Uploading || operationCode == DeviceState.Downloading)
                 throw new Exception("Unable to transfer configuration while operating");
@@ -171,14 +171,14 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
                 try
                 {
-                    if (!Connection.Set(".26543.2.5.10.1.1.4.1", new Integer32(23), false))
+                    if (!Connection.Set(".1.3.6.1.4.1.26543.2.5.10.1.1.4.1", new Integer32(23), false))
                         throw new Exception("Failed to issue global save command");
 
                     // Wait for the radio to complete the save operation
                     var waitCount = 30;
                     // Polls once a second for up to 30 tries until the status reads 25. Because of
                     // the post-decrement, waitCount is -1 only if every try ran out.
-                    while (waitCount-- > 0 && (Connection.Get(".26543.2.5.10.1.1.4.1") as Integer32).ToInt32() != 25)
+                    while (waitCount-- > 0 && (Connection.Get(".1.3.6.1.4.1.26543.2.5.10.1.1.4.1") as Integer32).ToInt32() != 25)
                     {
                         System.Threading.Thread.Sleep(1000);
                     }
@@ -188,15 +188,15 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                 finally { this.Connection.Timeout = previousTimeout; }
 
                 // Takes the text after the last slash of the device's configuration path.
-                var CONFIGURATION_FILENAME = Regex.Match((Connection.Get(".26543.2.2.9.3.1.1.1.5.1").ToString()), ".*/(.*)").Groups[1].Value;
+                var CONFIGURATION_FILENAME = Regex.Match((Connection.Get(".1.3.6.1.4.1.26543.2.2.9.3.1.1.1.5.1").ToString()), ".*/(.*)").Groups[1].Value;
 
                 update(10, "Setting Up SSH");
                 // These settings must be in place before the transfer is triggered; the first
                 // three are sent with true and the last with false.
-                Connection.Set(".26543.2.2.9.3.1.1.1.2.1", new OctetString("/home/monitor"), true);
-                Connection.Set(".26543.2.2.9.3.1.1.1.4.1", new Integer32(1), true);
+                Connection.Set(".1.3.6.1.4.1.26543.2.2.9.3.1.1.1.2.1", new OctetString("/home/monitor"), true);
+                Connection.Set(".1.3.6.1.4.1.26543.2.2.9.3.1.1.1.4.1", new Integer32(1), true);
                 Connection.Set(".1.3.6.1.4.1.26543.2.2.2.1.3", new Integer32(6), true);
-                Connection.Set(".26543.2.5.10.1.1.2.1", new Integer32(1), false);
+                Connection.Set(".1.3.6.1.4.1.26543.2.5.10.1.1.2.1", new Integer32(1), false);
                 // Start transfer
 
                 update(20, "Transferring...");
@@ -207,7 +207,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                 // Wait for the device to complete the uploading operation
                 var waitCount2 = 30;
                 // Waits up to 30 seconds for the status to reach 21 after the data is sent.
-                while (waitCount2-- > 0 && (Connection.Get(".26543.2.2.9.3.1.1.1.4.1") as Integer32).ToInt32() != 21)
+                while (waitCount2-- > 0 && (Connection.Get(".1.3.6.1.4.1.26543.2.2.9.3.1.1.1.4.1") as Integer32).ToInt32() != 21)
                         System.Threading.Thread.Sleep(1000);
                 if (waitCount2 < 0)
                         throw new Exception("Radio failed to finish upload after it has been sent");
@@ -221,7 +221,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                 this.Connection.Timeout = 60000;
                 try
                 {
-                    Connection.Set(".26543.2.2.9.3.1.1.1.4.1", new Integer32(1), false);
+                    Connection.Set(".1.3.6.1.4.1.26543.2.2.9.3.1.1.1.4.1", new Integer32(1), false);
                 }
                 finally { this.Connection.Timeout = timeout; }
                 update(100, "Done");
@@ -245,7 +245,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
             update(0, "Starting...");
 
-            var operationCode = (DeviceState)(Connection.Get(".26543.2.5.10.1.1.2.1") as Integer32).ToInt32();
+            var operationCode = (DeviceState)(Connection.Get(".1.3.6.1.4.1.26543.2.5.10.1.1.2.1") as Integer32).ToInt32();
 
             if (operationCode == DeviceState.Uploading || operationCode == DeviceState.Downloading)
                 throw new Exception("Unable to transfer configuration while operating");
@@ -269,13 +269,13 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
                 try
                 {
-                    if (!Connection.Set(".26543.2.5.10.1.1.4.1", new Integer32(23), false))
+                    if (!Connection.Set(".1.3.6.1.4.1.26543.2.5.10.1.1.4.1", new Integer32(23), false))
                         throw new Exception("Failed to issue global save command");
                     update(3, "Waiting for radio...");
 
                     // Wait for the radio to complete the save operation
                     var waitCount = 30;
-                    while (waitCount-- > 0 && (Connection.Get(".26543.2.5.10.1.1.4.1") as Integer32).ToInt32() != 25)
+                    while (waitCount-- > 0 && (Connection.Get(".1.3.6.1.4.1.26543.2.5.10.1.1.4.1") as Integer32).ToInt32() != 25)
                     {
                         System.Threading.Thread.Sleep(1000);
                     }
@@ -292,7 +292,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
                 // Must be read after the save completes, so the file fetched holds the current
                 // state.
-                var filename = Regex.Match((Connection.Get(".26543.2.2.9.3.1.1.1.5.1").ToString()), ".*/(.*)").Groups[1].Value;
+                var filename = Regex.Match((Connection.Get(".1.3.6.1.4.1.26543.2.2.9.3.1.1.1.5.1").ToString()), ".*/(.*)").Groups[1].Value;
 
                 update(5, "Starting Transfer");
                 apriSsh.Download(filename, output);
@@ -319,34 +319,34 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             update(0, "Starting...");
 
             // Set FTP address
-            Connection.Set(".26543.2.5.1.13.3.1.3.1.3.1", new OctetString(IPAddress.Parse(ftpIpAddress).GetAddressBytes()), true);
+            Connection.Set(".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.3.1", new OctetString(IPAddress.Parse(ftpIpAddress).GetAddressBytes()), true);
 
             // Set configAction = 1 (upload) / 2 (download)
-            Connection.Set(".26543.2.5.1.13.3.1.3.1.4.1", new Integer32(isUpload ? 1 : 2), true);
+            Connection.Set(".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.4.1", new Integer32(isUpload ? 1 : 2), true);
 
             // Set configProtocol = 1
-            Connection.Set(".26543.2.5.1.13.3.1.3.1.5.1", new Integer32(1), true);
+            Connection.Set(".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.5.1", new Integer32(1), true);
 
             update(1, "Setting file name");
 
             // Set filename
             filename = "flash/AprisaONE80x.fw";
 
-            Connection.Set(".26543.2.5.1.13.3.1.3.1.2.1", new OctetString(filename), true);
+            Connection.Set(".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.2.1", new OctetString(filename), true);
 
             update(2, "Setting up FTP");
 
             // Configure username
-            Connection.Set(".26543.2.5.1.13.3.1.3.1.11.1", new OctetString(ftpUsername ?? string.Empty), true);
+            Connection.Set(".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.11.1", new OctetString(ftpUsername ?? string.Empty), true);
             update(3, "Setting up FTP");
 
             // Configure password
-            Connection.Set(".26543.2.5.1.13.3.1.3.1.12.1", new OctetString(ftpPassword ?? string.Empty), false);
+            Connection.Set(".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.12.1", new OctetString(ftpPassword ?? string.Empty), false);
 
             update(10, "Starting transfer");
 
             // Issue transfer command
-            Connection.Set(".26543.2.5.10.1.1.2.1", new Integer32(1), false);
+            Connection.Set(".1.3.6.1.4.1.26543.2.5.10.1.1.2.1", new Integer32(1), false);
 
             // The radio needs time after the command before its status is meaningful. Polling at
             // once could see Idle and throw.
@@ -361,8 +361,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             {
                 Thread.Sleep(1000);
 
-                progressPercentage = (Connection.Get(".26543.2.5.1.13.3.1.1.1.0") as Integer32).ToInt32();
-                operationCode = (DeviceState)(Connection.Get(".26543.2.5.10.1.1.2.1") as Integer32).ToInt32();
+                progressPercentage = (Connection.Get(".1.3.6.1.4.1.26543.2.5.1.13.3.1.1.1.0") as Integer32).ToInt32();
+                operationCode = (DeviceState)(Connection.Get(".1.3.6.1.4.1.26543.2.5.10.1.1.2.1") as Integer32).ToInt32();
 
                 // Any state other than Uploading or CopyComplete, including Idle, ends the update
                 // with an exception. No overall time limit applies while the radio stays
@@ -383,7 +383,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
             try
             {
-                Connection.Set(".26543.2.2.9.3.1.1.1.4.1", new Integer32(1), false);
+                Connection.Set(".1.3.6.1.4.1.26543.2.2.9.3.1.1.1.4.1", new Integer32(1), false);
             }
             finally
             {

@@ -109,7 +109,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             try
             {
                 DLinkMessage reply = activeConnection.Get(104);
-                if (reply.MessageType != "Data")
+                if (reply.MessageType != DLinkMessage.TYPE_SUCCESS)
                 {
                     message = "Error fetching unit's device type: " + reply.MessageType;
                     return false;
