@@ -72,17 +72,18 @@ namespace RadioTools.Tests
             // The device names its port by a prefix text and the stored port number (as "COM" and
             // 3 would): the pty is linked under that name in the working directory.
             string portName = "SerialDevice_SerialDevice_SERIAL_PORT_DEVICE_STRING" + StandIn.FreePort();
+            string link = Path.Combine(Environment.CurrentDirectory, portName);
             using (var radio = new StandIn("python3", "stubs/dlink/diag_radio.py --port 0 --set RXTXF=928.50000 --set DUID=1200", "LISTENING"))
-            using (new StandIn("socat", "-d -d pty,link=" + Path.Combine(Environment.CurrentDirectory, portName) + ",raw,echo=0 tcp:127.0.0.1:" + radio.Port("LISTENING"), "starting data transfer loop"))
+            using (new StandIn("socat", "-d -d pty,link=" + link + ",raw,echo=0 tcp:127.0.0.1:" + radio.Port("LISTENING"), "starting data transfer loop"))
             {
                 var device = new DLinkSerialDevice();
                 device.SetConnectionProperties(portName, 9600, 8, Parity.None, StopBits.One);
                 var controller = DeviceController.Create(device);
                 Assert.IsType<SerialDeviceController>(controller);
 
-                controller.PrepareExecution();
                 try
                 {
+                    controller.PrepareExecution();
                     var metrics = new[] { DLinkSerialDevice.Metrics.Model, DLinkSerialDevice.Metrics.TxFrequency, DLinkSerialDevice.Metrics.UnitID };
                     var read = controller.ReadMetricValues(metrics.Select(m => new ReadMetricRequest(m))).ToList();
                     Assert.Equal(new[] { Messages.NotSupportedMessage, "928.50000", "1200" }, read.Select(r => r.Value));
@@ -96,6 +97,7 @@ namespace RadioTools.Tests
                 finally
                 {
                     controller.CleanupExecution();
+                    File.Delete(link);
                 }
             }
         }
