@@ -99,7 +99,7 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynDevi
         // GetViewsToRender, which filters on cfgStatus. If the status is absent, the filter works
         // on an empty map and hides every status tab.
         if (!this.Device.MetricValues.TryGetValue(
-            this.Device.FindMetricByDataId("gev_cfgStatus"),
+            this.Device.LookupMetric("gev_cfgStatus"),
             out this.cfgStatus))
         {
             this.cfgStatus = new Dictionary<string, string>();
@@ -184,7 +184,7 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynDevi
                 (MetricValueMeaning)2,
                 new MetricRetrieveOptions() { RefineByTabName = view.Title });
 
-            var equalsDisplayName = metrics.Where(m => m.DisplayName == "Enable").FirstOrDefault();
+            var equalsDisplayName = metrics.Where(m => m.GetMetricMetadata().DisplayName == "Enable").FirstOrDefault();
 
             var cs = equalsDisplayName;
 
@@ -514,7 +514,7 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynDevi
         {
             Dictionary<string, string> currentValue;
             if (!this.Device.MetricValues.TryGetValue(
-            this.Device.FindMetricByDataId("gev_cfgStatus"),
+            this.Device.LookupMetric("gev_cfgStatus"),
             out currentValue))
             {
                 currentValue = new Dictionary<string, string>();

@@ -23,7 +23,7 @@ internal partial class MetricPageBuilder2
         Color.OrangeRed,
     };
 
-    public DevicePage CreatePage(string name, ConnectionOptions gridDesc, IEnumerable<MetricDefinition2>[] list)
+    public DevicePage CreatePage(string name, ConnectionOptions gridDesc, IEnumerable<MetricDefinition2>[] list = null)
     {
         DevicePage tab = new DevicePage(name, gridDesc.GetFormatter());
 
@@ -387,7 +387,7 @@ internal partial class MetricPageBuilder2
         metricView.SetPrimaryButton(button);
 
         // Throws if no panel on the page holds this control, since First is used.
-        StackedControlPanel tpGenViews = tab.GetPanels().Where(x => x.Controls.Cast<Control>().Any(c => c == metricView)).First();
+        StackedControlPanel tpGenViews = tab.GetPanels().Where(x => x.GetControls().Any(c => c == metricView)).First();
         if (pushTheRest)
         {
             // Widens the column by the button width and sets that as the default offset, shifting

@@ -266,7 +266,7 @@ internal sealed partial class NarrowbandDeviceEditor : DeviceFormBase<Narrowband
         var devNb = (NarrowbandDevice)dev;
         // SD and X7X0 radios are given an interval of 37 and all other models 30; this applies to
         // every metric created through this path.
-        base_ret.SetInterval((devNb.IsSDModel() || devNb.IsX7X0Model()) ? 37M : 30M);
+        base_ret.SetInterval((devNb.IsSDModel() || devNb.IsX7X0Model()) ? 37 : 30);
         return base_ret;
     }
 

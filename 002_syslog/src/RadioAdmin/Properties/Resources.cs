@@ -1,0 +1,16 @@
+namespace RadioAdmin.Properties
+{
+    /// <summary>
+    /// The narrowband radio view's captions, and its reset action's name.
+    /// </summary>
+    internal static class Resources
+    {
+        public static string ResetDevice => "Reset Device";
+        public static string CFG_NB_DeviceSummary => "Summary";
+        public static string CFG_NB_Configuration => "Configuration";
+        public static string CFG_NB_Performance => "Performance";
+        public static string CFG_NB_ZoneData => "Zone Data";
+        public static string CFG_NB_MACRoutes => "MAC Routes";
+        public static string CFG_NB_ClearStatistics => "Clear";
+    }
+}
