@@ -1,7 +1,10 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using JALVATRA.RadioTools.Common;
 
 /// <summary>
@@ -34,11 +37,39 @@ public sealed class MapSourceLayer : ImageProvider
             .Replace("{z}", state.GetTotalPages().ToString())
             .Replace("{x}", state.GetPageIndex().ToString())
             .Replace("{y}", state.GetPageSize().ToString());
-        using (var client = new WebClient())
+        var holder = new ImageHolder();
+        holder.Image(Image.FromStream(new MemoryStream(Download(new Uri(url)))));
+        return holder;
+    }
+
+    /// <summary>
+    /// An http address is read over a socket of its own: Mono's WebClient waits for thread-pool
+    /// work, and the map's tile workers fill the pool. Other schemes go through WebClient.
+    /// </summary>
+    private static byte[] Download(Uri uri)
+    {
+        if (uri.Scheme != Uri.UriSchemeHttp)
         {
-            var holder = new ImageHolder();
-            holder.Image(Image.FromStream(new MemoryStream(client.DownloadData(url))));
-            return holder;
+            using (var client = new WebClient())
+            {
+                return client.DownloadData(uri);
+            }
+        }
+        using (var tcp = new TcpClient(uri.Host, uri.Port))
+        using (var stream = tcp.GetStream())
+        using (var response = new MemoryStream())
+        {
+            byte[] request = Encoding.ASCII.GetBytes("GET " + uri.PathAndQuery + " HTTP/1.0\r\nHost: " + uri.Authority + "\r\nConnection: close\r\n\r\n");
+            stream.Write(request, 0, request.Length);
+            stream.CopyTo(response);
+            byte[] data = response.ToArray();
+            string head = Encoding.ASCII.GetString(data, 0, Math.Min(data.Length, 1024));
+            int body = head.IndexOf("\r\n\r\n", StringComparison.Ordinal);
+            if (body < 0 || head.Split(' ').ElementAtOrDefault(1) != "200")
+            {
+                throw new WebException("The tile server answered " + head.Split('\r')[0]);
+            }
+            return data.Skip(body + 4).ToArray();
         }
     }
 }

@@ -227,6 +227,25 @@ namespace Telerik.WinControls.UI
         public ContentAlignment CheckAlignment { get => CheckAlign; set => CheckAlign = value; }
         public ToggleState ToggleState { get => (ToggleState)(int)CheckState; set => CheckState = (CheckState)(int)value; }
 
+        private CheckState raisedState;
+
+        /// <summary>
+        /// Mono raises CheckStateChanged when CheckState is set but not when Checked is (by code or
+        /// a click); each change of state is raised here once.
+        /// </summary>
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            OnCheckStateChanged(e);
+        }
+
+        protected override void OnCheckStateChanged(EventArgs e)
+        {
+            if (CheckState == raisedState) return;
+            raisedState = CheckState;
+            base.OnCheckStateChanged(e);
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }

@@ -111,11 +111,14 @@ namespace JALVATRA.RadioTools.Navigation
 				{
 					line = ReadSourceLine();
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
-					if (!connected)
-						break;
-					throw;
+					// Disconnect closes the port under the reading; any other failure (the receiver
+					// unplugged) ends the connection.
+					if (connected)
+						System.Diagnostics.Trace.WriteLine(ex.Message);
+					connected = false;
+					break;
 				}
 				if (line != null && HandleLine(line.Trim()))
 				{
@@ -175,7 +178,15 @@ namespace JALVATRA.RadioTools.Navigation
 			}
 			LastDataTime = lastPublish;
 			dataInitiated = true;
-			DataUpdated?.Invoke(this, EventArgs.Empty);
+			try
+			{
+				DataUpdated?.Invoke(this, EventArgs.Empty);
+			}
+			catch (Exception ex)
+			{
+				// A failing subscriber (say, a closed window) must not end the reading thread.
+				System.Diagnostics.Trace.WriteLine(ex.Message);
+			}
 		}
 	}
 }
