@@ -48,9 +48,25 @@ namespace JALVATRA.RadioTools.Devices.v2
         CellularCarrier = 17,
         CellularAPN = 18,
         Temperature = 19,
-        Name = 20,
-        ErrorString = 21,
-        DecimalDigits = 22,
+
+        /// <summary>
+        /// Meanings the program's views and reports ask for: the vendor row and operation hours of
+        /// a view, readings listed first, bold labels, and the report columns.
+        /// </summary>
+        Vendor = 20,
+        OperationHours = 21,
+        ACTUAL_METRIC = 22,
+        IsDynamicLabel = 23,
+        AccessEnabled = 24,
+        SequenceNumber = 25,
+        NetworkIsolationEnabled = 26,
+
+        /// <summary>
+        /// The GPS survey's: a radio's name, last error and received power, and its IP addresses.
+        /// </summary>
+        Name = 27,
+        ErrorString = 28,
+        DecimalDigits = 29,
         IpAddress = SystemIPAddress
     }
 }
