@@ -1,10 +1,12 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.Storage;
@@ -36,6 +38,8 @@ namespace RadioTools.Tests
         public void Dispose()
         {
             DefaultSettings.Instance.UI.MapTileUrl = null;
+            // The map's tile workers of a closed form may still make the tile cache's folders.
+            WaitFor(() => false, 500);
             foreach (string folder in new[] { dir, tileCache, SettingsManager.SettingsPath, SettingsManager.DeviceDataPath, DeviceMonitor.RecordingsPath }.Where(Directory.Exists))
                 Directory.Delete(folder, true);
         }
@@ -177,6 +181,55 @@ namespace RadioTools.Tests
                 // The Hybrid layer's tiles are grey-blue; the tile shown while one loads is white.
                 Assert.True(WaitFor(() => Enumerable.Range(1, 25).Select(i => Field<Bitmap>(map, "_localBitmap").GetPixel(map.Width * (i % 5 + 1) / 6, map.Height * (i / 5 + 1) / 7))
                     .Count(c => Math.Abs(c.R - 214) < 12 && Math.Abs(c.G - 222) < 12 && Math.Abs(c.B - 232) < 12) > 15, 15000));
+            }
+        }
+
+        [Fact]
+        public void ARadioAtAnAddressAlreadyListedIsRefused()
+        {
+            using (var form = new MainForm5())
+            {
+                form.Show();
+                var listed = new DeviceEntry();
+                listed.dcm(new SnmpConnectionProperties("127.0.0.1", 161, "public", "private", SnmpVersion.Ver2));
+                var devices = Field<RadListControl>(form, "devicesListControl");
+                devices.Items.Add(new RadListDataItem("listed", listed));
+
+                // The connection settings: SNMP at the listed address (refused), then at another one.
+                var addresses = new Queue<string>(new[] { "127.0.0.1", "127.0.0.2" });
+                var messages = new List<string>();
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null);
+                    if (box != null)
+                    {
+                        messages.Add(Field<string>(box, "msgbox_text"));
+                        box.Close();
+                        return;
+                    }
+                    var dialog = Application.OpenForms.OfType<DeviceSettingsForm>().SingleOrDefault();
+                    if (dialog == null || dialog.Tag != null || addresses.Count == 0)
+                        return;
+                    var methods = Field<RadDropDownList>(dialog, "_connectionMethodList");
+                    methods.SelectedIndex = methods.Items.IndexOf(DataConstants.ConnectionMethodSnmp);
+                    var editor = Field<Panel>(dialog, "_configurationPanel").Controls.OfType<SnmpConnectionControl>().Single();
+                    Field<TextBox>(editor, "addressBox").Text = addresses.Dequeue();
+                    // Clicked after this tick, so that the message it may open is answered by the next ones.
+                    dialog.Tag = dialog;
+                    dialog.BeginInvoke(new Action(() =>
+                    {
+                        Field<RadButton>(dialog, "_okButton").PerformClick();
+                        dialog.Tag = null;
+                    }));
+                };
+                timer.Start();
+                form.GetType().GetMethod("OnAddDeviceMenuItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                timer.Dispose();
+
+                Assert.Equal(new[] { string.Format(StringTable.bpv(-2109224216), "127.0.0.1") }, messages);
+                Assert.Equal(new[] { "listed", "SNMP: 127.0.0.2:161" }, devices.Items.Select(i => i.Text));
+                Assert.Equal("127.0.0.2", ((SnmpConnectionProperties)((DeviceEntry)devices.Items[1].Value).jmq()).IpAddress);
             }
         }
 
