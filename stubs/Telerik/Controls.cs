@@ -231,8 +231,22 @@ namespace Telerik.WinControls.UI
 
         public event EventHandler ToggleStateChanged;
 
+        private CheckState raisedState;
+
+        /// <summary>
+        /// Mono raises CheckStateChanged when CheckState is set but not when Checked is (by code or
+        /// a click); each change of state is raised here once.
+        /// </summary>
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            OnCheckStateChanged(e);
+        }
+
         protected override void OnCheckStateChanged(EventArgs e)
         {
+            if (CheckState == raisedState) return;
+            raisedState = CheckState;
             base.OnCheckStateChanged(e);
             ToggleStateChanged?.Invoke(this, e);
         }
