@@ -23,7 +23,7 @@ internal partial class MetricPageBuilder2
         Color.OrangeRed,
     };
 
-    public DevicePage CreatePage(string name, ConnectionOptions gridDesc, IEnumerable<MetricDefinition2>[] list)
+    public DevicePage CreatePage(string name, ConnectionOptions gridDesc, IEnumerable<MetricDefinition2>[] list = null)
     {
         DevicePage tab = new DevicePage(name, gridDesc.GetFormatter());
 
@@ -282,7 +282,7 @@ internal partial class MetricPageBuilder2
 
         // The meaning is read once here and captured by the update callback below.
         MetricValueMeaning metricMeaning = metric.GetMetric().GetMetricMetadata().ValueMeaning;
-        if (metricMeaning == MetricValueMeaning.BinaryEncodedSignalStrength)
+        if (metricMeaning == MetricValueMeaning.RSSI)
         {
             // Signal-strength charts get a fixed Y range from -135 to 0. Crossing at MinValue
             // keeps the X axis at the bottom instead of at zero, since every value is negative.
@@ -387,7 +387,7 @@ internal partial class MetricPageBuilder2
         metricView.SetPrimaryButton(button);
 
         // Throws if no panel on the page holds this control, since First is used.
-        StackedControlPanel tpGenViews = tab.GetPanels().Where(x => x.Controls.Cast<Control>().Any(c => c == metricView)).First();
+        StackedControlPanel tpGenViews = tab.GetPanels().Where(x => x.GetControls().Any(c => c == metricView)).First();
         if (pushTheRest)
         {
             // Widens the column by the button width and sets that as the default offset, shifting

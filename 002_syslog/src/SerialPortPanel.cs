@@ -3,12 +3,13 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
+using JALVATRA.RadioTools.Common;
 
 /// <summary>
 /// Serial line settings: port (when its selector is shown), baud rate, data bits, parity and stop
-/// bits.
+/// bits; as a connection editor, the serial connection of a radio.
 /// </summary>
-internal sealed class SerialPortPanel : UserControl
+internal sealed class SerialPortPanel : UserControl, ConnectionEditor
 {
     private readonly ComboBox port = new ComboBox { Left = 90, Top = 0, Width = 200, DropDownStyle = ComboBoxStyle.DropDownList };
     private readonly ComboBox baudRate = new ComboBox { Left = 90, Top = 26, Width = 200 };
@@ -66,5 +67,11 @@ internal sealed class SerialPortPanel : UserControl
             throw new Exception("The baud rate must be a positive number.");
         if (dataBits.SelectedItem == null || parity.SelectedItem == null || stopBits.SelectedItem == null)
             throw new Exception("Select the data bits, parity and stop bits.");
+    }
+
+    public ConnectionProperties GetConnectionProperties()
+    {
+        ValidateSettings();
+        return new SerialConnectionProperties(port.Text, BaudRate, DataBits, Parity, StopBits);
     }
 }

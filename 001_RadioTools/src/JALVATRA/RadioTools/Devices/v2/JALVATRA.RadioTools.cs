@@ -30,22 +30,7 @@ namespace JALVATRA.RadioTools.Devices.v2
         Version = 13,
         SerialConfiguration = 15,
         Object = 20,
-
-        /// <summary>
-        /// The names the program's editors and reports use for the same types.
-        /// </summary>
-        TextValue = String,
-        Bool = String,
-        Str = Numeric,
-        Decimal = Numeric,
-        StrChoice = Boolean,
-        Uptime = TimeSpan,
-        StrChange = Enumeration,
-        ByteArray = Enumeration,
-        Concurrent = IpAddress,
-        MacAddress = MACAddress,
-        SerialPort = SerialConfiguration,
-        ObjectIdentifier = Object
+        TextValue = String
     }
 
     public enum UIPage
@@ -69,12 +54,9 @@ namespace JALVATRA.RadioTools.Devices.v2
         Page7 = 17,
         Page8 = 18,
         Page9 = 19,
-
-        /// <summary>
-        /// The WLAN view's names for its two pages.
-        /// </summary>
-        GroupAssignment = Configuration,
-        ManageGroups = Performance
+        General = 20,
+        Other = 21,
+        Radio = 22
     }
 
 }

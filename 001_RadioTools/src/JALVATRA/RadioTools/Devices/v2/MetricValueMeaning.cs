@@ -62,11 +62,11 @@ namespace JALVATRA.RadioTools.Devices.v2
         NetworkIsolationEnabled = 26,
 
         /// <summary>
-        /// The same meanings under the names the program uses.
+        /// The GPS survey's: a radio's name, last error and received power, and its IP addresses.
         /// </summary>
-        IpAddress = SystemIPAddress,
-        identification = SerialNumber,
-        SignalLevel = RSSI,
-        BinaryEncodedSignalStrength = RSSI
+        Name = 27,
+        ErrorString = 28,
+        DecimalDigits = 29,
+        IpAddress = SystemIPAddress
     }
 }
