@@ -12,14 +12,25 @@ using Xunit;
 namespace RadioTools.Tests
 {
     /// <summary>The scan tab's forms (jobs C1-C5), each created directly.</summary>
-    public class ScanTabTests
+    public class ScanTabTests : System.IDisposable
     {
+        /// <summary>No settings file and no stored device.</summary>
         private static IDeviceStorage EmptyStorage()
         {
             Directory.CreateDirectory(SettingsManager.SettingsPath);
+            Directory.CreateDirectory(SettingsManager.DeviceDataPath);
             File.Delete(SettingsManager.GetSettingsFileName());
             DeviceStorageFactory.Default.CreateStorage();
             return DeviceStorageFactory.Default;
+        }
+
+        /// <summary>Leaves neither settings nor storage files behind.</summary>
+        public void Dispose()
+        {
+            if (!Directory.Exists(SettingsManager.SettingsPath))
+                return;
+            File.Delete(SettingsManager.GetSettingsFileName());
+            File.Delete(SettingsManager.GetDeviceSetupFileName());
         }
 
         private static T F<T>(object form, string name) => FormDriver.Field<T>(form, name);
@@ -87,7 +98,6 @@ namespace RadioTools.Tests
                 Assert.True(F<RadCheckBox>(again, "chkRedLion").Checked);
                 Assert.False(F<RadCheckBox>(again, "chkKinetics").Checked);
             }
-            File.Delete(SettingsManager.GetSettingsFileName());
         }
 
         [Fact]
