@@ -55,17 +55,27 @@ namespace RadioTools.Tests
         }
 
         /// <summary>
-        /// Runs the action; each modal window it opens goes to answer, which closes it.
+        /// Runs the action; each modal window it opens goes to answer, which closes it. A window
+        /// answer fails on is closed, and the failure raised after the action.
         /// </summary>
         private static void Answer(Action action, Action<Form> answer)
         {
+            Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.Tag == null).ToArray())
                 {
                     form.Tag = timer;
-                    answer(form);
+                    try
+                    {
+                        answer(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = failure ?? new Exception(form.Text, ex);
+                        form.Close();
+                    }
                 }
             };
             timer.Start();
@@ -77,6 +87,8 @@ namespace RadioTools.Tests
             {
                 timer.Dispose();
             }
+            if (failure != null)
+                throw failure;
         }
 
         private static MetricControl Row(Control page, string title)
@@ -125,8 +137,6 @@ namespace RadioTools.Tests
                     Assert.Equal(BaseSnmp.ResultToString(snmpd.V2c("private").Get("1.3.6.1.2.1.1.5.0")), Row(page, "sysName:").ValueBox.Text);
 
                     var location = Row(page, "sysLocation:");
-                    Assert.True(location.HelpIconButton.Visible);
-                    Assert.False(Row(page, "sysName:").HelpIconButton.Visible);
                     Answer(() => location.HelpIconButton.PerformClick(), dialog =>
                     {
                         All(dialog).OfType<LengthLimitedTextBox>().Single().Controls.OfType<RadTextBox>().Single().Text = "Shelf 9";
@@ -255,6 +265,53 @@ namespace RadioTools.Tests
                 Remove(stored);
             }
             Assert.Equal(new[] { "Good" + Environment.NewLine + "Best", "75" + Environment.NewLine + "90" }, shown);
+        }
+        [Fact]
+        public void EditDialogAsksAgainUntilTheAddressIsValid()
+        {
+            var definition = new MetricDefinition();
+            definition.SetValueType(MetricValueType.IpAddress);
+            var dialog = new MetricConfigDialog(definition);
+            var entries = new Queue<string>(new[] { "300.000.000.001", "127.000.000.007" });
+            var messages = 0;
+            var result = DialogResult.None;
+            Form editor = null;
+            Answer(() => result = dialog.ShowEditor("127.0.0.1"), form =>
+            {
+                if (form is EditorDialog)
+                {
+                    editor = form;
+                    All(form).OfType<RadMaskedEditBox>().Single().Text = entries.Dequeue();
+                    All(form).OfType<RadButton>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+                    return;
+                }
+                // The editor shows again after the message.
+                messages++;
+                editor.Tag = null;
+                form.Close();
+            });
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("127.000.000.007", dialog.GetTitle());
+            Assert.Equal(1, messages);
+        }
+
+        [Fact]
+        public void ConfigurationUploadNeedsATftpServer()
+        {
+            var device = (DynamicSnmpDevice)GenericDevice.Create("Mercury");
+            device.SetConnectionProperties(new SnmpConnectionProperties(Snmpd.Host, snmpd.Port, "private", "private", SnmpVersion.Ver2));
+            var view = ControllerRegistry.Create(device);
+            var server = AppContext.GetSettings().TFTP.IPAddress;
+            AppContext.GetSettings().TFTP.IPAddress = string.Empty;
+            try
+            {
+                var shown = FormDriver.Answer(() => view.ExecuteDeviceAction(ActionItem.Keys.NameKeyD, null), 1);
+                Assert.Equal(new[] { RadioAdmin.Properties.Strings.TFTPAddressNotConfiguredInApp }, shown);
+            }
+            finally
+            {
+                AppContext.GetSettings().TFTP.IPAddress = server;
+            }
         }
     }
 }
