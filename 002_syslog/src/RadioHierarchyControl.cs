@@ -360,7 +360,8 @@ internal sealed class RadioHierarchyControl : UserControl
 	private void LoadRadioData(RadioKind kind)
 	{
 		RadTreeView treeViewByKind = this.GetTreeViewByKind(kind);
-		// Airlink devices keep the order from storage; every other kind is sorted by name.
+		// Sierra Wireless (AirLink) devices keep the order from storage; every other kind is sorted
+		// by name.
 		bool sortDevicesByName = kind != RadioKind.SierraWireless;
 		// Throws if the kind has no entry in KnownItems, but pages only exist for kinds that do.
 		IEnumerable<string> radioTypes = RadioKindItem.KnownItems.First((RadioKindItem item) => item.Kind == kind).RadioTypes;

@@ -1,10 +1,13 @@
 namespace RadioAdmin.Properties
 {
     /// <summary>
-    /// The narrowband radio view's captions, and its reset action's name.
+    /// The application's resource texts: the provisioning drive login names, the narrowband radio
+    /// view's captions and its reset action's name.
     /// </summary>
     internal static class Resources
     {
+        public static string DRIVE_USERNAME => "DriveUserName";
+        public static string DRIVE_PASSWORD => "Drive password";
         public static string ResetDevice => "Reset Device";
         public static string CFG_NB_DeviceSummary => "Summary";
         public static string CFG_NB_Configuration => "Configuration";

@@ -13,7 +13,7 @@ namespace JALVATRA.RadioTools.Common
     /// <summary>
     /// Default radio tools settings as well as deserialization from settings file
     /// </summary>
-    public class DefaultSettings
+    public partial class DefaultSettings
     {
         /// <summary>
         /// Default value label, shown in views, should be replaced after initialization
@@ -1524,6 +1524,15 @@ namespace JALVATRA.RadioTools.Common
             [PropertySource("Provision_PKIOperationTimeout")]
             public int PKIOperationTimeout { get { return pkiOperationTimeout; } set { pkiOperationTimeout = value; } }
 
+            private int commitTimeout = default(int);
+            [PropertySource("Provision_CommitTimeout")]
+            public int CommitTimeout { get { return commitTimeout; } set { commitTimeout = value; } }
+
+            private int authScheme = default(int);
+            /// <summary>How the provisioning client signs in: 0 API key, 1 user name and password.</summary>
+            [PropertySource("Provision_AuthScheme")]
+            public int AuthScheme { get { return authScheme; } set { authScheme = value; } }
+
             private bool doIpReleaseAfterProvision = default(bool);
 
             [PropertySource("Provision_DoIpReleaseAfterProvision")]
@@ -1665,6 +1674,16 @@ namespace JALVATRA.RadioTools.Common
                 get { return syncPassword; }
                 set { syncPassword = value; }
             }
+
+            /// <summary>
+            /// API key for syncing, kept hashed like the password; used instead of the user name
+            /// and password when UseApiKey is set
+            /// </summary>
+            [PropertySource("PNServerSyncApiKey")]
+            public string SyncApiKey { get; set; }
+
+            [PropertySource("PNServerSyncUseApiKey")]
+            public bool UseApiKey { get; set; }
 
             private bool useEncoding;
             /// <summary>
@@ -1899,6 +1918,18 @@ namespace JALVATRA.RadioTools.Common
                 set { treeAdvancedSearch = value; }
             }
 
+            private string mapTileUrl;
+
+            /// <summary>
+            /// Address of the GPS survey map's tiles, with {layer}, {z}, {x} and {y} in it; empty
+            /// leaves the map without tiles.
+            /// </summary>
+            [PropertySource("UI_MapTileUrl")]
+            public string MapTileUrl
+            {
+                get { return mapTileUrl; }
+                set { mapTileUrl = value; }
+            }
         }
         #endregion
     }

@@ -59,6 +59,14 @@ namespace JALVATRA.RadioTools.Devices.v2
         IsDynamicLabel = 23,
         AccessEnabled = 24,
         SequenceNumber = 25,
-        NetworkIsolationEnabled = 26
+        NetworkIsolationEnabled = 26,
+
+        /// <summary>
+        /// The GPS survey's: a radio's name, last error and received power, and its IP addresses.
+        /// </summary>
+        Name = 27,
+        ErrorString = 28,
+        DecimalDigits = 29,
+        IpAddress = SystemIPAddress
     }
 }
