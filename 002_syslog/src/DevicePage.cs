@@ -83,9 +83,17 @@ internal sealed class DevicePage : UserControl
         return bindings.Select(b => b.Metric).Where(m => m != null).Distinct();
     }
 
+    /// <summary>
+    /// The columns of all groups.
+    /// </summary>
+    public IEnumerable<IMetricContainer> GetContainers()
+    {
+        return groups.Pages.SelectMany(p => p.Controls[0].Controls.OfType<IMetricContainer>());
+    }
+
     public IEnumerable<StackedControlPanel> GetPanels()
     {
-        return groups.Pages.SelectMany(p => p.Controls[0].Controls.OfType<StackedControlPanel>());
+        return GetContainers().OfType<StackedControlPanel>();
     }
 
     public IEnumerable<MetricControl> ResolveMetricControls(DeviceMetric metric)
