@@ -17,18 +17,18 @@ internal sealed partial class AprisaDynDeviceEditor : DeviceViewBuilder<_4RFApri
     {
         // Each key is registered with its provider or handler. Commands created with a null
         // handler argument get one of the later parameters instead.
-        InitControl(ActionItem.Keys.NameKeyA, "601");
-        AddValueProvider(ActionItem.Keys.NameKeyB, null);
-        AddValueProvider(ActionItem.Keys.NameKeyC, null);
+        CreateUIActionOnly(ActionItem.Keys.NameKeyA, "601");
+        CreateFuncUIAction(ActionItem.Keys.NameKeyB, null);
+        CreateFuncUIAction(ActionItem.Keys.NameKeyC, null);
 
-        AddCLICommand(ActionItem.Keys.NameKeyD, null, OnDownloadConfiguration);
-        AddCLICommand(ActionItem.Keys.NameKeyE, null, OnUploadConfiguration).Update(true, AppContext.GetLoginRequired());
+        CreateUIActionWithCallback(ActionItem.Keys.NameKeyD, null, OnDownloadConfiguration);
+        CreateUIActionWithCallback(ActionItem.Keys.NameKeyE, null, OnUploadConfiguration).Update(true, AppContext.GetLoginRequired());
         // The alarms command asks for confirmation twice: once through ActionFlags.Confirm and
         // once again in OnCliAlarms.
-        AddCLICommand(ActionItem.Keys.NameKeyF, null, null, ActionFlags.Confirm, OnCliAlarms).Update(true, AppContext.GetLoginRequired());
+        CreateUIActionWithHandler(ActionItem.Keys.NameKeyF, null, null, ActionFlags.Confirm, OnCliAlarms).Update(true, AppContext.GetLoginRequired());
 
-        AddCLICommand(BASH_COMMAND_REBOOT, null, null, ActionFlags.None, OnRebootCommand);
-        AddValueProvider(ActionItem.Keys.NameKeyG, GetDefaultValue);
+        CreateUIActionWithHandler(BASH_COMMAND_REBOOT, null, null, ActionFlags.None, OnRebootCommand);
+        CreateFuncUIAction(ActionItem.Keys.NameKeyG, GetDefaultValue);
     }
 
     protected override IList<Control> BuildControls()
@@ -38,7 +38,7 @@ internal sealed partial class AprisaDynDeviceEditor : DeviceViewBuilder<_4RFApri
         // Reload image.
         DevicePage flatButton = list.OfType<DevicePage>().FirstOrDefault(x => x.Image == ImageResources.Reload);
         if (flatButton != null)
-            GetActionBuilder().AddActionButton(flatButton, GetDevice().LookupMetric("reboot"), "Reboot", 100, new Action(OnReboot), true);
+            GetPageBuilder().AddMetricButton(flatButton, GetDevice().LookupMetric("reboot"), "Reboot", 100, new Action(OnReboot), true);
         return list;
     }
 
@@ -106,8 +106,8 @@ internal sealed partial class AprisaDynDeviceEditor : DeviceViewBuilder<_4RFApri
         };
         // The dialog is marshalled onto the captured synchronization context, because this method
         // may run off the UI thread. Send blocks until the dialog closes.
-        if (GetSynchronizationContext() != null)
-            GetSynchronizationContext().Send(callback, null);
+        if (GetSyncContext() != null)
+            GetSyncContext().Send(callback, null);
         else
             loggedIn = CredentialsDialog.ShowCredentialsDialog(ref shellLogin, ref shellPassword, false, "601");
 
