@@ -26,16 +26,22 @@ namespace RadioTools.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.Tag == null).ToArray())
                 {
-                    form.Tag = texts;
                     var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null)
                     {
+                        form.Tag = texts;
                         texts.Add((string)text.GetValue(form));
                         form.Close();
                         continue;
                     }
-                    form.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
-                    form.Controls.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                    // A file dialog is answered once its name box and button are there.
+                    var name = form.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    var confirm = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+                    if (name == null || confirm == null)
+                        continue;
+                    form.Tag = texts;
+                    name.Text = fileName;
+                    confirm.PerformClick();
                 }
             };
             timer.Start();

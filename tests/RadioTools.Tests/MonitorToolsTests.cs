@@ -177,41 +177,7 @@ namespace RadioTools.Tests
 
         private static void Click(Form form, string button) => Field<Button>(form, button).PerformClick();
 
-        /// <summary>
-        /// Runs the action, closing each message box it opens (its text is returned) and giving each
-        /// file dialog the file name.
-        /// </summary>
-        private static List<string> Answer(Action action, string fileName = null)
-        {
-            var texts = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.Tag == null).ToArray())
-                {
-                    dialog.Tag = texts;
-                    var text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null)
-                    {
-                        texts.Add((string)text.GetValue(dialog));
-                        dialog.Close();
-                        continue;
-                    }
-                    dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
-                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return texts;
-        }
+        private static List<string> Answer(Action action, string fileName = null) => FormDriver.Answer(action, fileName: fileName);
 
         private static void WaitFor(Func<bool> condition)
         {
