@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -14,6 +15,13 @@ namespace RadioTools.Tests
     /// </summary>
     internal static class FormDriver
     {
+        static FormDriver()
+        {
+            // Mono's file dialogs open in the user's Desktop folder and refuse every answer while
+            // it is missing.
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Desktop"));
+        }
+
         /// <summary>
         /// Runs the action, then waits for the given number of message boxes; each message box is
         /// closed and its text returned, each file dialog gets the file name and is confirmed.
@@ -34,14 +42,15 @@ namespace RadioTools.Tests
                         form.Close();
                         continue;
                     }
-                    // A file dialog is answered once its name box and button are there.
+                    // A file dialog is answered once its name box and button are there, outside the
+                    // tick so that a message box it opens is answered too; it is answered again
+                    // until it closes.
                     var name = form.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                     var confirm = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
                     if (name == null || confirm == null)
                         continue;
                     form.Tag = texts;
-                    name.Text = fileName;
-                    confirm.PerformClick();
+                    form.BeginInvoke((Action)(() => { name.Text = fileName; confirm.PerformClick(); form.Tag = null; }));
                 }
             };
             timer.Start();
