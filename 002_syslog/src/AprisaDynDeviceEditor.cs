@@ -8,9 +8,15 @@ using System.Threading;
 using System.Linq;
 using System.IO;
 using JALVATRA.RadioTools.Devices.v2;
+using JALVATRA.RadioTools.Core;
+using Renci.SshNet.Common;
 
 internal sealed partial class AprisaDynDeviceEditor : DeviceViewBuilder<_4RFAprisaDynDevice>
 {
+    /// <summary>
+    /// The shell command the reboot action runs, and the action's id.
+    /// </summary>
+    private const string BASH_COMMAND_REBOOT = "reboot";
     private bool autoLogin;
     //----------------------------------------------------------------------
     public AprisaDynDeviceEditor()
@@ -121,5 +127,95 @@ internal sealed partial class AprisaDynDeviceEditor : DeviceViewBuilder<_4RFApri
     private void OnReboot()
     {
         RequestAction(BASH_COMMAND_REBOOT, null);
+    }
+
+    private object GetDefaultValue()
+    {
+        return new _4RFAprisaDynDevice();
+    }
+
+    private void OnRebootCommand(object parameterValue)
+    {
+        if (ExecuteCliCommand(BASH_COMMAND_REBOOT, true))
+            MessageBox.Show("Device is rebooting", "Reboot", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+    }
+
+    /// <summary>
+    /// Runs the command in the radio's shell over SSH. The login comes from LoginToTcpShell (with
+    /// autoLogin the stored one first), and is asked again while the radio refuses it. Errors are
+    /// shown and logged, and give false.
+    /// </summary>
+    private bool ExecuteCliCommand(string command, bool autoLogin)
+    {
+        this.autoLogin = autoLogin;
+        string login = string.Empty;
+        string password = string.Empty;
+        try
+        {
+            while (LoginToTcpShell(ref login, ref password))
+            {
+                using (var client = SshConnectionBuilder.CreateSshClient(SshConnectionBuilder.Build(GetDevice().GetIpAddress(), SshConnectionBuilder.SshPort, login, password)))
+                {
+                    try
+                    {
+                        client.Connect();
+                    }
+                    catch (SshAuthenticationException)
+                    {
+                        continue;
+                    }
+                    client.RunCommand(command);
+                    client.Disconnect();
+                    return true;
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+            MessageBoxHelper.ShowMessage(ex.Message);
+            AppContext.GetLogger().Error(ex, "Command '{0}' failed.", command);
+        }
+        return false;
+    }
+
+    private bool OnDownloadConfiguration(Stream output)
+    {
+        return TransferConfiguration(controller => controller.DownloadConfiguration(output, OnTransferProgress, LoginToTcpShell));
+    }
+
+    private bool OnUploadConfiguration(Stream input)
+    {
+        return TransferConfiguration(controller => controller.UploadConfiguration(input, OnTransferProgress, LoginToTcpShell));
+    }
+
+    /// <summary>
+    /// Runs a configuration transfer of the controller; the radio's file server is logged in to
+    /// with the stored login first. Errors are shown and logged, and give false.
+    /// </summary>
+    private bool TransferConfiguration(Action<_4RFAprisaDynDeviceController> transfer)
+    {
+        autoLogin = true;
+        try
+        {
+            Controller.PrepareExecution();
+            transfer((_4RFAprisaDynDeviceController)Controller);
+            return true;
+        }
+        catch (Exception ex)
+        {
+            MessageBoxHelper.ShowMessage(ex.Message);
+            AppContext.GetLogger().Error(ex, "Configuration transfer failed.");
+            return false;
+        }
+        finally
+        {
+            Controller.CleanupExecution();
+        }
+    }
+
+    private bool OnTransferProgress(int percent, string status)
+    {
+        RaiseProgressChanged(percent, status);
+        return true;
     }
 }

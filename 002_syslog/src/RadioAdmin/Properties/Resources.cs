@@ -2,7 +2,7 @@ namespace RadioAdmin.Properties
 {
     /// <summary>
     /// The application's resource texts: the provisioning drive login names, the narrowband radio
-    /// view's captions and its reset action's name.
+    /// view's captions and its reset action's name, the mark of omitted text.
     /// </summary>
     internal static class Resources
     {
@@ -15,5 +15,6 @@ namespace RadioAdmin.Properties
         public static string CFG_NB_ZoneData => "Zone Data";
         public static string CFG_NB_MACRoutes => "MAC Routes";
         public static string CFG_NB_ClearStatistics => "Clear";
+        public static string GuiResource_TextOmit => "...";
     }
 }

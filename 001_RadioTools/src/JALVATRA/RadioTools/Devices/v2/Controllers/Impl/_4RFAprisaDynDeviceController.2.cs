@@ -1,19 +1,17 @@
 using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
-using LanExt.CSScripts;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using NLog;
 using JALVATRA.RadioTools.Constants;
-using JALVATRA.RadioTools.Devices.v2.Extensions;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 {
     /// <summary>
     /// The controller for the _4Aprisa (Dynamic) device.
     /// </summary>
-    public class _4RFAprisaDynDeviceController : DynamicSnmpDeviceController<_4RFAprisaDynDevice>
+    public partial class _4RFAprisaDynDeviceController : DynamicSnmpDeviceController<_4RFAprisaDynDevice>
     {
         /// <summary>
         /// Reads the value of the metric specified from the device.
@@ -22,7 +20,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
         /// <returns>
         /// A result for each one of the metrics read from the device.
         /// </returns>
-        public override IEnumerable<ReadMetricResult> InternalReadMetricValue(ReadMetricRequest request)
+        protected override IEnumerable<ReadMetricResult> InternalReadMetricValue(ReadMetricRequest request)
         {
             // Read metrics
             foreach (ReadMetricResult result in base.InternalReadMetricValue(request))

@@ -1,11 +1,9 @@
 using JALVATRA.RadioTools.Constants;
 using JALVATRA.RadioTools.Common;
-using JALVATRA.RadioTools.Devices.v2.Controllers.Impl.Models;
+using JALVATRA.RadioTools.Core;
 using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
 using JALVATRA.RadioTools.Devices.v2.Impl;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Devices.v2.Targets;
-using JALVATRA.RadioTools.Devices.v2.Targets.Impl;
 using Lextm.SharpSnmpLib;
 using System;
 using System.Collections.Generic;
@@ -17,85 +15,11 @@ using System.Threading;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 {
-    public class _4RFAprisaDynDeviceController : DynamicSnmpDeviceController<_4RFAprisaDynDevice>
+    public partial class _4RFAprisaDynDeviceController : DynamicSnmpDeviceController<_4RFAprisaDynDevice>
     {
         public _4RFAprisaDynDeviceController(_4RFAprisaDynDevice device)
             : base(device)
         { }
-
-        protected override IEnumerable<ReadMetricResult> InternalReadMetricValue(ReadMetricRequest readRequest)
-        {
-            if (readRequest.Metric is CustomTableMetric)
-            {
-                var table = readRequest.Metric as CustomTableMetric;
-
-                // Walks the whole table but only the first row index is used; an empty walk yields
-                // a null key, so the index falls back to empty and nothing is read or yielded.
-                string firstRowIndex = this.Connection.Walk(table.OID, Lextm.SharpSnmpLib.Messaging.VersionCode.V2).Keys.FirstOrDefault().Data ?? string.Empty;
-
-                if (!string.IsNullOrWhiteSpace(firstRowIndex))
-                {
-                    // The row index from the walk already starts with its separator, so it is
-                    // appended to the table OID directly before the data row id.
-                    string firstRowOID = table.OID + firstRowIndex + "." + table.DataRowID.ToString();
-
-                    // A reply that is not an OctetString becomes null here, and the stored remote
-                    // site entry is then set to null.
-                    object response = this.Connection.Get(firstRowOID) as Lextm.SharpSnmpLib.OctetString;
-
-                    string tableEntry = response == null ? null : (response as Lextm.SharpSnmpLib.OctetString).ToString();
-
-                    this.Device[_4RFAprisaDynDevice.Metrics.Performance.RemoteSiteTableEntry] = tableEntry;
-
-                    foreach (var column in table.GetColumns())
-                    {
-                        // Takes the second dot-separated part of the column OID, so a column OID
-                        // needs at least one dot or this throws.
-                        string columnIndex = column.OID.Split('.')[1];
-                        var columnID = table.OID + columnIndex + "." + table.DataRowID.ToString();
-                        // Each column reads into a clone so the shared column metric is never
-                        // written to.
-                        var tableMetric = column.Metric.Clone() as DeviceMetric;
-                        var metricRequest = new ReadMetricRequest(tableMetric);
-
-                        // Columns whose source is neither Device nor Environment yield no result.
-                        if (column.Metric.Source.Equals(TargetSource.Device))
-                        {
-                            OID oid = new OID(this.RefineOID(columnID));
-                            object value = this.Connection.Get(oid.ToString());
-                            string str = this.ConvertSnmpObject(value);
-                            object result = this.GetValueMapper(tableMetric as _4RFAprisaDynDevice.DynMetric, tableMetric.Metadata as DynMetricMetadata).Read(str);
-                            yield return new ReadMetricResult(metricRequest, result);
-                        }
-                        else if (column.Metric.Source.Equals(TargetSource.Environment))
-                        {
-                            var m = new ReadMetricRequest(column.Key);
-                            // The environment lookup is keyed by the column key, with the
-                            // device-side SOURCE_KEY passed along as its metadata.
-                            m.CustomMetadata = metricRequest.Metric[TargetSource.Device, "SOURCE_KEY"];
-
-                            yield return new ReadMetricResult(metricRequest, this.EnvironmentController.ReadMetricValue(m).Data);
-                        }
-                    }
-                }
-
-                // A table request never falls through to the base read, even when the walk finds
-                // no rows.
-                yield break;
-            }
-            else
-            {
-                foreach (var result in base.InternalReadMetricValue(readRequest))
-                {
-                    // Standard metrics the device left empty are filled from the environment,
-                    // keeping the original request as the result's request.
-                    if (result.Metric is Standard.StandardMetric && result.Metric.Data == null)
-                        yield return new ReadMetricResult(readRequest, this.EnvironmentController.ReadMetricValue(result.Metric));
-                    else
-                        yield return result;
-                }
-            }
-        }
 
         public bool SendApplyFirmwareRequest()
         {
@@ -449,6 +373,66 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             Aborted = 19,
             UploadComplete = 21,
             RebootReady = 25
+        }
+
+        /// <summary>
+        /// The radio's objects by name. It is the radio AprisaDeviceController drives (the same
+        /// system object id), which sets the same objects by number: the firmware group and the
+        /// FTP server and login are its file transfer table, sysgen's actions its transfer and save
+        /// commands, ftpStatus its configuration file status, and devicename.mac the object whose
+        /// value names the transferred file.
+        /// </summary>
+        private readonly ObjectTable OIDs = new ObjectTable();
+
+        private sealed class ObjectTable
+        {
+            public readonly DefaultConfigObjects defaultconfig = new DefaultConfigObjects();
+            public readonly SysgenObjects sysgen = new SysgenObjects();
+            public readonly DeviceNameObjects devicename = new DeviceNameObjects();
+            public readonly FirmwareObjects firmware = new FirmwareObjects();
+            public readonly DeviceObjects device = new DeviceObjects();
+
+            public sealed class DefaultConfigObjects
+            {
+                public readonly DefaultConfigActions Actions = new DefaultConfigActions();
+            }
+
+            public sealed class DefaultConfigActions
+            {
+                public readonly string applyFirmware = ".1.3.6.1.4.1.26543.2.5.1";
+            }
+
+            public sealed class SysgenObjects
+            {
+                public readonly SysgenActions Actions = new SysgenActions();
+                public readonly string ftpip = ".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.3.1";
+            }
+
+            public sealed class SysgenActions
+            {
+                public readonly string transferStatus = ".1.3.6.1.4.1.26543.2.5.10.1.1.2.1";
+                public readonly string restart = ".1.3.6.1.4.1.26543.2.5.10.1.1.4.1";
+            }
+
+            public sealed class DeviceNameObjects
+            {
+                public readonly string mac = ".1.3.6.1.4.1.26543.2.2.9.3.1.1.1.5.1";
+            }
+
+            public sealed class FirmwareObjects
+            {
+                public readonly string filename = ".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.2.1";
+                public readonly string action = ".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.4.1";
+                public readonly string transferMode = ".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.5.1";
+                public readonly string ftpProgress = ".1.3.6.1.4.1.26543.2.5.1.13.3.1.1.1.0";
+                public readonly string ftpStatus = ".1.3.6.1.4.1.26543.2.2.9.3.1.1.1.4.1";
+            }
+
+            public sealed class DeviceObjects
+            {
+                public readonly string ftpUsername = ".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.11.1";
+                public readonly string ftpPassword = ".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.12.1";
+            }
         }
     }
 }
