@@ -9,7 +9,9 @@ using JALVATRA.RadioTools.Devices.v2;
 using JALVATRA.RadioTools.Devices.v2.Controllers;
 using JALVATRA.RadioTools.Devices.v2.Controllers.Impl;
 using JALVATRA.RadioTools.Devices.v2.Dynamic;
+using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
 using JALVATRA.RadioTools.Devices.v2.Impl;
+using Lextm.SharpSnmpLib;
 using Xunit;
 
 namespace RadioTools.Tests
@@ -129,6 +131,26 @@ namespace RadioTools.Tests
             Assert.False(controller.TestConnection(out message));
             Assert.False(string.IsNullOrEmpty(message));
             Assert.False(controller.IsExecutionPrepared());
+        }
+
+        // The 4RF radio reports 12 (rebooting) as its transfer status: no transfer starts.
+        [Fact]
+        public void AprisaDynamicControllerRefusesATransferWhileTheRadioReboots()
+        {
+            const string status = ".1.3.6.1.4.1.26543.2.5.10.1.1.2.1";
+            var controller = Assert.IsType<_4RFAprisaDynDeviceController>(DeviceController.Create(Connect(new _4RFAprisaDynDevice(), snmpd.Port)));
+            snmpd.V2c("private").Set(status, new Integer32(12));
+            try
+            {
+                controller.PrepareExecution();
+                var error = Assert.Throws<Exception>(() => controller.DownloadConfiguration(new MemoryStream(), (percent, text) => true, null));
+                controller.CleanupExecution();
+                Assert.StartsWith("Device is currently rebooting", error.Message);
+            }
+            finally
+            {
+                snmpd.V2c("private").Set(status, new Integer32(1));
+            }
         }
     }
 }

@@ -12,7 +12,9 @@ using JALVATRA.RadioTools.Devices;
 using JALVATRA.RadioTools.Devices.v2;
 using JALVATRA.RadioTools.Devices.v2.Controllers;
 using JALVATRA.RadioTools.Devices.v2.Controllers.Impl;
+using JALVATRA.RadioTools.Devices.v2.Dynamic.Models;
 using JALVATRA.RadioTools.Devices.v2.Impl;
+using JALVATRA.RadioTools.Utilities;
 using Renci.SshNet;
 using Xunit;
 using static RadioTools.Tests.FormDriver;
@@ -218,6 +220,46 @@ namespace RadioTools.Tests
                 Assert.Equal("-85.5", rssi.Value);
                 Assert.Equal(1, logins);
                 Assert.Equal("hostname aprisa-7\n", Encoding.ASCII.GetString(output.ToArray()));
+            }
+        }
+
+        // The 4RF radio's view (the Aprisa radio's JSON-defined model) downloads its configuration
+        // into ConfigurationBackups: the radio restarts into transfer mode (the save command's
+        // stand-in) and names the file by its MAC object, read with the code's pattern text; the
+        // empty login is refused, then the stored HTTP login is taken.
+        [Fact]
+        public void AprisaDynamicViewDownloadsTheConfigurationToABackup()
+        {
+            string dir = StandIn.TempDir(), running = Path.Combine(dir, "running.cfg"), conf = Path.Combine(dir, "4rf.conf");
+            File.WriteAllText(running, "hostname 4rf-2\n");
+            File.WriteAllLines(conf, new[]
+            {
+                "pass_persist " + Save + " /usr/bin/python3 " + Path.Combine(StandIn.Root, "stubs/snmpd/aprisa.py") + " " + Save + " " + running + " " + Path.Combine(server.Dir, "files", "MAC_ADDRESS_PATTERN"),
+                "override .1.3.6.1.4.1.26543.2.2.9.3.1.1.1.5.1 octet_str \"MAC_ADDRESS_PATTERN\""
+            });
+            var http = DefaultSettings.Instance.HTTP;
+            string login = http.Login, password = http.Password;
+            string backup = Path.Combine(Environment.CurrentDirectory, "ConfigurationBackups", "127.0.0.1_configuration.cfg");
+            Directory.CreateDirectory(Path.GetDirectoryName(backup));
+            http.Login = server.User;
+            http.Password = server.Password.Hash();
+            try
+            {
+                using (var snmpd = new Snmpd(conf))
+                using (var view = new AprisaDynDeviceEditor())
+                {
+                    var device = new _4RFAprisaDynDevice();
+                    device.SetConnectionProperties(new SnmpConnectionProperties(Snmpd.Host, snmpd.Port, "private", "private", SnmpVersion.Ver2));
+                    view.Initialize(device);
+                    Assert.Equal(new[] { "Configuration downloaded" }, Answer(() => view.ExecuteDeviceAction(ActionItem.Keys.NameKeyD, null), 1));
+                    Assert.Equal("hostname 4rf-2\n", File.ReadAllText(backup));
+                }
+            }
+            finally
+            {
+                http.Login = login;
+                http.Password = password;
+                File.Delete(backup);
             }
         }
 

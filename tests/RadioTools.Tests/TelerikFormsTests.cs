@@ -58,5 +58,25 @@ namespace RadioTools.Tests
                 Assert.Equal(new[] { "c", "a", "b" }, view.Pages.Select(p => p.Text));
             }
         }
+
+        // A description loses its tags; its section header shows as much as fits, ending with the
+        // omission mark, and a header button to open the section.
+        [Fact]
+        public void TypeDetailsShowTheDescriptionShortenedInTheHeader()
+        {
+            using (var form = new Form())
+            {
+                var panel = new TypeDetailsPanel();
+                form.Controls.Add(panel);
+                form.Show();
+                panel.SetDescription(string.Concat(Enumerable.Repeat("The <b>interface</b> speed in bits per second. ", 6)));
+
+                var section = FormDriver.Field<RadCollapsiblePanel>(panel, "sp_msg");
+                Assert.Equal(string.Concat(Enumerable.Repeat("The interface speed in bits per second. ", 6)), panel.GetDescription());
+                Assert.StartsWith("The interface speed", section.HeaderText);
+                Assert.EndsWith("...", section.HeaderText);
+                Assert.Equal(Telerik.WinControls.ElementVisibility.Visible, section.CollapsiblePanelElement.HeaderElement.HeaderButtonElement.Visibility);
+            }
+        }
     }
 }
