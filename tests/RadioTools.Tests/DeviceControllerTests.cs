@@ -152,5 +152,15 @@ namespace RadioTools.Tests
                 snmpd.V2c("private").Set(status, new Integer32(1));
             }
         }
+
+        // The iNET radio's controller takes its transfer settings in order: the server first.
+        // (Its device check reads the system object id, a hidden string: see the README.)
+        [Fact]
+        public void INetControllerRefusesATransferFileBeforeTheServer()
+        {
+            var controller = Assert.IsType<iNETDeviceController>(DeviceController.Create(Connect(new iNETDevice(), snmpd.Port)));
+            Assert.Equal("Unable to set file name, set TFTP server first.",
+                Assert.Throws<Exception>(() => controller.SetTFTPTargetFileName("inet.cfg")).Message);
+        }
     }
 }

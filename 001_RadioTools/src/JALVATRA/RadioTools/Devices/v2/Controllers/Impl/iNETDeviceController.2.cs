@@ -2,15 +2,9 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using JALVATRA.RadioTools.Devices.v2.Impl;
-using JALVATRA.RadioTools.Devices.Extensions;
-using JALVATRA.RadioTools.Devices.v2.Extensions;
 using JALVATRA.RadioTools.Devices.v2.Objects.Narrowband;
-using LanExt.CSScripts;
-using JALVATRA.RadioTools.Content;
 using JALVATRA.RadioTools.Common;
-using JALVATRA.RadioTools.Api;
 using JALVATRA.RadioTools.Constants;
-using JALVATRA.RadioTools.Converters;
 using NLog;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
@@ -25,7 +19,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
         /// </summary>
         /// <param name="request">The request for the metric that will be read from the device.</param>
         /// <returns>A result for each one of the metrics read from the device.</returns>
-        public override IEnumerable<ReadMetricResult> InternalReadMetricValue(ReadMetricRequest request)
+        protected override IEnumerable<ReadMetricResult> InternalReadMetricValue(ReadMetricRequest request)
         {
             // Read all the values and attempt to change them for the overriden things!
             foreach (ReadMetricResult result in base.InternalReadMetricValue(request))

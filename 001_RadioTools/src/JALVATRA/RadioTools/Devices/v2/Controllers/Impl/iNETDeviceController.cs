@@ -1,10 +1,8 @@
 using JALVATRA.RadioTools.Common;
+using JALVATRA.RadioTools.Constants;
 using JALVATRA.RadioTools.Common.Helpers;
-using JALVATRA.RadioTools.Devices.v2.Environment;
 using JALVATRA.RadioTools.Devices.v2.Impl;
 using JALVATRA.RadioTools.Devices.v2.Metadata;
-using JALVATRA.RadioTools.Devices.v2.Targets;
-using JALVATRA.RadioTools.Devices.v2.Targets.Impl;
 using Lextm.SharpSnmpLib;
 using System;
 using System.Collections.Generic;
@@ -12,7 +10,7 @@ using System.Linq;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 {
-    public class iNETDeviceController : LanExtDeviceController<iNETDevice>
+    public partial class iNETDeviceController : LanExtDeviceController<iNETDevice>
     {
         /// <summary>
         /// Set only by a successful SetTFTPServer; the file name setter refuses to run until it is
@@ -26,7 +24,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
         public override bool SetTFTPServer(string tftpIpAddress)
         {
-            var success = this.Connection.Set(this.OIDs.CTFtp.TFTPServerIP, new IP(tftpIpAddress), true);
+            var success = this.Connection.Set(OIDs.CTFtp.TFTPServerIP, new IP(tftpIpAddress), true);
 
             if (success)
                 this.tftpServerAddress = tftpIpAddress;
@@ -79,7 +77,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
             if (success)
             {
-                success = this.Connection.Get(this.OIDs.devicename.name) != null;
+                success = this.Connection.Get(OIDs.devicename.name) != null;
 
                 if (!success)
                 {
@@ -88,116 +86,6 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             }
 
             return success;
-        }
-
-        protected override IEnumerable<ReadMetricResult> InternalReadMetricValues(
-            IEnumerable<ReadMetricRequest> targetMetrics)
-        {
-            if (targetMetrics.Any(x => x.Metric is Configuration.ConfigurationMetric))
-            {
-                // Configuration metrics rely on the detected model, so model and function are read
-                // first whenever they are not yet known and were not requested.
-                if (string.IsNullOrWhiteSpace(this.Device[iNETDevice.Metrics.Summary.DeviceModel]))
-                {
-                    if (!targetMetrics.Any(x => x.Equals(iNETDevice.Metrics.Summary.DeviceModel,
-                        TargetSource.Device)))
-                    {
-                        // Prepended so the model is read before the configuration metrics that
-                        // depend on it.
-                        targetMetrics = Enumerable.Repeat(new ReadMetricRequest(
-                            iNETDevice.Metrics.Summary.DeviceModel), 1).Concat(targetMetrics);
-                    }
-                }
-
-                if (string.IsNullOrWhiteSpace(this.Device[iNETDevice.Metrics.Summary.DeviceFunction]))
-                {
-                    if (!targetMetrics.Any(x => x.Equals(iNETDevice.Metrics.Summary.DeviceFunction,
-                        TargetSource.Device)))
-                    {
-                        targetMetrics = Enumerable.Repeat(new ReadMetricRequest(
-                            iNETDevice.Metrics.Summary.DeviceFunction), 1).Concat(targetMetrics);
-                    }
-                }
-            }
-
-            return base.InternalReadMetricValues(targetMetrics);
-        }
-
-        protected override IEnumerable<ReadMetricResult> InternalReadMetricValue(ReadMetricRequest readRequest)
-        {
-            // Only the first base result is passed on; any further results are dropped.
-            var result = base.InternalReadMetricValue(readRequest).FirstOrDefault();
-
-            if (result == null || result.Data == null)
-            {
-                yield return result;
-            }
-            else
-            {
-                if (result.Metric is Configuration.ConfigurationMetric)
-                {
-                    switch (result.Metric.Key)
-                    {
-                        case "DEVICE_MODEL":
-                            {
-                                // The stored model is the detected variant rather than the raw
-                                // text the device reports.
-                                this.Device.SetRawValue("DEVICE_MODEL", DetectDeviceVariant(this.Connection,
-                                    HashHelper.ToString((byte[])result.Data)));
-                            }
-                            break;
-                        case "DEVICE_FUNCTION":
-                            {
-                                var data = (byte[])result.Data;
-                                string name = HashHelper.ToString(data);
-                                string model = DetectDeviceVariant(this.Connection, name);
-
-                                this.Device.SetRawValue("DEVICE_MODEL", model);
-
-                                // The p1550 gives its role in the first three characters of the
-                                // name; other models give it in the fourth character, so a name
-                                // shorter than four characters throws here.
-                                if (model == "p1550")
-                                {
-                                    switch (new string(name.Take(3).ToArray()))
-                                    {
-                                        case "OPT":
-                                            data = HashHelper.ToBytes("OPT");
-                                            break;
-                                        case "MST":
-                                            data = HashHelper.ToBytes("MST");
-                                            break;
-                                        default:
-                                            data = HashHelper.ToBytes("RES");
-                                            break;
-                                    }
-                                }
-                                else
-                                {
-                                    switch (name[3])
-                                    {
-                                        case 'M':
-                                            data = HashHelper.ToBytes("MST");
-                                            break;
-                                        case 'R':
-                                            data = HashHelper.ToBytes("RES");
-                                            break;
-                                        default:
-                                            data = HashHelper.ToBytes("OPT");
-                                            break;
-                                    }
-                                }
-
-                                result = new ReadMetricResult(result.Metric, data);
-                            }
-                            break;
-                        default:
-                            break;
-                    }
-                }
-
-                yield return result;
-            }
         }
 
         protected override Mappers.IValueMapper GetValueMapper(DeviceMetric metric, MetricMetadata metadata)
@@ -225,7 +113,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             {
                 if (oid == iNETDevice.Metrics.Configuration.DwellTime.OID)
                 {
-                    return this.OIDs.CTConfiguration.TIMER_IDLE;
+                    return OIDs.CTConfiguration.TIMER_IDLE;
                 }
                 else if (oid == iNETDevice.Metrics.Performance.Remotes.BaseOID)
                 {
@@ -256,6 +144,43 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             else
             {
                 return "p1500";
+            }
+        }
+
+        /// <summary>
+        /// The radio's objects by name: the transfer objects are the ones GEiNETDynDeviceController
+        /// sets for the same radio family, the name the one SystemName reads; the p1550's own
+        /// objects are read through StringTable like the other vendor OIDs (see Constants.OID).
+        /// </summary>
+        private static class OIDs
+        {
+            public static class CTFtp
+            {
+                public static readonly string TFTPServerIP = OID.iNETTftpServerAddrPath;
+                public static readonly string DownloadConfig = OID.iNETDownUploadPath;
+            }
+
+            public static class devicename
+            {
+                public static readonly string name = iNETDevice.Metrics.Summary.SystemName.OID;
+            }
+
+            public static class CTAdvProperties
+            {
+                public static readonly string VersionStr = StringTable.ToOid(199600166);
+            }
+
+            public static class CTConfiguration
+            {
+                public static readonly string TIMER_IDLE = StringTable.ToOid(199600167);
+            }
+
+            public static class performance
+            {
+                public static class remote
+                {
+                    public static readonly string sRemoteElementPktUtilisePercStatus = StringTable.ToOid(199600168);
+                }
             }
         }
     }
