@@ -1,5 +1,9 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using JALVATRA.RadioTools.Common;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace RadioTools.Tests
@@ -38,6 +42,57 @@ namespace RadioTools.Tests
                 Assert.Same(form.exitPage, pages[1]);
                 Assert.Same(pages[0], form.mainPageView.SelectedPage);
             }
+        }
+
+        /// <summary>Clicks each named button on its page and finds the view it names shown.</summary>
+        private static void ClickEach(Form form, params object[] buttonsAndViews)
+        {
+            form.Show();
+            for (int i = 0; i < buttonsAndViews.Length; i += 2)
+            {
+                var button = FormDriver.Field<Button>(form, (string)buttonsAndViews[i]);
+                var page = button.Parent;
+                while (page != null && !(page is RadPageViewPage))
+                    page = page.Parent;
+                if (page != null)
+                    ((RadPageView)page.Parent).SelectedPage = (RadPageViewPage)page;
+                button.PerformClick();
+                Application.DoEvents();
+                var view = (Type)buttonsAndViews[i + 1];
+                Assert.True(form.GetDescendantControls().Any(c => c.GetType() == view && c.Visible), view.Name);
+            }
+        }
+
+        [Fact]
+        public void EachButtonOfTheMonitorPageOpensItsView()
+        {
+            // The narrowband tools' page shows only when narrowband is enabled in the settings. The
+            // buttons that start outside programs (b2_1, b2_3, b2_7) are in ExternalToolsTests.
+            Directory.CreateDirectory(SettingsManager.SettingsPath);
+            var settings = DefaultSettings.ReadFromIni();
+            settings.Narrowband.Enabled = true;
+            DefaultSettings.WriteToIni(settings);
+            using (var form = new MainForm4())
+                ClickEach(form, "b1_1", typeof(HostMonitorForm), "b1_2", typeof(DeviceSearchForm), "b1_3", typeof(ScanView),
+                    "b1_4", typeof(NetworkStatusForm), "b1_5", typeof(ScannerView), "b2_17", typeof(FilterView),
+                    "b2_12", typeof(MainForm3), "b2_4", typeof(SnmpWalkForm), "b2_5", typeof(ToolWindow),
+                    "b2_6", typeof(SerialBridgeForm), "b14_1", typeof(ToolsView), "b14_2", typeof(NoticeView),
+                    "b3_1", typeof(SettingsView), "b3_2", typeof(NarrowbandSetupForm), "b3_3", typeof(ProtocolTesterForm),
+                    "b3_4", typeof(SendMessageForm), "b3_11", typeof(LogView), "b3_13", typeof(MemoryView),
+                    "b3_14", typeof(NetConfForm), "b3_16", typeof(SshBatchForm), "b4_1", typeof(AudioView),
+                    "b4_2", typeof(DataSizeCalculatorForm), "b4_5", typeof(CalculatorForm2), "b4_6", typeof(LinkBudgetForm),
+                    "b4_7", typeof(DecibelConverterForm), "b4_8", typeof(CalculatorForm));
+        }
+
+        [Fact]
+        public void EachButtonOfTheScanPageOpensItsView()
+        {
+            // The designer hides the sixth button (rbExit, the PulseNET sync that the Network
+            // Compare pages hold too): no user can click it.
+            using (var form = new MainForm())
+                ClickEach(form, "rbAbout", typeof(ProfileView), "rbLinkLinkDynamicAccess", typeof(SettingsForm),
+                    "rbNetworkLinkCompare", typeof(TabbedPagesForm), "rbFreeWaveDynamicAccess", typeof(DiagnosticsView),
+                    "rbReasonDeviceDynamic", typeof(SettingsView2));
         }
     }
 }

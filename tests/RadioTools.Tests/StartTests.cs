@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -40,6 +41,33 @@ namespace RadioTools.Tests
             Assert.Null(type);
             Assert.Contains("cannot be verified", message);
             Assert.False(LicenseGuard.IsLicenseExempt());
+        }
+
+        [Fact]
+        public void TheProgramRefusesAKeyInTheLicenceFileAndExitsWithOne()
+        {
+            // A copy of the built program, so that its settings/lic.ini stays out of the checkout.
+            string bin = ExternalToolsTests.Checkout("002_syslog", "bin", "Release", "net48");
+            string dir = Path.Combine(Path.GetTempPath(), "ra-start-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "settings"));
+            foreach (string file in Directory.GetFiles(bin))
+                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
+            File.WriteAllText(Path.Combine(dir, "settings", "lic.ini"), "[Security]\nCustomerKey=RA-0000-1111-2222\n");
+
+            using (var program = Process.Start(new ProcessStartInfo("mono", "RadioAdmin.exe -n") { WorkingDirectory = dir, UseShellExecute = false }))
+            // The program exits once its refusal, a message box with the code's caption, is closed.
+            using (var answer = Process.Start(new ProcessStartInfo("xdotool", "search --sync --name ^-2109390202$ windowfocus --sync key Return") { UseShellExecute = false }))
+            {
+                bool answered = answer.WaitForExit(60000), exited = program.WaitForExit(30000);
+                if (!answered)
+                    answer.Kill();
+                if (!exited)
+                    program.Kill();
+                Directory.Delete(dir, true);
+                Assert.True(answered, "no refusal shown");
+                Assert.True(exited, "still running");
+                Assert.Equal(1, program.ExitCode);
+            }
         }
 
         [Fact]
