@@ -54,18 +54,16 @@ namespace RadioTools.Tests
                 File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
             File.WriteAllText(Path.Combine(dir, "settings", "lic.ini"), "[Security]\nCustomerKey=RA-0000-1111-2222\n");
 
-            using (var program = Process.Start(new ProcessStartInfo("mono", "RadioAdmin.exe -n") { WorkingDirectory = dir, UseShellExecute = false }))
-            // The program exits once its refusal, a message box with the code's caption, is closed.
-            using (var answer = Process.Start(new ProcessStartInfo("xdotool", "search --sync --name ^-2109390202$ windowfocus --sync key Return") { UseShellExecute = false }))
+            // The program exits once its refusal, a message box with the code's caption, is closed:
+            // under an X server of its own, so that closing the box leaves the tests' windows alone.
+            string run = "timeout 90 mono RadioAdmin.exe -n & timeout 60 xdotool search --sync --onlyvisible --name '^-2109390202$' windowfocus --sync key Return && echo answered; wait $!";
+            var start = new ProcessStartInfo("xvfb-run", "-a sh -c \"" + run + "\"") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true };
+            using (var program = Process.Start(start))
             {
-                bool answered = answer.WaitForExit(60000), exited = program.WaitForExit(30000);
-                if (!answered)
-                    answer.Kill();
-                if (!exited)
-                    program.Kill();
+                string output = program.StandardOutput.ReadToEnd();
+                program.WaitForExit();
                 Directory.Delete(dir, true);
-                Assert.True(answered, "no refusal shown");
-                Assert.True(exited, "still running");
+                Assert.Contains("answered", output);
                 Assert.Equal(1, program.ExitCode);
             }
         }
