@@ -6,7 +6,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 {
     /// <summary>
     /// Base for SNMP extender controllers that can point the unit at a file-transfer server and
-    /// trigger configuration transfers; each subclass supplies the device-specific values.
+    /// trigger configuration transfers, through the GE MDS configuration-server objects unless a
+    /// subclass supplies its device's own.
     /// </summary>
     public abstract class LanExtDeviceController<T> : SnmpDeviceController<T>, ILanExtControllerActions where T : SnmpDevice
     {
@@ -20,10 +21,29 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
         #region IDeviceController
 
-        public abstract bool SetTFTPServer(string tftpIpAddress);
-        public abstract bool SetTFTPTargetFileName(string filename);
-        public abstract bool SendDownloadConfigRequest();
-        public abstract bool SendUploadConfigRequest();
+		public virtual bool SetTFTPServer(string tftpIpAddress)
+		{
+            // The address string is wrapped as an SNMP IP value; the trailing flag differs from
+            // the transfer requests, which pass false.
+            return Connection.Set(Constants.OID.ConfigServerAddressPath, new Lextm.SharpSnmpLib.IP(tftpIpAddress), true);
+		}
+
+		public virtual bool SetTFTPTargetFileName(string filename)
+		{
+            return Connection.Set(Constants.OID.ConfigServerFileNamePath, new Lextm.SharpSnmpLib.OctetString(filename), true);
+		}
+
+		public virtual bool SendDownloadConfigRequest()
+		{
+            // Writing 3 to the same object requests a download; 2 requests an upload. Server and
+            // file name should be set before either request.
+            return Connection.Set(Constants.OID.ConfigServerControlPath, new Lextm.SharpSnmpLib.Integer32(3), false);
+		}
+
+		public virtual bool SendUploadConfigRequest()
+		{
+            return Connection.Set(Constants.OID.ConfigServerControlPath, new Lextm.SharpSnmpLib.Integer32(2), false);
+		}
 
         #endregion IDeviceController
     }
@@ -38,30 +58,6 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
         }
 
         #endregion Constructors
-
-		public override bool SetTFTPServer(string tftpIpAddress)
-		{
-            // The address string is wrapped as an SNMP IP value; the trailing flag differs from
-            // the transfer requests, which pass false.
-            return Connection.Set(Constants.OID.ConfigServerAddressPath, new Lextm.SharpSnmpLib.IP(tftpIpAddress), true);
-		}
-
-		public override bool SetTFTPTargetFileName(string filename)
-		{
-            return Connection.Set(Constants.OID.ConfigServerFileNamePath, new Lextm.SharpSnmpLib.OctetString(filename), true);
-		}
-
-		public override bool SendDownloadConfigRequest()
-		{
-            // Writing 3 to the same object requests a download; 2 requests an upload. Server and
-            // file name should be set before either request.
-            return Connection.Set(Constants.OID.ConfigServerControlPath, new Lextm.SharpSnmpLib.Integer32(3), false);
-		}
-
-		public override bool SendUploadConfigRequest()
-		{
-            return Connection.Set(Constants.OID.ConfigServerControlPath, new Lextm.SharpSnmpLib.Integer32(2), false);
-		}
 
         /// <summary>
         /// Passes only if the base check succeeds and a status object also answers, so an agent

@@ -19,27 +19,5 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             : base(device)
         {
         }
-
-        // The configuration server objects of the GE MDS radios: server address, file name, and
-        // the transfer request (3 downloads, 2 uploads).
-        public override bool SetTFTPServer(string tftpIpAddress)
-        {
-            return Connection.Set(OID.ConfigServerAddressPath, new Lextm.SharpSnmpLib.IP(tftpIpAddress), true);
-        }
-
-        public override bool SetTFTPTargetFileName(string filename)
-        {
-            return Connection.Set(OID.ConfigServerFileNamePath, new Lextm.SharpSnmpLib.OctetString(filename), true);
-        }
-
-        public override bool SendDownloadConfigRequest()
-        {
-            return Connection.Set(OID.ConfigServerControlPath, new Lextm.SharpSnmpLib.Integer32(3), false);
-        }
-
-        public override bool SendUploadConfigRequest()
-        {
-            return Connection.Set(OID.ConfigServerControlPath, new Lextm.SharpSnmpLib.Integer32(2), false);
-        }
     }
 }
