@@ -5,8 +5,7 @@ public static class AddressComparer
 {
     public static long ToNumber(IPAddress address)
     {
-        byte[] bytes = address.GetAddressBytes();
-        return ((long)bytes[0] << 24) | ((long)bytes[1] << 16) | ((long)bytes[2] << 8) | bytes[3];
+        return (long)IpAddressRange.ToNumber(address);
     }
 
     public static long LongValue(IPAddress address)
