@@ -200,11 +200,12 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
     {
         var sb = new StringBuilder();
 
-        var data = JObject.Parse(text)[StringTable.bpv(-2109461593)];
+        var json = JObject.Parse(text);
+        var data = json[StringTable.bpv(-2109461593)];
         vendor = data?[StringTable.bpv(-2109468920)]?.ToString();
         model = data?[StringTable.bpv(-2109468802)]?.ToString();
 
-        var df = (JObject)JObject.Parse(text).SelectToken(StringTable.bpv(-2109438139), true);
+        var df = (JObject)json.SelectToken(StringTable.bpv(-2109438139), true);
         foreach (var workAfterFinish in EnumerateValues(df))
         {
             foreach (var coroutineParameter in FormatField(workAfterFinish.Key, workAfterFinish.Value))
