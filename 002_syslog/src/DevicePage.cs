@@ -191,15 +191,12 @@ internal sealed class DevicePage : UserControl
         AddDefaultBinding(metric, state => control.Text = state.GetPrimaryText(), null, null, false);
     }
 
+    /// <summary>
+    /// Each state of the metric that the rule accepts goes to update, whatever allRows says.
+    /// </summary>
     public void AddDefaultBinding(DeviceMetric metric, Action<DeviceState> update, Func<DeviceState, bool> rule, Func<DeviceState, string> factory, bool allRows)
     {
-        bindings.Add(new Binding
-        {
-            Metric = metric,
-            Rule = rule,
-            Factory = factory,
-            Apply = allRows ? update : (state => update(state))
-        });
+        bindings.Add(new Binding { Metric = metric, Rule = rule, Factory = factory, Apply = update });
     }
 
     /// <summary>
