@@ -48,7 +48,6 @@ internal sealed class DeviceMonitor
     private readonly object sync = new object();
     private bool csvEnabled;
     private bool edxEnabled;
-    private bool pnSyncEnabled;
     private bool polling;
     private int busy;
     private EventHandler<ReadingUpdatedEventArgs> readingUpdated;
@@ -75,10 +74,9 @@ internal sealed class DeviceMonitor
         edxEnabled = enabled;
     }
 
-    /// <summary>The PNSync recording, which the survey has no writer for.</summary>
+    /// <summary>The PNSync recording, which the survey has no writer for: nothing is kept.</summary>
     public void SetThirdRecorderEnabled(bool enabled)
     {
-        pnSyncEnabled = enabled;
     }
 
     /// <summary>
