@@ -15,10 +15,7 @@ namespace RadioTools.Tests
         /// <summary>The checkout's folder, found upwards from the test assembly.</summary>
         internal static string Checkout(params string[] path)
         {
-            var dir = new DirectoryInfo(SettingsManager.RootPath);
-            while (!File.Exists(Path.Combine(dir.FullName, "RadioTools.sln")))
-                dir = dir.Parent;
-            return Path.Combine(dir.FullName, Path.Combine(path));
+            return Path.Combine(StandIn.Root, Path.Combine(path));
         }
 
         /// <summary>Puts the stand-in at the tool's place beside the program, executable.</summary>

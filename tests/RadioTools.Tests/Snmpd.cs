@@ -28,7 +28,7 @@ namespace RadioTools.Tests
         internal Snmpd(string conf)
         {
             Port = FreeUdpPort();
-            var script = Path.Combine(RepositoryRoot(), "stubs", "snmpd", "start.sh");
+            var script = ExternalToolsTests.Checkout("stubs", "snmpd", "start.sh");
             var confs = conf == null ? "" : $" -c \"{Path.Combine(Path.GetDirectoryName(script), "snmpd.conf")},{conf}\"";
             process = Process.Start(new ProcessStartInfo("sh", $"\"{script}\" {Port} \"{stateDir}\" -f{confs}")
             {
@@ -63,16 +63,6 @@ namespace RadioTools.Tests
             {
                 return ((IPEndPoint)socket.Client.LocalEndPoint).Port;
             }
-        }
-
-        private static string RepositoryRoot()
-        {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "stubs", "snmpd", "start.sh")))
-            {
-                dir = dir.Parent;
-            }
-            return dir.FullName;
         }
 
         public void Dispose()
