@@ -99,13 +99,13 @@ namespace RadioTools.Tests
             using (var view = new AudioView())
             {
                 view.Show();
-                MonitorViewsTests.Field<Button>(view, "toVoltageButton").PerformClick();
-                MonitorViewsTests.Field<NumericUpDown>(view, "voltageInput").Value = 1000m;
-                MonitorViewsTests.Field<Button>(view, "toLevelButton").PerformClick();
+                FormDriver.Field<Button>(view, "toVoltageButton").PerformClick();
+                FormDriver.Field<NumericUpDown>(view, "voltageInput").Value = 1000m;
+                FormDriver.Field<Button>(view, "toLevelButton").PerformClick();
 
                 // 0 dBm across 600 ohms: sqrt(0.001 * 600) = 0.7746 V; 1 V: 10 * log10(1 / 600 * 1000) = 2.22 dBm
-                Assert.Equal("774.6", MonitorViewsTests.Field<TextBox>(view, "voltageResult").Text);
-                Assert.Equal("2.22", MonitorViewsTests.Field<TextBox>(view, "levelResult").Text);
+                Assert.Equal("774.6", FormDriver.Field<TextBox>(view, "voltageResult").Text);
+                Assert.Equal("2.22", FormDriver.Field<TextBox>(view, "levelResult").Text);
             }
         }
 
@@ -115,17 +115,17 @@ namespace RadioTools.Tests
             using (var view = new LinkBudgetForm())
             {
                 view.Show();
-                MonitorViewsTests.Field<NumericUpDown>(view, "txGainInput").Value = 10m;
-                MonitorViewsTests.Field<NumericUpDown>(view, "txLossInput").Value = 2m;
-                MonitorViewsTests.Field<NumericUpDown>(view, "rxGainInput").Value = 10m;
-                MonitorViewsTests.Field<NumericUpDown>(view, "rxLossInput").Value = 2m;
-                MonitorViewsTests.Field<Button>(view, "calculateButton").PerformClick();
+                FormDriver.Field<NumericUpDown>(view, "txGainInput").Value = 10m;
+                FormDriver.Field<NumericUpDown>(view, "txLossInput").Value = 2m;
+                FormDriver.Field<NumericUpDown>(view, "rxGainInput").Value = 10m;
+                FormDriver.Field<NumericUpDown>(view, "rxLossInput").Value = 2m;
+                FormDriver.Field<Button>(view, "calculateButton").PerformClick();
 
                 // 20 log10(10) + 20 log10(900) + 32.44 = 20 + 59.08 + 32.44 = 111.52;
                 // 30 + 10 - 2 - 111.52 + 10 - 2 = -65.52; -65.52 - (-100) = 34.48
-                Assert.Equal("111.52", MonitorViewsTests.Field<TextBox>(view, "pathLossResult").Text);
-                Assert.Equal("-65.52", MonitorViewsTests.Field<TextBox>(view, "receivedResult").Text);
-                Assert.Equal("34.48", MonitorViewsTests.Field<TextBox>(view, "marginResult").Text);
+                Assert.Equal("111.52", FormDriver.Field<TextBox>(view, "pathLossResult").Text);
+                Assert.Equal("-65.52", FormDriver.Field<TextBox>(view, "receivedResult").Text);
+                Assert.Equal("34.48", FormDriver.Field<TextBox>(view, "marginResult").Text);
             }
         }
 

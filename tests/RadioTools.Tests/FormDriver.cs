@@ -66,9 +66,16 @@ namespace RadioTools.Tests
             return texts;
         }
 
+        /// <summary>A field of the form, declared by its class or a base class.</summary>
         public static T Field<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null)
+                    return (T)field.GetValue(form);
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
         }
 
         public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)

@@ -5,10 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static RadioTools.Tests.FormDriver;
 
 namespace RadioTools.Tests
 {
@@ -172,22 +171,10 @@ namespace RadioTools.Tests
             }
         }
 
-        private static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-
         private static void Click(Form form, string button) => Field<Button>(form, button).PerformClick();
 
         private static List<string> Answer(Action action, string fileName = null) => FormDriver.Answer(action, fileName: fileName);
 
-        private static void WaitFor(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.ElapsedMilliseconds < 20000, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
+        private static void WaitFor(Func<bool> condition) => Assert.True(FormDriver.WaitFor(condition, 20000), "timed out");
     }
 }

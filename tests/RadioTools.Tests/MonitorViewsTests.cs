@@ -2,10 +2,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
 using Xunit;
+using static RadioTools.Tests.FormDriver;
 
 namespace RadioTools.Tests
 {
@@ -36,18 +36,6 @@ namespace RadioTools.Tests
     /// <summary>The views the monitor tab's buttons open that no file held (M16), and the range entry (M17).</summary>
     public class MonitorViewsTests : IClassFixture<SnmpdFixture>
     {
-        /// <summary>A field of the view, declared by its class or a base class.</summary>
-        internal static T Field<T>(object view, string name)
-        {
-            for (Type type = view.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (field != null)
-                    return (T)field.GetValue(view);
-            }
-            throw new MissingFieldException(view.GetType().Name, name);
-        }
-
         private static string[][] Rows(ListView list)
         {
             return list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();

@@ -16,7 +16,7 @@ namespace RadioTools.Tests
             this.snmpd = snmpd;
         }
 
-        private static T F<T>(object view, string name) => MonitorViewsTests.Field<T>(view, name);
+        private static T F<T>(object view, string name) => FormDriver.Field<T>(view, name);
 
         private void Read(DiagnosticsView view, string address)
         {
