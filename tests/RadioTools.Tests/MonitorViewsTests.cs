@@ -9,33 +9,17 @@ using static RadioTools.Tests.FormDriver;
 
 namespace RadioTools.Tests
 {
-    /// <summary>snmpd with the stand-in configuration on 127.0.0.1, for the tests of one class.</summary>
-    public sealed class SnmpdFixture : IDisposable
-    {
-        public const int Port = 16170;
-        private readonly Process snmpd;
-
-        public SnmpdFixture()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "snmpd-" + Guid.NewGuid());
-            snmpd = Process.Start(new ProcessStartInfo("sh", string.Format("\"{0}\" {1} \"{2}\" -f", ExternalToolsTests.Checkout("stubs", "snmpd", "start.sh"), Port, dir))
-            {
-                UseShellExecute = false,
-                RedirectStandardError = true,
-            });
-            var agent = new JALVATRA.RadioTools.Devices.BaseSnmp("127.0.0.1", Port) { Version = SnmpVersion.Ver2, ReadCommunity = "private", Timeout = 200, ThrowExceptions = false };
-            FormDriver.WaitFor(() => agent.Get(new[] { "1.3.6.1.2.1.1.5.0" }) != null, 10000);
-        }
-
-        public void Dispose()
-        {
-            snmpd.Kill();
-        }
-    }
-
     /// <summary>The views the monitor tab's buttons open that no file held (M16), and the range entry (M17).</summary>
-    public class MonitorViewsTests : IClassFixture<SnmpdFixture>
+    [Collection("snmpd")]
+    public class MonitorViewsTests
     {
+        private readonly Snmpd snmpd;
+
+        public MonitorViewsTests(Snmpd snmpd)
+        {
+            this.snmpd = snmpd;
+        }
+
         private static string[][] Rows(ListView list)
         {
             return list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
@@ -48,7 +32,7 @@ namespace RadioTools.Tests
             using (var view = new SnmpWalkForm())
             {
                 view.Show();
-                Field<NumericUpDown>(view, "portInput").Value = SnmpdFixture.Port;
+                Field<NumericUpDown>(view, "portInput").Value = snmpd.Port;
                 Field<TextBox>(view, "communityBox").Text = "private";
                 Field<TextBox>(view, "oidBox").Text = "1.3.6.1.2.1.1";
                 Field<Button>(view, "walkButton").PerformClick();
@@ -60,7 +44,7 @@ namespace RadioTools.Tests
             }
             using (var again = new SnmpWalkForm())
             {
-                Assert.Equal(SnmpdFixture.Port, Field<NumericUpDown>(again, "portInput").Value);
+                Assert.Equal(snmpd.Port, Field<NumericUpDown>(again, "portInput").Value);
                 Assert.Equal("1.3.6.1.2.1.1", Field<TextBox>(again, "oidBox").Text);
             }
         }
@@ -73,7 +57,7 @@ namespace RadioTools.Tests
                 view.Show();
                 Field<TextBox>(view, "firstBox").Text = "127.0.0.1";
                 Field<TextBox>(view, "lastBox").Text = "127.0.0.2";
-                Field<NumericUpDown>(view, "portInput").Value = SnmpdFixture.Port;
+                Field<NumericUpDown>(view, "portInput").Value = snmpd.Port;
                 Field<TextBox>(view, "communityBox").Text = "private";
                 Field<NumericUpDown>(view, "timeoutInput").Value = 300;
                 Field<Button>(view, "scanButton").PerformClick();
