@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -123,56 +122,35 @@ namespace RadioTools.Tests
         [Fact]
         public void MemoryViewListsTheUnitsRegisters()
         {
-            var radio = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --port 0 --set 1:97=0C80 --set 1:99=0014", ExternalToolsTests.Checkout("stubs", "dlink", "dlink_radio.py")))
+            using (var radio = new StandIn("python3", "stubs/dlink/dlink_radio.py --port 0 --set 1:97=0C80 --set 1:99=0014", "LISTENING"))
+            using (var view = new MemoryView())
             {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            });
-            try
-            {
-                int port = int.Parse(radio.StandardOutput.ReadLine().Split(' ')[2]);
-                using (var view = new MemoryView())
-                {
-                    view.Show();
-                    Field<NumericUpDown>(view, "portInput").Value = port;
-                    Field<NumericUpDown>(view, "countInput").Value = 3;
-                    Field<Button>(view, "readButton").PerformClick();
+                view.Show();
+                Field<NumericUpDown>(view, "portInput").Value = radio.Port("LISTENING");
+                Field<NumericUpDown>(view, "countInput").Value = 3;
+                Field<Button>(view, "readButton").PerformClick();
 
-                    Assert.Equal(new[] { new[] { "0x0061", "0C80" }, new[] { "0x0062", "" }, new[] { "0x0063", "0014" } },
-                        Rows(Field<ListView>(view, "resultList")));
-                }
-            }
-            finally
-            {
-                radio.Kill();
+                Assert.Equal(new[] { new[] { "0x0061", "0C80" }, new[] { "0x0062", "" }, new[] { "0x0063", "0014" } },
+                    Rows(Field<ListView>(view, "resultList")));
             }
         }
 
         [Fact]
         public void ToolsViewRunsAnIperfTestAgainstTheServer()
         {
-            var server = Process.Start(new ProcessStartInfo("iperf3", "-s -1 -B 127.0.0.1 -p 15201") { UseShellExecute = false, RedirectStandardOutput = true });
-            try
+            using (new StandIn("iperf3", "-s -1 -B 127.0.0.1 -p 15201 --forceflush", "Server listening on 15201"))
+            using (var view = new ToolsView())
             {
-                FormDriver.WaitFor(() => false, 500);
-                using (var view = new ToolsView())
-                {
-                    view.Show();
-                    Field<TextBox>(view, "serverBox").Text = "127.0.0.1";
-                    Field<NumericUpDown>(view, "portInput").Value = 15201;
-                    Field<NumericUpDown>(view, "secondsInput").Value = 1;
-                    Field<Button>(view, "startButton").PerformClick();
+                view.Show();
+                Field<TextBox>(view, "serverBox").Text = "127.0.0.1";
+                Field<NumericUpDown>(view, "portInput").Value = 15201;
+                Field<NumericUpDown>(view, "secondsInput").Value = 1;
+                Field<Button>(view, "startButton").PerformClick();
 
-                    var output = Field<TextBox>(view, "outputBox");
-                    Assert.True(FormDriver.WaitFor(() => output.Text.Contains("iperf Done."), 15000), output.Text);
-                    Assert.Contains("receiver", output.Text);
-                    Assert.Contains("Protocol=TCP", File.ReadAllText(SettingsManager.GetIPerfToolConfigFileName()));
-                }
-            }
-            finally
-            {
-                if (!server.HasExited)
-                    server.Kill();
+                var output = Field<TextBox>(view, "outputBox");
+                Assert.True(FormDriver.WaitFor(() => output.Text.Contains("iperf Done."), 15000), output.Text);
+                Assert.Contains("receiver", output.Text);
+                Assert.Contains("Protocol=TCP", File.ReadAllText(SettingsManager.GetIPerfToolConfigFileName()));
             }
         }
 
