@@ -83,16 +83,5 @@ namespace RadioTools.Tests
                     "b4_2", typeof(DataSizeCalculatorForm), "b4_5", typeof(CalculatorForm2), "b4_6", typeof(LinkBudgetForm),
                     "b4_7", typeof(DecibelConverterForm), "b4_8", typeof(CalculatorForm));
         }
-
-        [Fact]
-        public void EachButtonOfTheScanPageOpensItsView()
-        {
-            // The designer hides the sixth button (rbExit, the PulseNET sync that the Network
-            // Compare pages hold too): no user can click it.
-            using (var form = new MainForm())
-                ClickEach(form, "rbAbout", typeof(ProfileView), "rbLinkLinkDynamicAccess", typeof(SettingsForm),
-                    "rbNetworkLinkCompare", typeof(TabbedPagesForm), "rbFreeWaveDynamicAccess", typeof(DiagnosticsView),
-                    "rbReasonDeviceDynamic", typeof(SettingsView2));
-        }
     }
 }

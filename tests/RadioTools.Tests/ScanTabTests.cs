@@ -224,12 +224,16 @@ namespace RadioTools.Tests
             {
                 tab.Show();
                 var panel = F<Panel>(tab, "mainPanel");
+                // The designer hides the sixth button (rbExit, the PulseNET sync that the Network
+                // Compare pages hold too): no user can click it.
                 var views = new[] { ("rbAbout", typeof(ProfileView)), ("rbLinkLinkDynamicAccess", typeof(SettingsForm)), ("rbFreeWaveDynamicAccess", typeof(DiagnosticsView)),
                     ("rbReasonDeviceDynamic", typeof(SettingsView2)), ("rbNetworkLinkCompare", typeof(TabbedPagesForm)) };
                 foreach (var (button, view) in views)
                 {
                     F<RadButton>(tab, button).PerformClick();
-                    Assert.IsType(view, panel.Controls.Cast<Control>().Single());
+                    var shown = panel.Controls.Cast<Control>().Single();
+                    Assert.IsType(view, shown);
+                    Assert.True(shown.Visible, view.Name);
                 }
                 var pages = F<RadPageView>(panel.Controls[0], "pageView").Pages.Select(p => p.Controls.Cast<Control>().Single().GetType());
                 Assert.Equal(new[] { typeof(PulseNetSyncForm), typeof(DeviceListImportForm) }, pages);
