@@ -118,9 +118,7 @@ namespace RadioTools.Tests
             {
                 using (var host = new Form())
                 {
-                    var manager = new RadioManagerForm { Dock = DockStyle.Fill };
-                    host.Controls.Add(manager);
-                    host.Show();
+                    var manager = Manager(host);
                     var hierarchy = manager.GetHierarchy();
                     hierarchy.SelectedKind = RadioKind.SierraWireless;
                     var fixedTree = (RadTreeView)Call(hierarchy, "GetTreeViewByKind", RadioKind.SierraWireless);
