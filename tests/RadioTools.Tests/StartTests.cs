@@ -48,7 +48,7 @@ namespace RadioTools.Tests
         {
             // A copy of the built program, so that its settings/lic.ini stays out of the checkout.
             string bin = ExternalToolsTests.Checkout("002_syslog", "bin", "Release", "net48");
-            string dir = Path.Combine(Path.GetTempPath(), "ra-start-" + Guid.NewGuid().ToString("N"));
+            string dir = StandIn.TempDir();
             Directory.CreateDirectory(Path.Combine(dir, "settings"));
             foreach (string file in Directory.GetFiles(bin))
                 File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));

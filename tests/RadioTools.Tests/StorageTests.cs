@@ -38,13 +38,6 @@ namespace RadioTools.Tests
             return radio;
         }
 
-        private static string TempFolder()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            return folder;
-        }
-
         private static void DeleteFolders(params string[] folders)
         {
             foreach (string folder in folders.Where(Directory.Exists))
@@ -134,7 +127,7 @@ namespace RadioTools.Tests
         [InlineData(true)]
         public void SavedDevicesListLoadWithRelativesAndRemove(bool legacy)
         {
-            string folder = TempFolder();
+            string folder = StandIn.TempDir();
             try
             {
                 string dataPath = Path.Combine(folder, "deviceData");
@@ -173,7 +166,7 @@ namespace RadioTools.Tests
         [Fact]
         public void CorruptSetupFileFailsTheLoadResult()
         {
-            string folder = TempFolder();
+            string folder = StandIn.TempDir();
             try
             {
                 string setup = Path.Combine(folder, "deviceSetup.json");
