@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices;
@@ -47,11 +46,6 @@ namespace RadioTools.Tests
         private static void Remove(List<GenericDevice> stored)
         {
             DeviceStorageFactory.Default.Remove(stored.Select(d => d.Id));
-        }
-
-        private static object Call(object target, string method, params object[] arguments)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, arguments);
         }
 
         /// <summary>
@@ -121,14 +115,14 @@ namespace RadioTools.Tests
                     var manager = Manager(host);
                     var hierarchy = manager.GetHierarchy();
                     hierarchy.SelectedKind = RadioKind.SierraWireless;
-                    var fixedTree = (RadTreeView)Call(hierarchy, "GetTreeViewByKind", RadioKind.SierraWireless);
+                    var fixedTree = (RadTreeView)FormDriver.Call(hierarchy, "GetTreeViewByKind", RadioKind.SierraWireless);
                     Assert.Equal(new[] { "Fixed radio" }, fixedTree.Nodes.Cast<RadTreeNode>().Select(n => n.Text));
                     hierarchy.SelectedKind = RadioKind.Cambium;
-                    var tree = (RadTreeView)Call(hierarchy, "GetTreeViewByKind", RadioKind.Cambium);
+                    var tree = (RadTreeView)FormDriver.Call(hierarchy, "GetTreeViewByKind", RadioKind.Cambium);
                     Assert.Equal(new[] { "JSON radio" }, tree.Nodes.Cast<RadTreeNode>().Select(n => n.Text));
 
                     tree.SelectedNode = tree.Nodes.Cast<RadTreeNode>().Single();
-                    Call(manager, "OpenSelectedDevice");
+                    FormDriver.Call(manager, "OpenSelectedDevice");
                     var page = (DevicePage)manager.GetController().GetDisplayControls().Single();
                     // The model scales its CINR reading (125 in snmpd) by 0.1.
                     Assert.Equal("12.5", Row(page, "S17713_11_CP_CINR_dB:").ValueBox.Text);

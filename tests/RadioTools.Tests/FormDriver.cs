@@ -78,6 +78,18 @@ namespace RadioTools.Tests
             throw new MissingFieldException(form.GetType().Name, name);
         }
 
+        public static void Set(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
+        }
+
+        /// <summary>Calls the non-public method of the owner that has the name and as many parameters as arguments.</summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
+        }
+
         public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)
         {
             var watch = Stopwatch.StartNew();

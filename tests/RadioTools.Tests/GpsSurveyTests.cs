@@ -224,7 +224,7 @@ namespace RadioTools.Tests
                     }));
                 };
                 timer.Start();
-                form.GetType().GetMethod("OnAddDeviceMenuItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                Call(form, "OnAddDeviceMenuItemClick", form, EventArgs.Empty);
                 timer.Dispose();
 
                 Assert.Equal(new[] { string.Format(StringTable.bpv(-2109224216), "127.0.0.1") }, messages);

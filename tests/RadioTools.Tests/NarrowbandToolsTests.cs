@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices.Storage;
@@ -62,7 +61,7 @@ namespace RadioTools.Tests
                         form.Controls.OfType<RadButton>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
                         continue;
                     }
-                    texts.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                    texts.Add(FormDriver.Field<string>(form, "msgbox_text"));
                     form.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
                 }
             };

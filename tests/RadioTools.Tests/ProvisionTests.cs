@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Newtonsoft.Json.Linq;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -53,16 +52,6 @@ namespace RadioTools.Tests
                 "starting data transfer loop");
         }
 
-        private static void Set(object target, string field, object value)
-        {
-            target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
         /// <summary>
         /// Opens the provision page, hands the form a client for the stand-in (its own client's URL
         /// is joined from hidden strings, which no HTTP stack opens: that load fails with a message)
@@ -74,7 +63,7 @@ namespace RadioTools.Tests
             form.Show();
             var pages = FormDriver.Field<RadPageView>(form, "pageView");
             Assert.Single(FormDriver.Answer(() => pages.SelectedPage = FormDriver.Field<RadPageViewPage>(form, "provisionPage"), 1));
-            Set(form, "apiClient", new ApiClient("http://127.0.0.1:" + port, key, null, null, AuthScheme.ApiToken));
+            FormDriver.Set(form, "apiClient", new ApiClient("http://127.0.0.1:" + port, key, null, null, AuthScheme.ApiToken));
             return form;
         }
 
@@ -131,7 +120,7 @@ namespace RadioTools.Tests
                     var refresh = FormDriver.Field<RadButton>(form, "refreshDeviceTypesButton");
                     Assert.Contains("401", FormDriver.Answer(refresh.PerformClick, 1).Single());
                     Assert.Empty(FormDriver.Field<RadDropDownList>(form, "deviceTypeDropDown").Items);
-                    Set(form, "apiClient", new ApiClient("http://127.0.0.1:" + StandIn.FreePort(), Key, null, null, AuthScheme.ApiToken));
+                    FormDriver.Set(form, "apiClient", new ApiClient("http://127.0.0.1:" + StandIn.FreePort(), Key, null, null, AuthScheme.ApiToken));
                     Assert.Single(FormDriver.Answer(refresh.PerformClick, 1));
                     Assert.True(refresh.Enabled);
                 }
@@ -152,7 +141,7 @@ namespace RadioTools.Tests
                     // written and read back equal: no question
                     Assert.Empty(Provision(form, port));
                     Assert.Equal(new[] { "IPAddress=10.1.1.5", "SubnetMask=255.255.255.0", "Gateway=10.1.1.1" }, File.ReadAllLines(Path.Combine(dir, "state")));
-                    Call(form, "WriteConfiguration", FormDriver.Field<object>(form, "currentProvider"), exported);
+                    FormDriver.Call(form, "WriteConfiguration", FormDriver.Field<object>(form, "currentProvider"), exported);
                 }
                 var data = JObject.Parse(File.ReadAllText(exported))[S(-2109461593)];
                 Assert.Equal("numcontrol", (string)data[S(-2109468920)]);
@@ -167,7 +156,7 @@ namespace RadioTools.Tests
                 FormDriver.Field<JALVATRA.RadioTools.Common.DefaultSettings>(form, "settings").Provision.VerifyProvision = false;
                 using (StartConsole(dir, ""))
                 {
-                    Assert.True((bool)Call(form, "ImportConfiguration", backup, FormDriver.Field<object>(form, "currentProvider")));
+                    Assert.True((bool)FormDriver.Call(form, "ImportConfiguration", backup, FormDriver.Field<object>(form, "currentProvider")));
                     Assert.Equal(new[] { "IPAddress=10.1.1.5", "SubnetMask=255.255.255.0", "Gateway=10.1.1.1" }, File.ReadAllLines(Path.Combine(dir, "state")));
                 }
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -280,11 +279,5 @@ namespace RadioTools.Tests
                 Field<TextBox>(form, boxes[i]).Text = values[i];
             return form;
         }
-
-        private static void Set(object owner, string name, object value) =>
-            owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
-
-        private static object Call(object owner, string name, params object[] args) =>
-            owner.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
     }
 }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Utilities;
@@ -27,8 +26,7 @@ namespace RadioTools.Tests
                 host.Show();
                 // The key entry writes the key as Continue does; Continue then quits the program.
                 var entry = help.Controls.OfType<LicenseActivationForm>().Single();
-                typeof(LicenseActivationForm).GetMethod("UpdateLicenseFile", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(entry, new object[] { "RA-0000-1111-2222", "Normal" });
+                FormDriver.Call(entry, "UpdateLicenseFile", "RA-0000-1111-2222", "Normal");
             }
 
             string key = LicenseHelper.ReadLicenseKeyFile(file);
