@@ -1,51 +1,22 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
 using Xunit;
+using static RadioTools.Tests.FormDriver;
 
 namespace RadioTools.Tests
 {
-    /// <summary>snmpd with the stand-in configuration on 127.0.0.1, for the tests of one class.</summary>
-    public sealed class SnmpdFixture : IDisposable
-    {
-        public const int Port = 16170;
-        private readonly Process snmpd;
-
-        public SnmpdFixture()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "snmpd-" + Guid.NewGuid());
-            snmpd = Process.Start(new ProcessStartInfo("sh", string.Format("\"{0}\" {1} \"{2}\" -f", ExternalToolsTests.Checkout("stubs", "snmpd", "start.sh"), Port, dir))
-            {
-                UseShellExecute = false,
-                RedirectStandardError = true,
-            });
-            var agent = new JALVATRA.RadioTools.Devices.BaseSnmp("127.0.0.1", Port) { Version = SnmpVersion.Ver2, ReadCommunity = "private", Timeout = 200, ThrowExceptions = false };
-            FormDriver.WaitFor(() => agent.Get(new[] { "1.3.6.1.2.1.1.5.0" }) != null, 10000);
-        }
-
-        public void Dispose()
-        {
-            snmpd.Kill();
-        }
-    }
-
     /// <summary>The views the monitor tab's buttons open that no file held (M16), and the range entry (M17).</summary>
-    public class MonitorViewsTests : IClassFixture<SnmpdFixture>
+    [Collection("snmpd")]
+    public class MonitorViewsTests
     {
-        /// <summary>A field of the view, declared by its class or a base class.</summary>
-        internal static T Field<T>(object view, string name)
+        private readonly Snmpd snmpd;
+
+        public MonitorViewsTests(Snmpd snmpd)
         {
-            for (Type type = view.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (field != null)
-                    return (T)field.GetValue(view);
-            }
-            throw new MissingFieldException(view.GetType().Name, name);
+            this.snmpd = snmpd;
         }
 
         private static string[][] Rows(ListView list)
@@ -60,7 +31,7 @@ namespace RadioTools.Tests
             using (var view = new SnmpWalkForm())
             {
                 view.Show();
-                Field<NumericUpDown>(view, "portInput").Value = SnmpdFixture.Port;
+                Field<NumericUpDown>(view, "portInput").Value = snmpd.Port;
                 Field<TextBox>(view, "communityBox").Text = "private";
                 Field<TextBox>(view, "oidBox").Text = "1.3.6.1.2.1.1";
                 Field<Button>(view, "walkButton").PerformClick();
@@ -72,7 +43,7 @@ namespace RadioTools.Tests
             }
             using (var again = new SnmpWalkForm())
             {
-                Assert.Equal(SnmpdFixture.Port, Field<NumericUpDown>(again, "portInput").Value);
+                Assert.Equal(snmpd.Port, Field<NumericUpDown>(again, "portInput").Value);
                 Assert.Equal("1.3.6.1.2.1.1", Field<TextBox>(again, "oidBox").Text);
             }
         }
@@ -85,7 +56,7 @@ namespace RadioTools.Tests
                 view.Show();
                 Field<TextBox>(view, "firstBox").Text = "127.0.0.1";
                 Field<TextBox>(view, "lastBox").Text = "127.0.0.2";
-                Field<NumericUpDown>(view, "portInput").Value = SnmpdFixture.Port;
+                Field<NumericUpDown>(view, "portInput").Value = snmpd.Port;
                 Field<TextBox>(view, "communityBox").Text = "private";
                 Field<NumericUpDown>(view, "timeoutInput").Value = 300;
                 Field<Button>(view, "scanButton").PerformClick();
@@ -151,56 +122,35 @@ namespace RadioTools.Tests
         [Fact]
         public void MemoryViewListsTheUnitsRegisters()
         {
-            var radio = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --port 0 --set 1:97=0C80 --set 1:99=0014", ExternalToolsTests.Checkout("stubs", "dlink", "dlink_radio.py")))
+            using (var radio = new StandIn("python3", "stubs/dlink/dlink_radio.py --port 0 --set 1:97=0C80 --set 1:99=0014", "LISTENING"))
+            using (var view = new MemoryView())
             {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            });
-            try
-            {
-                int port = int.Parse(radio.StandardOutput.ReadLine().Split(' ')[2]);
-                using (var view = new MemoryView())
-                {
-                    view.Show();
-                    Field<NumericUpDown>(view, "portInput").Value = port;
-                    Field<NumericUpDown>(view, "countInput").Value = 3;
-                    Field<Button>(view, "readButton").PerformClick();
+                view.Show();
+                Field<NumericUpDown>(view, "portInput").Value = radio.Port("LISTENING");
+                Field<NumericUpDown>(view, "countInput").Value = 3;
+                Field<Button>(view, "readButton").PerformClick();
 
-                    Assert.Equal(new[] { new[] { "0x0061", "0C80" }, new[] { "0x0062", "" }, new[] { "0x0063", "0014" } },
-                        Rows(Field<ListView>(view, "resultList")));
-                }
-            }
-            finally
-            {
-                radio.Kill();
+                Assert.Equal(new[] { new[] { "0x0061", "0C80" }, new[] { "0x0062", "" }, new[] { "0x0063", "0014" } },
+                    Rows(Field<ListView>(view, "resultList")));
             }
         }
 
         [Fact]
         public void ToolsViewRunsAnIperfTestAgainstTheServer()
         {
-            var server = Process.Start(new ProcessStartInfo("iperf3", "-s -1 -B 127.0.0.1 -p 15201") { UseShellExecute = false, RedirectStandardOutput = true });
-            try
+            using (new StandIn("iperf3", "-s -1 -B 127.0.0.1 -p 15201 --forceflush", "Server listening on 15201"))
+            using (var view = new ToolsView())
             {
-                FormDriver.WaitFor(() => false, 500);
-                using (var view = new ToolsView())
-                {
-                    view.Show();
-                    Field<TextBox>(view, "serverBox").Text = "127.0.0.1";
-                    Field<NumericUpDown>(view, "portInput").Value = 15201;
-                    Field<NumericUpDown>(view, "secondsInput").Value = 1;
-                    Field<Button>(view, "startButton").PerformClick();
+                view.Show();
+                Field<TextBox>(view, "serverBox").Text = "127.0.0.1";
+                Field<NumericUpDown>(view, "portInput").Value = 15201;
+                Field<NumericUpDown>(view, "secondsInput").Value = 1;
+                Field<Button>(view, "startButton").PerformClick();
 
-                    var output = Field<TextBox>(view, "outputBox");
-                    Assert.True(FormDriver.WaitFor(() => output.Text.Contains("iperf Done."), 15000), output.Text);
-                    Assert.Contains("receiver", output.Text);
-                    Assert.Contains("Protocol=TCP", File.ReadAllText(SettingsManager.GetIPerfToolConfigFileName()));
-                }
-            }
-            finally
-            {
-                if (!server.HasExited)
-                    server.Kill();
+                var output = Field<TextBox>(view, "outputBox");
+                Assert.True(FormDriver.WaitFor(() => output.Text.Contains("iperf Done."), 15000), output.Text);
+                Assert.Contains("receiver", output.Text);
+                Assert.Contains("Protocol=TCP", File.ReadAllText(SettingsManager.GetIPerfToolConfigFileName()));
             }
         }
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Utilities;
@@ -27,8 +26,7 @@ namespace RadioTools.Tests
                 host.Show();
                 // The key entry writes the key as Continue does; Continue then quits the program.
                 var entry = help.Controls.OfType<LicenseActivationForm>().Single();
-                typeof(LicenseActivationForm).GetMethod("UpdateLicenseFile", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(entry, new object[] { "RA-0000-1111-2222", "Normal" });
+                FormDriver.Call(entry, "UpdateLicenseFile", "RA-0000-1111-2222", "Normal");
             }
 
             string key = LicenseHelper.ReadLicenseKeyFile(file);
@@ -48,7 +46,7 @@ namespace RadioTools.Tests
         {
             // A copy of the built program, so that its settings/lic.ini stays out of the checkout.
             string bin = ExternalToolsTests.Checkout("002_syslog", "bin", "Release", "net48");
-            string dir = Path.Combine(Path.GetTempPath(), "ra-start-" + Guid.NewGuid().ToString("N"));
+            string dir = StandIn.TempDir();
             Directory.CreateDirectory(Path.Combine(dir, "settings"));
             foreach (string file in Directory.GetFiles(bin))
                 File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
