@@ -226,7 +226,7 @@ public sealed class ModbusClient
     /// last two bytes of the length are skipped because they are where the CRC goes. The low byte
     /// goes in crc[0], since RTU sends the CRC low byte first.
     /// </summary>
-    public void ComputeCrc(byte[] data, int length, ref byte[] crc)
+    public static void ComputeCrc(byte[] data, int length, ref byte[] crc)
     {
         ushort value = 65535;
         for (int i = 0; i < length - 2; i++)

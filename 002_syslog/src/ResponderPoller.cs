@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -209,7 +210,7 @@ internal sealed class ResponderPoller
         }
         byte[] request = frame.ToArray();
         logger.ToLog("Req: " + Hex.ConvertBytesToHex(request, " "));
-        if (request.Length < 4 || !Crc(request, request.Length - 2, request[request.Length - 2], request[request.Length - 1]))
+        if (request.Length < 4 || !Crc(request).SequenceEqual(request.Skip(request.Length - 2)))
         {
             config.ErrCnt++;
             return;
@@ -223,30 +224,20 @@ internal sealed class ResponderPoller
         byte[] reply = new byte[pdu.Length + 3];
         reply[0] = request[0];
         pdu.CopyTo(reply, 1);
-        Crc(reply, reply.Length - 2, 0, 0);
+        Crc(reply).CopyTo(reply, reply.Length - 2);
         port.Write(reply, 0, reply.Length);
         config.SentCnt++;
         logger.ToLog("Res: " + Hex.ConvertBytesToHex(reply, " "));
     }
 
     /// <summary>
-    /// Modbus CRC-16 (start 0xFFFF, polynomial 0xA001) of the first count bytes, written low byte
-    /// first after them; returns whether it equals the given low and high bytes.
+    /// The Modbus CRC of a frame whose last two bytes are for it (ModbusClient's), low byte first.
     /// </summary>
-    private static bool Crc(byte[] data, int count, byte low, byte high)
+    private static byte[] Crc(byte[] frame)
     {
-        ushort crc = 0xFFFF;
-        for (int i = 0; i < count; i++)
-        {
-            crc ^= data[i];
-            for (int bit = 0; bit < 8; bit++)
-            {
-                crc = (crc & 1) != 0 ? (ushort)((crc >> 1) ^ 0xA001) : (ushort)(crc >> 1);
-            }
-        }
-        data[count] = (byte)crc;
-        data[count + 1] = (byte)(crc >> 8);
-        return data[count] == low && data[count + 1] == high;
+        byte[] crc = new byte[2];
+        ModbusClient.ComputeCrc(frame, frame.Length, ref crc);
+        return crc;
     }
 
     /// <summary>
