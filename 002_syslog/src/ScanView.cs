@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using JALVATRA.RadioTools.Common;
 using JALVATRA.RadioTools.Devices;
@@ -36,19 +37,13 @@ public sealed class ScanView : Form
         scanButton.Click += ScanButton_Click;
     }
 
-    private static uint ToNumber(string address)
-    {
-        byte[] bytes = IPAddress.Parse(address.Trim()).GetAddressBytes();
-        return (uint)(bytes[0] << 24 | bytes[1] << 16 | bytes[2] << 8 | bytes[3]);
-    }
-
     private void ScanButton_Click(object sender, EventArgs e)
     {
         uint first, last;
         try
         {
-            first = ToNumber(firstBox.Text);
-            last = ToNumber(lastBox.Text);
+            first = (uint)AddressComparer.ToNumber(IPAddress.Parse(firstBox.Text.Trim()));
+            last = (uint)AddressComparer.ToNumber(IPAddress.Parse(lastBox.Text.Trim()));
         }
         catch (FormatException ex)
         {
@@ -59,7 +54,7 @@ public sealed class ScanView : Form
         Cursor = Cursors.WaitCursor;
         for (ulong number = first; number <= last; number++)
         {
-            string address = new IPAddress(new[] { (byte)(number >> 24), (byte)(number >> 16), (byte)(number >> 8), (byte)number }).ToString();
+            string address = IpAddressRange.FromNumber(AddressFamily.InterNetwork, number).ToString();
             var snmp = new BaseSnmp(address, (int)portInput.Value)
             {
                 Version = SnmpVersion.Ver2,

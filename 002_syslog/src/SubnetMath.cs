@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Net.Sockets;
 
 /// <summary>IPv4 subnet masks and their prefix lengths (255.255.255.0 and 24).</summary>
 internal static class SubnetMath
@@ -11,7 +12,7 @@ internal static class SubnetMath
             throw new ArgumentOutOfRangeException(nameof(prefixLength));
         }
         uint mask = prefixLength == 0 ? 0 : uint.MaxValue << (32 - prefixLength);
-        return new IPAddress(new[] { (byte)(mask >> 24), (byte)(mask >> 16), (byte)(mask >> 8), (byte)mask });
+        return IpAddressRange.FromNumber(AddressFamily.InterNetwork, mask);
     }
 
     /// <summary>Counts the leading one bits; a mask whose ones are not contiguous is refused.</summary>
