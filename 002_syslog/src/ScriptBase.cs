@@ -29,11 +29,6 @@ internal abstract class ScriptBase : FieldExtractorBase
     /// <summary>Brings the device from its prompt into the mode where settings are written; false if it does not get there.</summary>
     protected abstract bool TryEnterTerminalMode();
 
-    public override ConnectionMode Kind()
-    {
-        return ConnectionMode.Terminal;
-    }
-
     /// <summary>The device's console out of the box: 9600 baud, 8 data bits, no parity, one stop bit.</summary>
     public override ConnectionSettings DefaultSettings()
     {
