@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using static NarrowbandRowFormats;
 
 /// <summary>
 /// The D-Link serial radio view's row rules (DLinkSerialDeviceView.cs holds the rest): a row shows
@@ -61,9 +62,6 @@ internal sealed partial class DLinkSerialDeviceView
         public bool FilterUnitId(DeviceState state) => HasValue(state);
         public bool FilterUptime(DeviceState state) => HasValue(state);
 
-        private static void Switch(MetricDefinition2 item) => item.SetKind(DisplayKind.BinaryControl);
-
-        private static void Text(MetricDefinition2 item) => item.SetKind(DisplayKind.TextBox);
         public void BindDLinkOnOff(MetricDefinition2 item) => Switch(item);
         public void BindDataKeyMode(MetricDefinition2 item) => Switch(item);
         public void BindContKeyMode(MetricDefinition2 item) => Switch(item);
@@ -77,20 +75,8 @@ internal sealed partial class DLinkSerialDeviceView
         public void BindTimeoutTimer(MetricDefinition2 item) => Text(item);
         public void BindRxTotTimer(MetricDefinition2 item) => Text(item);
 
-        /// <summary>
-        /// Readings drawn as bars: RSSI from -135 to 0 dBm, temperature from -40 to 120 °C.
-        /// </summary>
-        public void BindRssi(MetricDefinition2 item)
-        {
-            item.SetKind(DisplayKind.Graph);
-            item.UseNumericValues(-135, 0);
-        }
-
-        public void BindTemperature(MetricDefinition2 item)
-        {
-            item.SetKind(DisplayKind.Graph);
-            item.UseNumericValues(-40, 120);
-        }
+        public void BindRssi(MetricDefinition2 item) => RssiBar(item);
+        public void BindTemperature(MetricDefinition2 item) => TemperatureBar(item);
 
         public IEnumerable<IMetricContainer> SelectContainers(DevicePage page)
         {
