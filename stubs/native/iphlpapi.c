@@ -105,28 +105,38 @@ static Row *read_rows(const char *file, int tcp, int sorted, int owners, int *co
     return rows;
 }
 
+/* Writes the table: the row count, then per row (state,) local address and port, (remote address
+ * and port,) (owning process id); returns its size in bytes. A NULL out only measures. */
+static uint32_t write_table(uint32_t *out, const Row *rows, int n, int tcp, int owners)
+{
+    uint32_t width = (tcp ? 5 : 2) + (owners ? 1 : 0);
+    if (out) {
+        *out++ = (uint32_t)n;
+        for (int i = 0; i < n; i++) {
+            uint32_t tcp_row[] = { rows[i].state, rows[i].localAddr, rows[i].localPort, rows[i].remoteAddr, rows[i].remotePort, rows[i].pid };
+            uint32_t udp_row[] = { rows[i].localAddr, rows[i].localPort, rows[i].pid };
+            memcpy(out, tcp ? tcp_row : udp_row, width * 4);
+            out += width;
+        }
+    }
+    return 4 + n * width * 4;
+}
+
 static uint32_t get_table(int tcp, uint8_t *table, uint32_t *size, int sorted)
 {
     int n;
     Row *rows;
-    uint32_t width = tcp ? 5 : 2, needed;
+    uint32_t needed;
     if (!size)
         return ERROR_INVALID_PARAMETER;
     rows = read_rows(tcp ? "/proc/net/tcp" : "/proc/net/udp", tcp, sorted, 0, &n);
-    needed = 4 + n * width * 4;
+    needed = write_table(NULL, rows, n, tcp, 0);
     if (!table || *size < needed) {
         *size = needed;
         free(rows);
         return ERROR_INSUFFICIENT_BUFFER;
     }
-    uint32_t *out = (uint32_t *)table;
-    *out++ = (uint32_t)n;
-    for (int i = 0; i < n; i++) {
-        uint32_t tcp_row[] = { rows[i].state, rows[i].localAddr, rows[i].localPort, rows[i].remoteAddr, rows[i].remotePort };
-        uint32_t udp_row[] = { rows[i].localAddr, rows[i].localPort };
-        memcpy(out, tcp ? tcp_row : udp_row, width * 4);
-        out += width;
-    }
+    write_table((uint32_t *)table, rows, n, tcp, 0);
     free(rows);
     return NO_ERROR;
 }
@@ -138,15 +148,8 @@ static uint32_t get_ex_table(int tcp, void **table, int sorted, uint32_t family)
     if (!table || family != AF_INET_WINDOWS)
         return ERROR_INVALID_PARAMETER;
     rows = read_rows(tcp ? "/proc/net/tcp" : "/proc/net/udp", tcp, sorted, 1, &n);
-    uint32_t *out = malloc(4 + n * 6 * 4);
-    *table = out;
-    *out++ = (uint32_t)n;
-    for (int i = 0; i < n; i++) {
-        uint32_t tcp_row[] = { rows[i].state, rows[i].localAddr, rows[i].localPort, rows[i].remoteAddr, rows[i].remotePort, rows[i].pid };
-        uint32_t udp_row[] = { rows[i].localAddr, rows[i].localPort, rows[i].pid };
-        memcpy(out, tcp ? tcp_row : udp_row, (tcp ? 6 : 3) * 4);
-        out += tcp ? 6 : 3;
-    }
+    *table = malloc(write_table(NULL, rows, n, tcp, 1));
+    write_table(*table, rows, n, tcp, 1);
     free(rows);
     return NO_ERROR;
 }
