@@ -18,6 +18,8 @@ import sys
 import xml.etree.ElementTree as ET
 from xml.sax.saxutils import escape, quoteattr
 
+from radio_shell import log  # beside this file in DIR (start.sh installs both)
+
 DIR = sys.argv[1]
 BASE = "urn:ietf:params:xml:ns:netconf:base:1.0"
 MARK = b"]]>]]>"
@@ -40,12 +42,6 @@ def send(text):
     # packets: NetConfClient looks for it in each packet's data alone.
     os.write(1, text.encode("utf-8"))
     os.write(1, MARK)
-
-
-def log(text):
-    parts = os.environ.get("SSH_CONNECTION", "").split()
-    with open(os.path.join(DIR, "commands.log"), "a", encoding="utf-8") as f:
-        f.write("%s\tnetconf\t%s\n" % (parts[1] if len(parts) > 1 else os.getpid(), text))
 
 
 def local(tag):
@@ -74,13 +70,13 @@ def answer(rpc):
     if name in ("get-config", "get"):
         source = op.find("{%s}source" % BASE)
         store = local(source[0].tag) if source is not None and len(source) else "running"
-        log("%s %s" % (name, store))
+        log("netconf", "%s %s" % (name, store))
         if name == "get-config" and source is None:
             return error("missing-element", "source")
         if op.find("{%s}filter" % BASE) is not None:
             return error("operation-not-supported", "filter")
         return datastore(store)
-    log(name)
+    log("netconf", name)
     if name == "close-session":
         return "<ok/>"
     return error("operation-not-supported", name)
@@ -100,11 +96,11 @@ def main():
         try:
             rpc = ET.fromstring(message.strip())
         except ET.ParseError as e:
-            log("malformed")
+            log("netconf", "malformed")
             send('<rpc-reply xmlns="%s">%s</rpc-reply>' % (BASE, error("malformed-message", str(e))))
             continue
         if rpc.tag != "{%s}rpc" % BASE:
-            log(local(rpc.tag))
+            log("netconf", local(rpc.tag))
             send('<rpc-reply xmlns="%s">%s</rpc-reply>' % (BASE, error("unknown-element", local(rpc.tag))))
             continue
         body = answer(rpc)
