@@ -241,7 +241,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
             // The X axis sits at zero unless the crossing moves it to the bottom of the range.
             var baseValue = area.AxisY.Crossing == double.MinValue ? min : Math.Max(min, Math.Min(max, 0));
             Func<double, int> toY = v => plot.Bottom - (int)((Math.Max(min, Math.Min(max, v)) - min) / (max - min) * plot.Height);
-            g.DrawLine(Pens.Gray, plot.Left, toY(baseValue), plot.Right, toY(baseValue));
+            var y0 = toY(baseValue);
+            g.DrawLine(Pens.Gray, plot.Left, y0, plot.Right, y0);
             var slots = series.Sum(s => s.Points.Count);
             var slot = slots == 0 ? 0 : plot.Width / slots;
             var index = 0;
@@ -252,7 +253,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     foreach (var point in s.Points)
                     {
                         var y1 = toY(point.YValues[0]);
-                        var y0 = toY(baseValue);
                         g.FillRectangle(brush, plot.Left + index * slot + slot / 4, Math.Min(y0, y1), Math.Max(1, slot / 2), Math.Abs(y0 - y1));
                         index++;
                     }
