@@ -74,10 +74,25 @@ internal abstract class DeviceFormBase<TDevice> : RadioControllerBase
 
     public override void Initialize(GenericDevice device)
     {
-        this.device = (TDevice)device;
-        controller = DeviceController.Create(device);
+        this.device = device as TDevice ?? Adopt(device);
+        controller = DeviceController.Create(this.device);
         InitializeDevice();
         AttachMetricEvents();
+    }
+
+    /// <summary>
+    /// A model name that a fixed class and this view's JSON-defined class both claim loads from
+    /// storage as the fixed class: the view takes it as its own class, with the stored id, parent,
+    /// settings and values.
+    /// </summary>
+    private static TDevice Adopt(GenericDevice stored)
+    {
+        var device = new TDevice();
+        device.SetId(stored.Id);
+        device.SetParentId(stored.ParentId);
+        device.SetDeviceConfig(stored.Config);
+        device.SetValues(stored.MetricValues, stored.CustomizationEntry, true);
+        return device;
     }
 
     /// <summary>

@@ -103,6 +103,6 @@ internal static class ElementExtension
 /// <summary>
 /// A GE Orbit that has not been read yet, handed to the view's actions in place of the stored one.
 /// </summary>
-internal sealed class NewGEOrbitDynDevice : JALVATRA.RadioTools.Devices.v2.Dynamic.Models.GEOrbitDynDevice
+internal sealed class NewGEOrbitDynDevice : JALVATRA.RadioTools.Devices.v2.Dynamic.Models.GEOrbitDynamicDevice
 {
 }

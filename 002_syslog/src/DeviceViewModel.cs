@@ -14,7 +14,7 @@ using JALVATRA.RadioTools.Core;
 using JALVATRA.RadioTools;
 using Renci.SshNet;
 
-internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynDevice>
+internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynamicDevice>
 {
     /// <summary>
     /// Toggled from HandleDeviceMetricValueSet: it is shown only while some cfgStatus value is
@@ -62,7 +62,7 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynDevi
             this.ApplyModulatorConfig)
                 .Update(false, AppContext.IsMasterUser());
 
-        this.CreateFuncUIAction(ActionItem.Keys.NameKeyG, () => new GEOrbitDynDevice());
+        this.CreateFuncUIAction(ActionItem.Keys.NameKeyG, () => new GEOrbitDynamicDevice());
         // This string must stay identical to the one in RequestApplyModulatorConfigToServer, or
         // the label click resolves to no action.
         this.RegisterAction("APPLY_MODULATOR_CONFIG_TO_SERVER", this.ApplyModulatorConfigToServer);

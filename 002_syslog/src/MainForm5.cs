@@ -189,7 +189,7 @@ public sealed class MainForm5 : Form
                 }
 
                 // IP
-                var ipAssigner = device as GEOrbitDynDevice;
+                var ipAssigner = device as GEOrbitDynamicDevice;
                 if (ipAssigner != null)
                 {
                     ipAddress = SelectWanIpAddress(ipAssigner, controller);
@@ -351,7 +351,7 @@ public sealed class MainForm5 : Form
         return device;
     }
 
-    private string SelectWanIpAddress(GEOrbitDynDevice ipAssigner, DeviceController controller)
+    private string SelectWanIpAddress(GEOrbitDynamicDevice ipAssigner, DeviceController controller)
     {
         var ipAddresses = controller
             .ReadMetricValues(new ReadMetricRequest(ipAssigner.LookupMetric(StringTable.bpv(-2109212789)), null) { ReadChildMetricFilter = (metric, value) => metric.Name.Contains("IP") })

@@ -104,9 +104,7 @@ namespace RadioTools.Tests
         public void ManagerListsDevicesByKindOpensTheViewAndWritesAnEditedValue()
         {
             var stored = new List<GenericDevice>();
-            AppContext.GetSettings().SierraWireless.Enabled = true;
             AppContext.GetSettings().Cambium.Enabled = true;
-            Stored(new SierraLS300Device(), "Fixed radio", "Sierra Wireless Streamline", snmpd.Port, stored);
             Stored((DynamicSnmpDevice)GenericDevice.Create("Cambium670"), "JSON radio", "Cambium PTP", snmpd.Port, stored);
             try
             {
@@ -114,9 +112,6 @@ namespace RadioTools.Tests
                 {
                     var manager = Manager(host);
                     var hierarchy = manager.GetHierarchy();
-                    hierarchy.SelectedKind = RadioKind.SierraWireless;
-                    var fixedTree = (RadTreeView)FormDriver.Call(hierarchy, "GetTreeViewByKind", RadioKind.SierraWireless);
-                    Assert.Equal(new[] { "Fixed radio" }, fixedTree.Nodes.Cast<RadTreeNode>().Select(n => n.Text));
                     hierarchy.SelectedKind = RadioKind.Cambium;
                     var tree = (RadTreeView)FormDriver.Call(hierarchy, "GetTreeViewByKind", RadioKind.Cambium);
                     Assert.Equal(new[] { "JSON radio" }, tree.Nodes.Cast<RadTreeNode>().Select(n => n.Text));
@@ -143,6 +138,40 @@ namespace RadioTools.Tests
                 Remove(stored);
             }
         }
+        /// <summary>
+        /// Sierra-LS300 and RADWIN load from storage as the fixed classes that share their names with
+        /// the JSON-defined ones the views take; Orbit's view takes the class stored for its name.
+        /// </summary>
+        [Fact]
+        public void StoredModelsOfSharedNamesOpenTheirViewsOnADoubleClick()
+        {
+            var stored = new List<GenericDevice>();
+            var kinds = new Dictionary<string, RadioKind> { { "Sierra-LS300", RadioKind.SierraWireless }, { "RADWIN", RadioKind.Radwin }, { "Orbit", RadioKind.LanExtended } };
+            AppContext.GetSettings().SierraWireless.Enabled = AppContext.GetSettings().Radwin.Enabled = AppContext.GetSettings().LanExtended.Enabled = true;
+            foreach (var model in kinds.Keys)
+                Stored((SnmpDevice)GenericDevice.Create(model), model + " radio", RadioKindItem.KnownItems.Single(k => k.Kind == kinds[model]).RadioTypes.First(), snmpd.Port, stored);
+            try
+            {
+                using (var host = new Form())
+                {
+                    var manager = Manager(host);
+                    foreach (var kind in kinds.Values)
+                    {
+                        manager.GetHierarchy().SelectedKind = kind;
+                        var tree = (RadTreeView)FormDriver.Call(manager.GetHierarchy(), "GetTreeViewByKind", kind);
+                        tree.SelectedNode = tree.Nodes.Cast<RadTreeNode>().Single();
+                        FormDriver.Call(manager, "OpenSelectedDevice");
+                        var page = manager.GetController().GetDisplayControls().OfType<DevicePage>().First();
+                        Assert.Equal(Location(), Row(page, "sysLocation:").ValueBox.Text);
+                    }
+                }
+            }
+            finally
+            {
+                Remove(stored);
+            }
+        }
+
         private static RadioManagerForm Manager(Form host)
         {
             var manager = new RadioManagerForm { Dock = DockStyle.Fill };
