@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text;
 using JALVATRA.RadioTools.Navigation;
@@ -67,6 +72,34 @@ namespace RadioTools.Tests
             Assert.Equal(1, parser.SentenceCount());
             parser.FeedBytes(Encoding.ASCII.GetBytes("$" + body + "*" + ((byte)(checksum ^ 1)).ToString("X2") + "\r\n"));
             Assert.Equal(1, parser.SentenceCount());
+        }
+
+        [Fact]
+        public void EachPublishedFixHasTheTimeAndSpeedOfItsOwnPosition()
+        {
+            // A drive speeding up, a point every 4 s, as the GPS stand-in sends it (GGA, GSA, GSV, RMC a point).
+            string dir = StandIn.TempDir(), track = Path.Combine(dir, "track.csv"), nmea = Path.Combine(dir, "drive.nmea");
+            var points = Enumerable.Range(0, 7).Select(i => new { Latitude = 48.1 + 0.0001 * i * (i + 1), Time = new TimeSpan(10, 0, i * 4) }).ToList();
+            File.WriteAllLines(track, points.Select(p => string.Format(CultureInfo.InvariantCulture, "{0:F6},11.5,2024-05-01T{1}", p.Latitude, p.Time)));
+            Process.Start(new ProcessStartInfo("python3", $"stubs/gps/nmea_track.py {track} --interval 0 --out {nmea}") { WorkingDirectory = StandIn.Root, UseShellExecute = false }).WaitForExit();
+            // Each point's speed: the speed field of its RMC sentence.
+            var speeds = File.ReadLines(nmea).Where(l => l.StartsWith("$" + StringTable.ToOid(199334909))).Select(l => double.Parse(l.Split(new[] { Separator }, StringSplitOptions.None)[6], CultureInfo.InvariantCulture)).ToList();
+
+            // The survey's replay of the sentences through the serial client's reading, at the shortest refresh interval.
+            var client = new FakeNMEAFileDataClient(nmea, 1);
+            var fixes = new ConcurrentQueue<Tuple<GPGGAData, GPRMCData>>();
+            client.DataUpdated += (s, e) => fixes.Enqueue(Tuple.Create(client.GPGGAData, client.GPRMCData));
+            client.Connect();
+            bool published = FormDriver.WaitFor(() => fixes.Count >= 3, 10000);
+            client.Disconnect();
+            Directory.Delete(dir, true);
+            Assert.True(published);
+            Assert.All(fixes, f =>
+            {
+                int i = points.FindIndex(p => Math.Abs(p.Latitude - f.Item1.Latitude) < 1e-5);
+                Assert.Equal(points[i].Time, new TimeSpan(f.Item2.Hour, f.Item2.Minute, f.Item2.Second));
+                Assert.Equal(speeds[i], f.Item2.GroundSpeed);
+            });
         }
     }
 }

@@ -10,9 +10,10 @@ namespace JALVATRA.RadioTools.Navigation
 	/// <summary>
 	/// NMEA 0183 client of a GPS receiver on a serial port (4800 baud, 8N1). A reading thread
 	/// takes the port's sentences one line at a time; a sentence whose checksum matches goes to
-	/// the <see cref="NmeaParser"/>. Every refresh interval (in seconds) with new sentences, the
-	/// parsed fix, DOP, satellites and date become the client's data and DataUpdated is raised on
-	/// the reading thread. Connect throws when the port cannot be opened.
+	/// the <see cref="NmeaParser"/>. Every refresh interval (in seconds) with new sentences, once a
+	/// fix's GGA and RMC (same time) are in, the parsed fix, DOP, satellites and date become the
+	/// client's data and DataUpdated is raised on the reading thread. Connect throws when the port
+	/// cannot be opened.
 	/// </summary>
 	public class GPSSerialClient : INMEADataClient
 	{
@@ -125,7 +126,9 @@ namespace JALVATRA.RadioTools.Navigation
 					LastData = line.Trim();
 					pending = true;
 				}
-				if (pending && (DateTime.Now - lastPublish).TotalSeconds >= RefreshInterval)
+				// A fix is published once its sentences are in: its GGA and RMC carry the same time.
+				if (pending && parser.Gga.Hour == parser.Rmc.Hour && parser.Gga.Minute == parser.Rmc.Minute && parser.Gga.Second == parser.Rmc.Second
+					&& (DateTime.Now - lastPublish).TotalSeconds >= RefreshInterval)
 				{
 					Publish();
 				}
