@@ -101,7 +101,7 @@ namespace RadioTools.Tests
         }
 
         [Fact]
-        public void ManagerListsDevicesByKindOpensTheViewAndWritesAnEditedValue()
+        public void ManagerListsDevicesByKindAndOpensTheView()
         {
             var stored = new List<GenericDevice>();
             AppContext.GetSettings().Cambium.Enabled = true;
@@ -122,15 +122,6 @@ namespace RadioTools.Tests
                     // The model scales its CINR reading (125 in snmpd) by 0.1.
                     Assert.Equal("12.5", Row(page, "S17713_11_CP_CINR_dB:").ValueBox.Text);
                     Assert.Equal(BaseSnmp.ResultToString(snmpd.V2c("private").Get("1.3.6.1.2.1.1.5.0")), Row(page, "sysName:").ValueBox.Text);
-
-                    var location = Row(page, "sysLocation:");
-                    Answer(() => location.HelpIconButton.PerformClick(), dialog =>
-                    {
-                        All(dialog).OfType<LengthLimitedTextBox>().Single().Controls.OfType<RadTextBox>().Single().Text = "Shelf 9";
-                        All(dialog).OfType<RadButton>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
-                    });
-                    Assert.Equal("Shelf 9", Location());
-                    Assert.Equal("Shelf 9", location.ValueBox.Text);
                 }
             }
             finally
@@ -186,11 +177,10 @@ namespace RadioTools.Tests
         }
 
         [Fact]
-        public void BackupWritesTheDeviceToAFileThatRestoreWritesBack()
+        public void EditedValueIsBackedUpToAFileThatRestoreWritesBack()
         {
             var stored = new List<GenericDevice>();
-            var device = Stored((DynamicSnmpDevice)GenericDevice.Create("Cambium670"), "Backed up", "Cambium PTP", snmpd.Port, stored);
-            snmpd.V2c("private").Set(SysLocation, new OctetString("Hut 3"));
+            var device = Stored((DynamicSnmpDevice)GenericDevice.Create("Kinetics-Pointlink"), "Backed up", "Cambium PTP", snmpd.Port, stored);
             string backup = null;
             try
             {
@@ -198,6 +188,14 @@ namespace RadioTools.Tests
                 {
                     var manager = Manager(host);
                     manager.OpenDevice(device);
+                    var location = Row((DevicePage)manager.GetController().GetDisplayControls().Single(), "sysLocation:");
+                    Answer(() => location.HelpIconButton.PerformClick(), dialog =>
+                    {
+                        All(dialog).OfType<LengthLimitedTextBox>().Single().Controls.OfType<RadTextBox>().Single().Text = "Hut 3";
+                        All(dialog).OfType<RadButton>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+                    });
+                    Assert.Equal("Hut 3", Location());
+                    Assert.Equal("Hut 3", location.ValueBox.Text);
                     Tool(manager, "Backup");
                     backup = manager.GetStatus();
                     Assert.Equal(Path.Combine(Environment.CurrentDirectory, "ConfigurationBackups"), Path.GetDirectoryName(backup));
