@@ -129,6 +129,7 @@ namespace RadioTools.Tests
                 Remove(stored);
             }
         }
+
         /// <summary>
         /// Sierra-LS300 and RADWIN load from storage as the fixed classes that share their names with
         /// the JSON-defined ones the views take; Orbit's view takes the class stored for its name.
@@ -162,7 +163,6 @@ namespace RadioTools.Tests
                 Remove(stored);
             }
         }
-
         private static RadioManagerForm Manager(Form host)
         {
             var manager = new RadioManagerForm { Dock = DockStyle.Fill };
