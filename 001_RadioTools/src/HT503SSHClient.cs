@@ -760,11 +760,11 @@ internal sealed class UiPageState {
 		this.handler = value;
 	}
 	/// <summary>
-	/// When the page is unset or the text is blank, the name comes from the text with the prefix
+	/// When the page is unset and the text is not blank, the name comes from the text with the prefix
 	/// removed. Otherwise it is the enum member name of the page.
 	/// </summary>
 	public string GetDisplayName() {
-		if (this.Page() == UIPage.Unset || string.IsNullOrWhiteSpace(this.Text())) {
+		if (this.Page() == UIPage.Unset && !string.IsNullOrWhiteSpace(this.Text())) {
 			// On this path the Text must be non-null, and the Prefix must be non-null and
 			// non-empty. string.Replace throws on a null or empty old value.
 			return this.Text().Replace(Prefix(), string.Empty);
