@@ -22,7 +22,7 @@ internal class HexFloatMapper : IValueMapper
         try
         {
             float result = Hex.ConvertToFloat(Value);
-            return result.ToString(StringTable.ToOid(199477205));
+            return result.ToString(StringTable.ToOid(199477205), CultureInfo.InvariantCulture);
         }
         catch
         {

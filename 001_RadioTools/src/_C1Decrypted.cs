@@ -405,7 +405,7 @@ internal sealed class DecimalTenthMapper : IValueMapper
 		{
 			return value;
 		}
-		return (result / new decimal(10)).ToString(StringTable.ToOid(199362200));
+		return (result / new decimal(10)).ToString(StringTable.ToOid(199362200), CultureInfo.InvariantCulture);
 	}
 
 	public string ConvertToData(string value, MappingContext context)
@@ -1411,7 +1411,7 @@ internal sealed class PercentMapper : IValueMapper
 		{
 			return value;
 		}
-		return (result / new decimal(100)).ToString(StringTable.ToOid(199371191));
+		return (result / new decimal(100)).ToString(StringTable.ToOid(199371191), CultureInfo.InvariantCulture);
 	}
 
 	public string ConvertToData(string value, MappingContext context)
