@@ -178,8 +178,8 @@ namespace JALVATRA.RadioTools.Common
 					moduleColumns = new List<string>();
 
 					// Substring(1) removes the leading '#' that GenerateHeaders writes. The header
-					// is split on '|' here, not on DELIMITER.
-					moduleColumns.AddRange(line.Trim().Substring(1).Split('|').Select(t => t.Trim()));
+					// is split on DELIMITER, the same as the data lines.
+					moduleColumns.AddRange(line.Trim().Substring(1).Split(new string[] { DeviceFileColumns.DELIMITER }, StringSplitOptions.None).Select(t => t.Trim()));
 				}
 				// Lines starting with '#', the header included, are never read as entries.
 				if (!line.Trim().StartsWith("#") && moduleColumns != null)
