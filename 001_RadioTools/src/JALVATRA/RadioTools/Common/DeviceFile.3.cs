@@ -14,17 +14,18 @@ namespace JALVATRA.RadioTools.Common
             var allDevices = ReadDeviceList().ToList();
 
             var devices = allDevices.Where(d => IsRootDevice(d, rootAddress)).ToList();
+            var seen = new HashSet<string[]>(devices);
 
             for (int i = 0; i < devices.Count; i++)
             {
                 yield return devices[i];
 
                 // A device that matches as a child of more than one parent, or of its own
-                // descendant, is added again, so duplicates or an endless walk are possible with
-                // such data.
+                // descendant, is added only once, so each device is yielded once and the walk
+                // ends with such data.
                 var children = allDevices.Where(d => IsChildDevice(d, devices[i]));
 
-                devices.AddRange(children);
+                devices.AddRange(children.Where(seen.Add));
             }
         }
     }
