@@ -30,11 +30,12 @@ namespace JALVATRA.RadioTools.Common
             {
                 yield return results[i];
 
-                // A row appears again each time it is matched, and rows that refer to one another
-                // in a cycle keep the loop from ending.
+                // A row is added only once, so rows that refer to one another in a cycle do not
+                // keep the loop from ending.
                 var q1 = allRows.Where(r => string.Equals(r[14],
                                                           StringPartitioner.GetRadioKindString(string.Concat(results[i][2], "_", results[i][3])),
-                                                          StringComparison.CurrentCultureIgnoreCase));
+                                                          StringComparison.CurrentCultureIgnoreCase)
+                                            && !results.Contains(r)).ToList();
                 results.AddRange(q1);
             }
         }
