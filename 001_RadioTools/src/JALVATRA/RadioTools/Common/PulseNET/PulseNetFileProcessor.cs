@@ -23,6 +23,9 @@ namespace JALVATRA.RadioTools.Common.PulseNET
 		// storage for device row lookups by key
 		private Dictionary<string, string[]> rowCache = new Dictionary<string, string[]>();
 
+		// parent keys currently being followed by DetermineDeviceType
+		private readonly HashSet<string> resolvingParentKeys = new HashSet<string>();
+
 		/// <summary>
 		/// Constructs a <see cref="PulseNetFileProcessor"/>
 		/// </summary>
@@ -213,23 +216,30 @@ namespace JALVATRA.RadioTools.Common.PulseNET
 					var newIndex = row[Converters.A1NameToNumber(StringTable.ToOid(199478883))];
 
 					// we go one level deeper to see if the referenced row names a more specific type
-					if (!string.IsNullOrWhiteSpace(newIndex))
+					if (!string.IsNullOrWhiteSpace(newIndex) && resolvingParentKeys.Add(newIndex))
 					{
-						// The referenced row comes from the raw rows, so it is neither padded nor
-						// quote-trimmed like the current row. If no row has that key, or the
-						// nested lookup finds no type, this block's default type is used.
-						var args = FindRowByKey(newIndex);
-
-						if (args != null)
+						try
 						{
-							// The recursion can run again from the referenced row if that row
-							// carries the same exact value, so each extra level costs one more
-							// search through the rows.
-							var tmpIndex = DetermineDeviceType(args);
-							if (!string.IsNullOrWhiteSpace(tmpIndex))
+							// The referenced row comes from the raw rows, so it is neither padded nor
+							// quote-trimmed like the current row. If no row has that key, or the
+							// nested lookup finds no type, this block's default type is used.
+							var args = FindRowByKey(newIndex);
+
+							if (args != null)
 							{
-								return tmpIndex;
+								// The recursion can run again from the referenced row if that row
+								// carries the same exact value, so each extra level costs one more
+								// search through the rows.
+								var tmpIndex = DetermineDeviceType(args);
+								if (!string.IsNullOrWhiteSpace(tmpIndex))
+								{
+									return tmpIndex;
+								}
 							}
+						}
+						finally
+						{
+							resolvingParentKeys.Remove(newIndex);
 						}
 					}
 				}
@@ -328,7 +338,7 @@ namespace JALVATRA.RadioTools.Common.PulseNET
 				if (args.Length < 3)
 					continue;
 
-				if (!key.Equals(args[Converters.A1NameToNumber(StringTable.ToOid(199479230))]))
+				if (!key.Equals(args[Converters.A1NameToNumber(StringTable.ToOid(199479230))].Trim('"')))
 					continue;
 
 				return args;
@@ -474,7 +484,7 @@ namespace JALVATRA.RadioTools.Common.PulseNET
 			metrics.Add(SnmpDevice.Metrics.IpAddress, StringTable.ToOid(199478342));
 			metrics.Add(SnmpDevice.Metrics.IpPort, (val, row) => PortAssignment(val, row));
 			metrics.Add(SnmpDevice.Metrics.SnmpReadCommunity, StringTable.ToOid(199477284));
-			metrics.Add(SnmpDevice.Metrics.SnmpWriteCommunity, (val, row) => PortAssignment(val, row));
+			metrics.Add(SnmpDevice.Metrics.SnmpWriteCommunity, StringTable.ToOid(199477284));
 			// In CreateDevice this parameter receives the detected device type, which
 			// ResolveSnmpVersion uses to rule out v2 and v3.
 			metrics.Add(SnmpDevice.Metrics.SnmpVersion, (val, row) => ResolveSnmpVersion(row, ipAddress).ToString());
