@@ -113,6 +113,9 @@ namespace JALVATRA.RadioTools.Common
 
             List<RadioHierarchyItem> result = new List<RadioHierarchyItem>();
             Logger.Trace("Enter BuildHierachy");
+            mDictDeviceIdToItems.Clear();
+            mDictDeviceNameToItems.Clear();
+            mDictDeviceSerialToItems.Clear();
 
             mDevices.ForEach((p) =>
             {

@@ -55,6 +55,8 @@ namespace JALVATRA.RadioTools.Common
         private void StorePairedDevices()
         {
             m_DeviceSerialParent.Clear();
+            m_DevicesByName.Clear();
+            m_DevicesBySerial.Clear();
             foreach (string[] d in m_Devices)
             {
                 string name = d[DeviceFile.COLUMN_NAME];
