@@ -22,7 +22,7 @@ namespace JALVATRA.RadioTools.Common
             ISnmpMessage lastReport = report;
             // Only refOid-or-tableOid is compared against each returned Id string, so a walk stays
             // within that subtree even when tableOid is a different starting point.
-            string refValue = string.Format(CultureInfo.InvariantCulture, "The value of Id: '{0}'", refOid ?? tableOid);
+            string refValue = string.Format(CultureInfo.InvariantCulture, "{0}.", refOid ?? tableOid);
             string unchanged = string.Format(CultureInfo.InvariantCulture, "{0}", refOid ?? tableOid);
 
             IList<Variable> returnVars;
@@ -88,7 +88,7 @@ namespace JALVATRA.RadioTools.Common
             Variable lastVar = null;
             Variable seed = new Variable(tableOid);
             Variable nextVar = seed;
-            string refValue = string.Format(CultureInfo.InvariantCulture, "The value of Id: '{0}'", refOid ?? tableOid);
+            string refValue = string.Format(CultureInfo.InvariantCulture, "{0}.", refOid ?? tableOid);
 
             Logger.Trace("refValue: '{0}', unchanged: '{1}'", tableOid.ToString(), refValue);
 
@@ -151,7 +151,7 @@ namespace JALVATRA.RadioTools.Common
             Variable lastVar = null;
             Variable seed = new Variable(tableOid);
             Variable nextVar = seed;
-            string refValue = string.Format(CultureInfo.InvariantCulture, "The value of Id: '{0}'", refOid ?? tableOid);
+            string refValue = string.Format(CultureInfo.InvariantCulture, "{0}.", refOid ?? tableOid);
 
             while (true)
             {
