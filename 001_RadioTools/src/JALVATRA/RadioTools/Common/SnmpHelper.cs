@@ -29,28 +29,28 @@ namespace JALVATRA.RadioTools.Common
     private static Logger log = LogManager.GetLogger(nameof(SnmpHelper));
     /// <summary>
     /// Maps a sensor scale code to its prefix and a multiplier. A reading is multiplied by the
-    /// factor to get base units, so code 7 (mega) uses 1e-006 here. Code 9 means no prefix with
+    /// factor to get base units, so code 7 (micro) uses 1e-006 here. Code 9 means no prefix with
     /// factor 1, and codes outside 1 to 17 have no entry.
     /// </summary>
     private static readonly Dictionary<int, Tuple<string, double>> sensorScales = new Dictionary<int, Tuple<string, double>>()
     {
-      { 1, new Tuple<string, double>("yotta", 1e-024) },
-      { 2, new Tuple<string, double>("zetta", 1e-021) },
-      { 3, new Tuple<string, double>("exa",   1e-018) },
-      { 4, new Tuple<string, double>("peta",  1e-015) },
-      { 5, new Tuple<string, double>("tera",  1e-012) },
-      { 6, new Tuple<string, double>("giga",  1e-009) },
-      { 7, new Tuple<string, double>("mega",  1e-006) },
-      { 8, new Tuple<string, double>("kilo",  1e-003) },
+      { 1, new Tuple<string, double>("yocto", 1e-024) },
+      { 2, new Tuple<string, double>("zepto", 1e-021) },
+      { 3, new Tuple<string, double>("atto",  1e-018) },
+      { 4, new Tuple<string, double>("femto", 1e-015) },
+      { 5, new Tuple<string, double>("pico",  1e-012) },
+      { 6, new Tuple<string, double>("nano",  1e-009) },
+      { 7, new Tuple<string, double>("micro", 1e-006) },
+      { 8, new Tuple<string, double>("milli", 1e-003) },
       { 9, new Tuple<string, double>(string.Empty, 1) },
-      { 10, new Tuple<string, double>("milli",  1e+003) },
-      { 11, new Tuple<string, double>("micro",  1e+006) },
-      { 12, new Tuple<string, double>("nano",   1e+009) },
-      { 13, new Tuple<string, double>("pico",   1e+012) },
-      { 14, new Tuple<string, double>("femto",  1e+015) },
-      { 15, new Tuple<string, double>("atto",   1e+018) },
-      { 16, new Tuple<string, double>("zepto",  1e+021) },
-      { 17, new Tuple<string, double>("yocto",  1e+024) },
+      { 10, new Tuple<string, double>("kilo",   1e+003) },
+      { 11, new Tuple<string, double>("mega",   1e+006) },
+      { 12, new Tuple<string, double>("giga",   1e+009) },
+      { 13, new Tuple<string, double>("tera",   1e+012) },
+      { 14, new Tuple<string, double>("peta",   1e+015) },
+      { 15, new Tuple<string, double>("exa",    1e+018) },
+      { 16, new Tuple<string, double>("zetta",  1e+021) },
+      { 17, new Tuple<string, double>("yotta",  1e+024) },
     };
     #endregion
 
@@ -294,9 +294,12 @@ namespace JALVATRA.RadioTools.Common
 
         if (!finished)
         {
-          // The community argument is forwarded here, but the bulk call sends it as a username
-          // under SNMPv3.
-          if (!TryGetNextVariable(version, endpoint, community, list[list.Count - 1], timeout, out next))
+          // The community argument is forwarded here, and under SNMPv3 it is sent as a username,
+          // as in the bulk call.
+          bool gotNext = version == VersionCode.V3
+              ? TryGetNextVariableV3(version, endpoint, community, list[list.Count - 1], timeout, maxRepetitions, privacy, ref report, out next)
+              : TryGetNextVariable(version, endpoint, community, list[list.Count - 1], timeout, out next);
+          if (!gotNext)
           {
             finished = true;
             log.Trace("OID: {0} no further OIDs to query", lastOid);
@@ -348,8 +351,8 @@ namespace JALVATRA.RadioTools.Common
       if (error != ErrorCode.NoError)
         log.Trace("NON-ZERO SNMP ERROR.....{0}", error);
 
-      // Only NoSuchName stops the walk.
-      bool hasError = error == ErrorCode.NoSuchName;
+      // NoSuchName or an end-of-MIB value stops the walk.
+      bool hasError = error == ErrorCode.NoSuchName || reply.Variables[0].Data.TypeCode == SnmpType.EndOfMibView;
       result = hasError ? null : reply.Variables[0];
       return !hasError;
     }
@@ -397,7 +400,7 @@ namespace JALVATRA.RadioTools.Common
       // The last request sent becomes the report for the next call.
       report = request;
       ISnmpPdu pdu = reply.Pdu();
-      bool hasError = pdu.ErrorStatus.ToErrorCode() == ErrorCode.NoSuchName;
+      bool hasError = pdu.ErrorStatus.ToErrorCode() == ErrorCode.NoSuchName || pdu.Variables[0].Data.TypeCode == SnmpType.EndOfMibView;
       result = hasError ? null : pdu.Variables[0];
       return !hasError;
     }
