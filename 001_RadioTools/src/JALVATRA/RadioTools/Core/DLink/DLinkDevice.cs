@@ -132,14 +132,16 @@ namespace JALVATRA.RadioTools.Core.DLink {
                 }
 
                 try {
-                    Put(DLinkRegisters.Wakeup, wakeupValue, awakeDelay);
+                    bool acknowledged = Put(DLinkRegisters.Wakeup, wakeupValue, awakeDelay);
                     Thread.Sleep(200);
 
                     if (this._terminal.IsDataAvailable()) {
                         this._terminal.Read();
                     }
 
-                    return true;
+                    if (acknowledged) {
+                        return true;
+                    }
                 } catch (InteractiveModeException) {
                     // Get out of interactive mode.
                     this._terminal.SendSymbols("!\r");
