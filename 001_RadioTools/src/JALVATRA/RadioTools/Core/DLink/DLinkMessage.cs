@@ -153,7 +153,7 @@ namespace JALVATRA.RadioTools.Core.DLink {
 
             string type = rawData[0].ToString();
 
-            if (!new string[] {TYPE_GET, TYPE_PUT, TYPE_SUCCESS, TYPE_FAILURE}.Contains(type, StringComparer.OrdinalIgnoreCase)) {
+            if (!new string[] {TYPE_GET, TYPE_PUT, TYPE_SUCCESS, TYPE_FAILURE, TYPE_SIGNAL}.Contains(type, StringComparer.OrdinalIgnoreCase)) {
                 if (throwExceptions) {
                     throw new ArgumentException(@"Unknown message type received. Only signal, get, success, and a failure types allowed.");
                 }
@@ -161,9 +161,14 @@ namespace JALVATRA.RadioTools.Core.DLink {
                 return null;
             }
 
-            int length = Convert.ToInt32(rawData.Substring(3, 4), 16);
+            int length, register;
             bool alt = rawData[7] == '8' && rawData.Length >= 11;
-            int register = Convert.ToInt32(rawData.Substring(alt ? 8 : 7, alt ? 3 : 2), 16);
+            try {
+                length = Convert.ToInt32(rawData.Substring(3, 4), 16);
+                register = Convert.ToInt32(rawData.Substring(alt ? 8 : 7, alt ? 3 : 2), 16);
+            } catch (FormatException) when (!throwExceptions) {
+                return null;
+            }
 
             // Get the position of the data hex chars
             int split = alt ? 11 : 9;
