@@ -22,10 +22,10 @@ namespace JALVATRA.RadioTools.Devices
             if (Regex.IsMatch(value, @"VALUE:\s+0x") ||
                 Regex.IsMatch(value, @"VALUE\s+0x"))
             {
-                // Only the "VALUE: 0x" prefix with a single space is stripped, although the test
-                // above also accepts other spacing. Zero bytes are dropped before decoding, so
+                // The "VALUE: 0x" prefix is stripped with any spacing the test above accepts.
+                // Zero bytes are dropped before decoding, so
                 // padding in the value does not reach the text.
-                var newValue = Hex.ConvertToBytes(value.Replace("VALUE: 0x", String.Empty)).Where(b => b != 0x00).ToArray();
+                var newValue = Hex.ConvertToBytes(Regex.Replace(value, @"VALUE:?\s+0x", String.Empty)).Where(b => b != 0x00).ToArray();
                 return Encoding.ASCII.GetString(newValue);
             }
 
