@@ -988,7 +988,7 @@ namespace JALVATRA.RadioTools.Devices
             // table." line.
             var vTableBodyRegex =
                 new Regex(
-                    @"(?<begin>(national\s+nr\s+address\s+comp\s+type\s+comp\s+option\s+State\s+Status\s+fw\s+ver\s+sw\s+ver\s+conf\s+ver)(\s+-+){5})(?<body>[^Fail]+)End of the component type table.");
+                    @"(?<begin>(national\s+nr\s+address\s+comp\s+type\s+comp\s+option\s+State\s+Status\s+fw\s+ver\s+sw\s+ver\s+conf\s+ver)(\s+-+){5})(?<body>[\s\S]+)End of the component type table.");
 
             var match = vTableBodyRegex.Match(rawOutput);
             if (!match.Success)
