@@ -21,7 +21,7 @@ namespace JALVATRA.RadioTools.Devices
 
         #region Diagnostics mode (SerialDeviceController)
         // A command is its name and CR; the unit answers with the name, then "value=VALUE fault=00 OK"
-        // on the next line (GetResponseValue cuts the last six characters, "=00 OK"). A write
+        // on the next line (GetResponseValue cuts " OK" and a zero fault field). A write
         // "NAME=VALUE" is answered with its echo, then YES (or Y) and the prompt '>'. The setup dump
         // (CallScmd) holds one name and value pair per setting, the pairs separated by blank lines.
         // The zone table (ZoneDataQueryCmd) has one line per counter: "Tx|Rx|Error NETWORK Y|N
@@ -47,7 +47,7 @@ namespace JALVATRA.RadioTools.Devices
         public const string Zero = "0";
 
         public static readonly string[] NewLineDelimiters = { "\r\n", "\r", "\n" };
-        /// <summary>The " fault" left after GetResponseValue cut the status off a reply.</summary>
+        /// <summary>A " fault" left at the end of a reply's value.</summary>
         public const string Pattern1 = @"\s*fault$";
         /// <summary>Put before a command name to remove its echo (with or without the '!').</summary>
         public const string Pattern2 = "!?";
@@ -170,19 +170,18 @@ namespace JALVATRA.RadioTools.Devices
             // Strip off the "OK" if it's been passed here.
             if (rawResponse.EndsWith(" OK"))
             {
-                // Removes six characters, which covers the space before "OK" as well. For example,
+                // Removes three characters, which covers the space before "OK" as well. For example,
                 // "value=5 fault=0 OK" becomes "value=5 fault=0" and is then shortened further
                 // below.
-                rawResponse = rawResponse.Substring(0, rawResponse.Length - 6);
+                rawResponse = rawResponse.Substring(0, rawResponse.Length - 3);
             }
 
-            // Strip off the "fault=0" if it's been passed here.
-            if (rawResponse.EndsWith("=0"))
+            // Strip off the "fault=0" (or "fault=00") if it's been passed here.
+            if (rawResponse.EndsWith(" fault=0") || rawResponse.EndsWith(" fault=00"))
             {
-                // Removes three characters so that the "fault=0" check above leaves only "value=5
-                // fault" for the next step. That text still splits on the first separator, giving
-                // "5 fault" after trimming.
-                rawResponse = rawResponse.Substring(0, rawResponse.Length - 3);
+                // Removes the fault field so that only "value=5" is left for the next step. That
+                // text splits on the first separator, giving "5" after trimming.
+                rawResponse = rawResponse.Substring(0, rawResponse.LastIndexOf(" fault=", StringComparison.Ordinal));
             }
 
             // Now strip off the prefixed key
