@@ -25,6 +25,8 @@ namespace JALVATRA.RadioTools.Devices.Storage
 		{
 			// Devices whose c6c equals manufacturerId come first, in input order.
 			var modeFilteredList = System.Linq.Enumerable.Where(devices, device => device.c6c == manufacturerId).ToList();
+			if (modeFilteredList.Count == 0)
+				modeFilteredList.AddRange(System.Linq.Enumerable.Where(devices, y => !modeFilteredList.Contains(y) && !System.Linq.Enumerable.Any(y.c68, x => x.c69 == manufacturerId) && y.c6c != manufacturerId));
 			for (int index = 0; index < modeFilteredList.Count; index++)
 			{
 				// The list grows while it is iterated, so the loop also reaches the appended
