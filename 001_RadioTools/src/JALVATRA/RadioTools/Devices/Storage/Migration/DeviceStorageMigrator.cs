@@ -36,16 +36,13 @@ namespace JALVATRA.RadioTools.Devices.Storage.Migration
             if (newStorage.StorageExists(false))
                 throw new System.InvalidOperationException("New storage already exists, migration skipped.");
 
-            // The new store is created before the legacy check, so a missing legacy store throws
-            // but leaves an empty new store behind; later calls then report no migration needed.
-            newStorage.CreateStorage();
-
             var legacyStorage = DeviceStorageFactory.OpenLegacyStorage();
             if (!legacyStorage.StorageExists(false))
                 throw new System.InvalidOperationException("Legacy storage does not exist, nothing to migrate.");
 
-            // Devices are saved to the new store before the legacy store is backed up and deleted,
-            // so a failure here leaves the legacy data untouched.
+            // The new store is first written when the migrated devices are saved, before the legacy
+            // store is backed up and deleted, so a failure here leaves no new store and the legacy
+            // data untouched, and later calls still report that migration is needed.
             var oldIdToNewId = MigrateHierarchyAndEntities(newStorage, legacyStorage);
 
             DeviceStorageFactory.CreateBackup(legacyStorage);
