@@ -118,7 +118,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
 			//make sure we don't have a divide by zero... 
 			if (previousValue == 0.0m)
 			{
-				return "-8.343";
+				return Messages.NA;
 			}
 
 			decimal currentValue;
