@@ -120,7 +120,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
                         __logger.Info(Messages.ReadingMetricFromCache, metric.Metric.GetSafeMetricName(), modifier);
 
                         // Create the result set from the cached values
-                        results = (from c in Enumerable.Repeat(new ReadMetricResult(metric.Metric, true, cached), 1) select c).ToList();
+                        results = (from c in Enumerable.Repeat(new ReadMetricResult(metric.Metric, true, cached, metric.MetricModificatorValue, 0, null), 1) select c).ToList();
                     }
                 }
                 catch (Exception ex)
@@ -154,9 +154,9 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
                         hastestedresult = true;
                     }
 
-                    // Values served from the cache are not cached again; device values, including
-                    // failed reads, are cached under their own metric and modifier.
-                    if (!isRead)
+                    // Values served from the cache and failed reads are not cached; successful
+                    // device values are cached under their own metric and modifier.
+                    if (!isRead && result.Success)
                     {
                         // Cache the value from the device for future retrieval
                         CacheResultValue(result.Metric, result.Value, result.MetricModificatorValue);

@@ -139,7 +139,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
                     {
                         useCachedValue = true;
                         __logger.Info(cb.qz(95290726), input.Metric.GetSafeMetricName(), !string.IsNullOrEmpty(input.MetricModificatorValue) ? cb.qz(95290611) + input.MetricModificatorValue + cb.qz(95310081) : string.Empty);
-                        resultValues = new[] { new ReadMetricResult(input.Metric, true, cachedValue) }.ToList();
+                        resultValues = new[] { new ReadMetricResult(input.Metric, true, cachedValue, input.MetricModificatorValue, 0) }.ToList();
                     }
                 }
                 catch (Exception ex)
