@@ -162,10 +162,11 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
                         metricFoundFromResult = true;
 
                     // Values taken from the cache are not cached again.
-                    if (!useCachedValue)
+                    if (!useCachedValue && resultValue.Success)
                         CacheResultValue(resultValue.Metric, resultValue.Value, resultValue.MetricModificatorValue);
 
-                    SetValueToDevice(resultValue.Metric, resultValue.Value, resultValue.MetricModificatorValue);
+                    if (resultValue.Success)
+                        SetValueToDevice(resultValue.Metric, resultValue.Value, resultValue.MetricModificatorValue);
 
                     yield return resultValue;
                 }
