@@ -248,7 +248,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
 		{
 			// First throws InvalidOperationException if the reader returned no result for this
 			// exact metric, such as an empty composite read.
-			return ReadMetricValues(new List<ReadMetricRequest>() { new ReadMetricRequest(targetMetric) }).Where(metric => metric.Metric == targetMetric).First();
+			return ReadMetricValues(new List<ReadMetricRequest>() { new ReadMetricRequest(targetMetric) }).Where(metric => metric != null && metric.Metric == targetMetric).First();
 		}
 
 		/// <summary>
@@ -259,7 +259,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
 		public IEnumerable<WriteMetricResult> WriteMetricValues(IDictionary<DeviceMetric, string> metricValues, WriteMetricSettings settings)
 		{
 			//by default, just a single attempt per metric
-			settings.MaxRetries = settings.MaxRetries < 0 ? 1 : settings.MaxRetries;
+			settings.MaxRetries = settings.MaxRetries <= 0 ? 1 : settings.MaxRetries;
 
 			//write all of the metric values to the physical device
 			foreach (WriteMetricResult writeResult in InternalWriteMetricValues(metricValues, settings))
