@@ -43,8 +43,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             }
             if (metric == AprisaDevice.Metrics.Performance.Temperature)
             {
-                // The divisor OID ".1" is fetched like any other; if it does not parse as a
-                // decimal, DivideDecimals returns NotAvailable.
+                // The divisor ".1" has a single arc, so DivideDecimals takes it as the constant 1
+                // rather than fetching it.
                 return DivideDecimals(Connection, ".1.3.6.1.4.1.26543.2.2.10.1.1.3.0", ".1", 1);
             }
             if (metric == AprisaDevice.Metrics.Performance.VDCPower)
@@ -330,7 +330,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             update(1, "Setting file name");
 
             // Set filename
-            filename = "flash/AprisaONE80x.fw";
+            filename = filename ?? "flash/AprisaONE80x.fw";
 
             Connection.Set(".1.3.6.1.4.1.26543.2.5.1.13.3.1.3.1.2.1", new OctetString(filename), true);
 
@@ -428,7 +428,9 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             if (!Decimal.TryParse(BaseSnmp.ResultToString(connection.Get(addr1), SnmpConversionOptions.None), NumberStyles.Number, CultureInfo.InvariantCulture, out result1))
                 return Constants.Messages.NotAvailable;
 
-            if (!Decimal.TryParse(BaseSnmp.ResultToString(connection.Get(addr2), SnmpConversionOptions.None), NumberStyles.Number, CultureInfo.InvariantCulture, out result2))
+            if (addr2.IndexOf('.', 1) < 0)
+                result2 = Decimal.Parse(addr2.Substring(1), NumberStyles.Number, CultureInfo.InvariantCulture);
+            else if (!Decimal.TryParse(BaseSnmp.ResultToString(connection.Get(addr2), SnmpConversionOptions.None), NumberStyles.Number, CultureInfo.InvariantCulture, out result2))
                 return Constants.Messages.NotAvailable;
 
             return Math.Round(result1 / result2, decimalPlaces).ToString(CultureInfo.InvariantCulture);

@@ -269,9 +269,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
             callback(1, "Parameterizing firmware actions...");
 
-            // The filename argument is overwritten here, so the value the caller passes is never
-            // sent.
-            filename = "4rfsi12_v1.21.113.fw";
+            // Without a file name from the caller, the default firmware file is sent.
+            filename = filename ?? "4rfsi12_v1.21.113.fw";
             this.Connection.Set(this.OIDs.firmware.filename, new OctetString(filename), true);
 
             callback(2, "Submitting transfer credentials...");
