@@ -21,7 +21,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
         /// </summary>
         /// <param name="request">The request for the metric that will be read from the device.</param>
         /// <returns>A result for each one of the metrics read from the device.</returns>
-        public override IEnumerable<ReadMetricResult> InternalReadMetricValue(ReadMetricRequest request)
+        protected override IEnumerable<ReadMetricResult> InternalReadMetricValue(ReadMetricRequest request)
         {
             // Read all the values and attempt to change them for the overriden things!
             foreach (ReadMetricResult result in base.InternalReadMetricValue(request))
