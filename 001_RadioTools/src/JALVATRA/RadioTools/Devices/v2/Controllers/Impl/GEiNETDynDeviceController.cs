@@ -10,7 +10,7 @@ using System.Text;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 {
-    public class GEiNETDynDeviceController : DynamicSnmpDeviceController<GEiNETDynamicDevice>, ILanExtControllerActions
+    public partial class GEiNETDynDeviceController : DynamicSnmpDeviceController<GEiNETDynamicDevice>, ILanExtControllerActions
     {
         /// <summary>
         /// Both fields live only in this controller and start empty; the server address is stored
