@@ -246,8 +246,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
         {
             // The named group captures the device index from the metric name, e.g. "Device-1 Mac
             // Device # 5" gives 5.
-            var m = Regex.Match(metric.Name, @"Device-\d+ \w+ Device # (?<0>\d+).*");
-            var registerIndex = int.Parse(m.Value);
+            var m = Regex.Match(metric.Name, @"Device-\d+ \w+ Device # (?<index>\d+).*");
+            var registerIndex = int.Parse(m.Groups["index"].Value);
             var values = ReadRegisterTriplet(registerIndex);
             var metricCache = new Dictionary<DeviceMetric, string>
             {
