@@ -194,7 +194,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                 // command, using each key as the command.
                 if (Regex.IsMatch(newValue, SerialDeviceHelper.Cpattern1))
                 { // (WZA=ZONE1,WZB=ZONE2,WZC=ZONE3)
-                    ExecuteWrite(writeCommand, newValue.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries));
+                    ExecuteWrite(writeCommand, newValue.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries));
                 }
                 else
                 {
@@ -229,7 +229,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             {
                 string[] token = kvp.Split(SerialDeviceHelper.NewLineDelimiters, 2, StringSplitOptions.RemoveEmptyEntries);
                 if (token.Length == 2)
-                    _cache.Add(token[0].Trim(), kvp);
+                    _cache[token[0].Trim()] = kvp;
             }
             return true;
         }
