@@ -21,7 +21,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
     /// <summary>
     /// Legge / scrive dati via protocollo SNMP
     /// </summary>
-    public class SnmpDeviceController<T> : DeviceController<T> where T : SnmpDevice
+    public partial class SnmpDeviceController<T> : DeviceController<T> where T : SnmpDevice
     {
         #region Private Fields
 
