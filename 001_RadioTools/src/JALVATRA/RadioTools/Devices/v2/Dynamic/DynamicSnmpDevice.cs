@@ -77,6 +77,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
         /// device types reuse it as loaded.
         /// </summary>
         private static readonly Dictionary<string, Definitions.DataDefinition> sharedDefinitions;
+        private static volatile bool sharedDefinitionsLoaded;
         /// <summary>
         /// Keyed by runtime type, so subclasses each get their own table.
         /// </summary>
@@ -101,7 +102,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
             if (setup?.ModelNames != null && setup.ModelNames.Length >= 0)
             {
                 // Load data definitions
-                if(sharedDefinitions.Count == 0)
+                if(!sharedDefinitionsLoaded)
                 {
                     lock(sharedDefinitions)
                     {
@@ -113,6 +114,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
                                 sharedDefinitions[dataDefinition.Id] = dataDefinition;
                             }
                         }
+                        sharedDefinitionsLoaded = sharedDefinitions.Count != 0;
                     }
                 }
 
@@ -123,6 +125,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Dynamic
                 if (VendorName != "Dynamic" && collections.Count == 0)
                     throw new Exception("There are no dynamic collections defined for the device [" + VendorName + "/" + ModelName + "]. If the device is supported by static metadata, change the VendorName to the correct vendor name.");
 
+                lock (metricsByTypeAndDataId)
                 {
                     // Both tables are replaced on every call, so a second instance of the same
                     // type discards what the first built.
