@@ -322,9 +322,9 @@ namespace JALVATRA.RadioTools.Devices.v2 {
 			// reported in the event.
 			var oldValue = GetValue(metric, metricModifierValue);
 
-			// A null modifier is stored under the previous-modifier constant, so calls with and
+			// A null modifier is stored under the base modifier constant, so calls with and
 			// without it address the same slot.
-			var metricModifier = metricModifierValue ?? Constants.DeviceBaseMetricPreviousModifier;
+			var metricModifier = metricModifierValue ?? Constants.DeviceBaseMetricModifier;
 			// Set the new value
 			if (!metricValueStore.ContainsKey(metric)) {
 				metricValueStore.Add(metric, new Dictionary<string, string>());
