@@ -471,7 +471,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 public static readonly SnmpMetric WirelessWiFiIface3Mode = new SnmpMetric("Wireless-WiFi-Iface-3-Mode",
                     "1.3.6.1.4.1.21703.7000.3.4.2.4.4");
 
-                [BindDelimitedColumn(23)]
+                [BindDelimitedColumn(155)]
                 [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(TimerValueMapper))]
                 [MetricUISetup(DisplayName = "Iface3 Rate B")]
                 public static readonly SnmpMetric WirelessWiFiIface3RateB = new SnmpMetric("Wireless-WiFi-Iface-3-RateB",
