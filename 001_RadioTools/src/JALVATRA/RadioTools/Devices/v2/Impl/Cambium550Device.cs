@@ -403,7 +403,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl {
                    public readonly static SnmpMetric CambiumSTAUplinkMCSMode =
                         new SnmpMetric(StringTable.ToOid(199442139), StringTable.ToOid(199441977));
                    
-                   [BindDelimitedColumn(71)]
+                   [BindDelimitedColumn(88)]
                    [MetricType(MetricValueType.Enumeration,ValueMapperType=typeof(DisplayValueMapper))]
                    [MetricUISetup(DisplayName="DL MCS Mode")]
                    public readonly static SnmpMetric CambiumSTADownlinkMCSMode =
