@@ -210,7 +210,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 [MetricType(MetricValueType.TimeSpan)]
                 [MetricUISetup(UIPage.Summary)]
                 public static readonly SnmpMetric SystemUptime = new SnmpMetric("1.3.6.1.4.1.29956.684.1.0",
-                                                                                "1.3.6.1.4.1.29956.693.1.0");
+                                                                                "1.3.6.1.4.1.29956.684.1");
 
                 /// <summary>
                 /// Column 6 is skipped on this page as well, matching the Configuration page.
