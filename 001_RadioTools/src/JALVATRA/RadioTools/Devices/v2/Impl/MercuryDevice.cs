@@ -141,7 +141,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 public static readonly SnmpMetric Channel_05_Enable = new SnmpMetric(StringTable.ToOid(199396008), StringTable.ToOid(199395994));
 
 				[MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(EnabledStateMapper))]
-				[BindDelimitedColumn(30)]
+				[BindDelimitedColumn(31)]
                 public static readonly SnmpMetric Channel_06_Enable = new SnmpMetric(StringTable.ToOid(199396081), StringTable.ToOid(199396067));
 
 				[MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(EnabledStateMapper))]
