@@ -338,7 +338,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
             [MetricType( MetricValueType.Numeric )]
             [MetricConstraint( SupportsBroadcast = true, MinValue = 0d, MaxValue = 50000d )]
             [BindDelimitedColumn(43)]
-            public static readonly DlinkMetric MACTTL = new DlinkMetric("MAC_TTL", 2503, NarrowbandValueType.Int8);
+            public static readonly DlinkMetric MACTTL = new DlinkMetric("MAC_TTL", 2503, NarrowbandValueType.Int16);
 
             [MetricUISetup( DisplayName = "Bridging" )]
             [MetricType( MetricValueType.Enumeration, ValueMapperType = typeof( AutoTxRateValueMapper ) )]
