@@ -382,7 +382,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
 
                 [BindDelimitedColumn(49)]
                 [MetricType(MetricValueType.MACAddress)]
-                public static readonly SnmpMetric Interface_2_MACAddress = new SnmpMetric("1.3.6.1.4.1.4130.2.1.7.4.2.1.6.2", ".1.3.6.1.4.1.4130.2.1.7.4.2.1.6", SnmpValueType.Integer32);
+                public static readonly SnmpMetric Interface_2_MACAddress = new SnmpMetric("1.3.6.1.4.1.4130.2.1.7.4.2.1.6.2", ".1.3.6.1.4.1.4130.2.1.7.4.2.1.6", SnmpValueType.OctetString);
 
                 [BindDelimitedColumn(50)]
                 [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(ReversedCodeMapper))]
