@@ -314,7 +314,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 /// Name and type carry no MetricType, so they are shown as polled.
                 /// </summary>
                 [BindDelimitedColumn(31)]
-                public static readonly SnmpMetric Interface_1_Name = new SnmpMetric("1.3.6.1.4.1.4130.2.1.7.4.2.1.2.1", ".1.3.6.1.4.1.4130.2.1.7.4.2.1.2", SnmpValueType.Integer32);
+                public static readonly SnmpMetric Interface_1_Name = new SnmpMetric("1.3.6.1.4.1.4130.2.1.7.4.2.1.2.1", ".1.3.6.1.4.1.4130.2.1.7.4.2.1.2", SnmpValueType.OctetString);
 
                 [BindDelimitedColumn(32)]
                 public static readonly SnmpMetric Interface_1_Type = new SnmpMetric("1.3.6.1.4.1.4130.2.1.7.4.2.1.3.1", ".1.3.6.1.4.1.4130.2.1.7.4.2.1.3", SnmpValueType.Integer32);
@@ -371,7 +371,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 public static readonly SnmpMetric Interface_2_Discards_Out = new SnmpMetric("1.3.6.1.4.1.4130.2.1.7.4.2.1.19.2", ".1.3.6.1.4.1.4130.2.1.7.4.2.1.19", SnmpValueType.Integer32);
 
                 [BindDelimitedColumn(46)]
-                public static readonly SnmpMetric Interface_2_Name = new SnmpMetric("1.3.6.1.4.1.4130.2.1.7.4.2.1.2.2", ".1.3.6.1.4.1.4130.2.1.7.4.2.1.2", SnmpValueType.Integer32);
+                public static readonly SnmpMetric Interface_2_Name = new SnmpMetric("1.3.6.1.4.1.4130.2.1.7.4.2.1.2.2", ".1.3.6.1.4.1.4130.2.1.7.4.2.1.2", SnmpValueType.OctetString);
 
                 [BindDelimitedColumn(47)]
                 public static readonly SnmpMetric Interface_2_Type = new SnmpMetric("1.3.6.1.4.1.4130.2.1.7.4.2.1.3.2", ".1.3.6.1.4.1.4130.2.1.7.4.2.1.3", SnmpValueType.Integer32);

@@ -354,7 +354,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 /// </summary>
                 [BindDelimitedColumn(31)]
                 public static readonly SnmpMetric Interface_1_Name = 
-                new SnmpMetric(StringTable.ToOid(199379848), StringTable.ToOid(199379955), SnmpValueType.Integer32);
+                new SnmpMetric(StringTable.ToOid(199379848), StringTable.ToOid(199379955), SnmpValueType.OctetString);
 
                 [BindDelimitedColumn(32)]
                 public static readonly SnmpMetric Interface_1_Type = 
@@ -368,7 +368,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 [BindDelimitedColumn(34)]
                 [MetricType(MetricValueType.MACAddress)]
                 public static readonly SnmpMetric Interface_1_MACAddress = 
-                new SnmpMetric(StringTable.ToOid(199379816), StringTable.ToOid(199379784), SnmpValueType.Integer32);
+                new SnmpMetric(StringTable.ToOid(199379816), StringTable.ToOid(199379784), SnmpValueType.OctetString);
 
                 /// <summary>
                 /// Admin and operational status share ReversedCodeMapper, so both columns show the
@@ -420,7 +420,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
 
                 [BindDelimitedColumn(46)]
                 public static readonly SnmpMetric Interface_2_Name = 
-                new SnmpMetric(StringTable.ToOid(199382343), StringTable.ToOid(199382190), SnmpValueType.Integer32);
+                new SnmpMetric(StringTable.ToOid(199382343), StringTable.ToOid(199382190), SnmpValueType.OctetString);
 
                 [BindDelimitedColumn(47)]
                 public static readonly SnmpMetric Interface_2_Type = 
@@ -434,7 +434,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 [BindDelimitedColumn(49)]
                 [MetricType(MetricValueType.MACAddress)]
                 public static readonly SnmpMetric Interface_2_MACAddress = 
-                new SnmpMetric(StringTable.ToOid(199382055), StringTable.ToOid(199382023), SnmpValueType.Integer32);
+                new SnmpMetric(StringTable.ToOid(199382055), StringTable.ToOid(199382023), SnmpValueType.OctetString);
 
                 [BindDelimitedColumn(50)]
                 [MetricType(MetricValueType.Enumeration, ValueMapperType=typeof(ReversedCodeMapper))]
