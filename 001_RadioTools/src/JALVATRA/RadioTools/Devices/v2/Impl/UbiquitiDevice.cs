@@ -45,12 +45,11 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 public static readonly SnmpMetric SystemContact = new SnmpMetric(".1.3.6.1.2.1.1.4.0", "System_Contact");
 
                 /// <summary>
-                /// This binds the Net-SNMP agent identifier, which is also one of the class tags,
-                /// not the standard sysUpTime object, yet it is typed as a TimeSpan uptime.
+                /// This binds the standard sysUpTime object, typed as a TimeSpan uptime.
                 /// </summary>
                 [BindDelimitedColumn(5)]
                 [MetricType(MetricValueType.TimeSpan), MetricMeaning(MetricValueMeaning.Uptime)]
-                public static readonly SnmpMetric SysUpTimeInstance = new SnmpMetric(".1.3.6.1.4.1.8072.3.2.10", "Summary_SysUpTimeInstance");
+                public static readonly SnmpMetric SysUpTimeInstance = new SnmpMetric(".1.3.6.1.2.1.1.3.0", "Summary_SysUpTimeInstance");
 
                 [BindDelimitedColumn(6)]
                 public static readonly FunctionMetric SystemIpAddress = new FunctionMetric("IpAddress", FunctionMetric.FunctionType.IpAddress);
