@@ -35,12 +35,12 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 public static readonly SnmpMetric SystemContact = new SnmpMetric(".1.3.6.1.2.1.1.4.0", "System_Contact");
 
                 /// <summary>
-                /// As with the other devices, uptime is read from the Net-SNMP agent identifier and
+                /// Uptime is read from the MIB-II system uptime instance and
                 /// shown as a TimeSpan.
                 /// </summary>
                 [BindDelimitedColumn(5)]
                 [MetricType(MetricValueType.TimeSpan), MetricMeaning(MetricValueMeaning.Uptime)]
-                public static readonly SnmpMetric SysUpTimeInstance = new SnmpMetric(".1.3.6.1.4.1.8072.3.2.10", "Summary_SysUpTimeInstance");
+                public static readonly SnmpMetric SysUpTimeInstance = new SnmpMetric(".1.3.6.1.2.1.1.3.0", "Summary_SysUpTimeInstance");
             }
 
             [MetricUISetup(UIPage.Performance)]
@@ -57,7 +57,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 [BindDelimitedColumn(1)]
                 [MetricType(MetricValueType.Numeric)]
                 [MetricUISetup(DisplayUnits = "KB")]
-                public static readonly SnmpMetric MemTotalFree = new SnmpMetric(".1.3.6.1.4.1.2021.4.14.0", "Performance_MemTotalFree");
+                public static readonly SnmpMetric MemTotalFree = new SnmpMetric(".1.3.6.1.4.1.2021.4.11.0", "Performance_MemTotalFree");
 
                 /// <summary>
                 /// The device table goes in column 13, which leaves columns 2 to 12 unused on the
