@@ -22,7 +22,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Mappers.Serial
             {
                 return Messages.NotAvailable;
             }
-            else if (dhcpenabled.Trim() == "Yes")
+            else if (dhcpenabled.Trim() != "Yes")
             {
                 return "Static";
             }
