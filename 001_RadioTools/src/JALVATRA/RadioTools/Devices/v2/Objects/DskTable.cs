@@ -5,7 +5,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Objects
 {
     /// <summary>
     /// Disk table columns from the UCD-SNMP dskTable (enterprise 2021). The Metric number equals
-    /// the last OID arc, from 1 to 17.
+    /// the last OID arc: 1 to 16, and 100 and 101 for the error columns.
     /// </summary>
     public class DskTable : MetricTable
     {
@@ -119,17 +119,17 @@ namespace JALVATRA.RadioTools.Devices.v2.Objects
             DskUsedHigh = new SnmpMetric("1.3.6.1.4.1.2021.9.1.16", null);
 
         /// <summary>
-        /// The flag goes through DiskErrorFlagMapper, not being shown raw; the text in column 18
+        /// The flag goes through DiskErrorFlagMapper, not being shown raw; the text in column 101
         /// goes with it.
         /// </summary>
-        [Metric("17")]
+        [Metric("100")]
         [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(DiskErrorFlagMapper))]
         static public readonly SnmpMetric
-            DskErrorFlag = new SnmpMetric("1.3.6.1.4.1.2021.9.1.17", null);
+            DskErrorFlag = new SnmpMetric("1.3.6.1.4.1.2021.9.1.100", null);
 
-        [Metric("18")]
+        [Metric("101")]
         [MetricType(MetricValueType.String)]
         static public readonly SnmpMetric
-            DskErrorMsg = new SnmpMetric("1.3.6.1.4.1.2021.9.1.18", null);
+            DskErrorMsg = new SnmpMetric("1.3.6.1.4.1.2021.9.1.101", null);
     }
 }
