@@ -101,10 +101,10 @@ namespace JALVATRA.RadioTools.Devices.v2.Objects
         {
             _entries = new List<Entry>();
 
-            // Segments are trimmed but each keeps its wrapping DELIMITER_ENTRY text, so
-            // DeserializeEntry splits the wrapped segment; a blank or short segment yields fewer
+            // Segments are trimmed and their wrapping DELIMITER_ENTRY text is removed, so
+            // DeserializeEntry splits only the inner text; a blank or short segment yields fewer
             // than three fields and is dropped.
-            var entries_ = data.Split(new string[] { DELIMTER_ENTRIES }, StringSplitOptions.None).Select((e) => e.Trim()).ToArray();
+            var entries_ = data.Split(new string[] { DELIMTER_ENTRIES }, StringSplitOptions.None).Select((e) => StripEntryDelimiters(e.Trim())).ToArray();
             for (int i = 0; i < entries_.Length; i++)
             {
                 Entry entry = DeserializeEntry(entries_[i]);
@@ -114,6 +114,20 @@ namespace JALVATRA.RadioTools.Devices.v2.Objects
                     _entries.Add(entry);
                 }
             }
+        }
+
+        private static string StripEntryDelimiters(string v)
+        {
+            var delimiter = DELIMITER_ENTRY.ToString();
+            if (delimiter.Length > 0 && v.StartsWith(delimiter, StringComparison.Ordinal))
+            {
+                v = v.Substring(delimiter.Length);
+            }
+            if (delimiter.Length > 0 && v.EndsWith(delimiter, StringComparison.Ordinal))
+            {
+                v = v.Substring(0, v.Length - delimiter.Length);
+            }
+            return v;
         }
 
         private Entry DeserializeEntry(string v)
