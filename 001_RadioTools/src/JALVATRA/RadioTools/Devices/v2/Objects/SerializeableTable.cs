@@ -48,6 +48,11 @@ namespace JALVATRA.RadioTools.Devices.v2.Objects
             // Deserializing replaces all entries rather than appending to them.
             this.entries = new List<T>();
 
+            if (data.Length == 0)
+            {
+                return;
+            }
+
             // Entries split on commas, so a field value containing ',' or ';' splits the entry
             // wrongly on the way back.
             var entries = data.Split(new string[] { "," }, StringSplitOptions.None).Select(v => v.TrimStart(new char[] { '[' })
