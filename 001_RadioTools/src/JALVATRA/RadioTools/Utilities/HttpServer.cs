@@ -45,9 +45,17 @@ namespace JALVATRA.RadioTools.Utilities
       // received.
       var prefix = "http://localhost:" + port.ToString () + "/";
 
-      listener = new HttpListener ();
-      listener.Prefixes.Add (prefix);
-      listener.Start ();
+      try
+      {
+        listener = new HttpListener ();
+        listener.Prefixes.Add (prefix);
+        listener.Start ();
+      }
+      catch (Exception ex)
+      {
+        logger.Error (ex, "Could not start listening at " + prefix);
+        return;
+      }
 
       logger.Info ("Server listening at " + prefix);
 
