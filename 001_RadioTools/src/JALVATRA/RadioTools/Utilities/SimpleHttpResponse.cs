@@ -131,7 +131,7 @@ namespace JALVATRA.RadioTools.Utilities
 
     public SimpleHttpResponse Send (byte[] buffer, int offset, int length)
     {
-      return Send (new System.IO.MemoryStream (buffer), offset, length);
+      return Send (new System.IO.MemoryStream (buffer, offset, length), 0, length);
     }
 
     public SimpleHttpResponse Send (string text)
