@@ -139,7 +139,7 @@ namespace JALVATRA.RadioTools.Utilities
 
             // Splits only at the first delimiter, so the value may itself contain it: "Time:
             // 10:20" with ":" gives "10:20".
-            return lineWithNamesValues.Split(new string[] { nameValueDelimiter }, 2, StringSplitOptions.None).ElementAt(1).Trim();
+            return lineWithNamesValues.Split(new string[] { nameValueDelimiter }, 2, StringSplitOptions.None).ElementAtOrDefault(1)?.Trim();
         }
 
         /// <summary>
