@@ -42,7 +42,7 @@ typedef struct {
     uint32_t phyType;
     int32_t rssi;
     uint32_t linkQuality;
-    int32_t inRegDomain;
+    uint8_t inRegDomain;
     uint16_t beaconPeriod;
     uint64_t timestamp;
     uint64_t hostTimestamp;

@@ -73,6 +73,7 @@ namespace JALVATRA.RadioTools.WLAN
 		public UInt32 linkQuality;
 
 		/// <summary>Indicates whether the BSS is operating in a regulatory domain that adheres to the 802.11d specification.</summary>
+		[MarshalAs(UnmanagedType.U1)]
 		public bool inRegDomain;
 
 		/// <summary>Beacon period, in milliseconds, of the BSS that is being reported.</summary>
