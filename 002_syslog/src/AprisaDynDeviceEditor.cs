@@ -55,10 +55,9 @@ internal sealed partial class AprisaDynDeviceEditor : DeviceViewBuilder<_4RFApri
         if (!OnDownloadConfiguration((Stream)fileData))
             return;
 
-        // The name is built from the IP address and the string "configuration". The date format is
-        // applied to a string, so it adds no timestamp, and every download for the same IP
-        // overwrites the same file.
-        string fileName = string.Format("{0}_{1:yyyy-MM-dd_HH-mm-ss}.cfg", GetDevice().ConnectionProperties.IpAddress, "configuration");
+        // The name is built from the IP address and the current time, so each download for the
+        // same IP writes a separate file.
+        string fileName = string.Format("{0}_{1:yyyy-MM-dd_HH-mm-ss}.cfg", GetDevice().ConnectionProperties.IpAddress, DateTime.Now);
         // The ConfigurationBackups folder must already exist under the working directory, or the
         // write throws.
         File.WriteAllBytes(Path.Combine(Environment.CurrentDirectory, "ConfigurationBackups", fileName), fileData.ToArray());

@@ -238,8 +238,9 @@ namespace RadioTools.Tests
             });
             var http = DefaultSettings.Instance.HTTP;
             string login = http.Login, password = http.Password;
-            string backup = Path.Combine(Environment.CurrentDirectory, "ConfigurationBackups", "127.0.0.1_configuration.cfg");
-            Directory.CreateDirectory(Path.GetDirectoryName(backup));
+            string folder = Path.Combine(Environment.CurrentDirectory, "ConfigurationBackups"), backup = null;
+            Directory.CreateDirectory(folder);
+            var before = Directory.GetFiles(folder, "127.0.0.1_*.cfg");
             http.Login = server.User;
             http.Password = server.Password.Hash();
             try
@@ -251,6 +252,8 @@ namespace RadioTools.Tests
                     device.SetConnectionProperties(new SnmpConnectionProperties(Snmpd.Host, snmpd.Port, "private", "private", SnmpVersion.Ver2));
                     view.Initialize(device);
                     Assert.Equal(new[] { "Configuration downloaded" }, Answer(() => view.ExecuteDeviceAction(ActionItem.Keys.NameKeyD, null), 1));
+                    backup = Assert.Single(Directory.GetFiles(folder, "127.0.0.1_*.cfg").Except(before));
+                    Assert.Matches(@"^127\.0\.0\.1_\d{4}-\d{2}-\d{2}_\d{2}-\d{2}-\d{2}\.cfg$", Path.GetFileName(backup));
                     Assert.Equal("hostname 4rf-2\n", File.ReadAllText(backup));
                 }
             }
@@ -258,7 +261,8 @@ namespace RadioTools.Tests
             {
                 http.Login = login;
                 http.Password = password;
-                File.Delete(backup);
+                if (backup != null)
+                    File.Delete(backup);
             }
         }
 
