@@ -44,7 +44,7 @@ public sealed class AuthenticationPrivacyEditor : UserControl
     public string GetUserName()
     {
         // The user name is read from radTbPassword, the box next to the label captioned
-        // "Password".
+        // "User Name".
         return this.radTbPassword.Text;
     }
 
@@ -347,7 +347,7 @@ public sealed class AuthenticationPrivacyEditor : UserControl
         this.radLblPassword.Name = "radLblPassword";
         this.radLblPassword.Size = new System.Drawing.Size(176, 18);
         this.radLblPassword.TabIndex = 0;
-        this.radLblPassword.Text = "Password";
+        this.radLblPassword.Text = "User Name";
         this.radLblPassword.TextAlignment = System.Drawing.ContentAlignment.MiddleRight;
         // 
         // radTbPassword
