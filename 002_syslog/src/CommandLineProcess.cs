@@ -23,15 +23,15 @@ sealed class CommandLineProcess
         var args = new List<string>();
         if (net != null)
         {
-            args.Add(string.Format("--port={0}", net));
+            args.Add(Quote(string.Format("--port={0}", net)));
         }
         if (ip != null)
         {
-            args.Add("--ip=" + ip);
+            args.Add(Quote("--ip=" + ip));
         }
         if (interf != null)
         {
-            args.Add("--interface=" + interf);
+            args.Add(Quote("--interface=" + interf));
         }
         if (relayMode)
         {
@@ -45,9 +45,24 @@ sealed class CommandLineProcess
         {
             args.Add("--discovery");
         }
-        // Arguments are joined with spaces and not quoted, so a value containing a space splits
-        // into separate arguments.
+        // Arguments are joined with spaces; option values are quoted so a value containing a
+        // space stays a single argument.
         Start(string.Join(" ", args));
+    }
+
+    private static string Quote(string arg)
+    {
+        var escaped = new System.Text.StringBuilder("\"");
+        int backslashes = 0;
+        foreach (char c in arg)
+        {
+            if (c == '\\') { backslashes++; continue; }
+            escaped.Append('\\', c == '"' ? backslashes * 2 + 1 : backslashes);
+            backslashes = 0;
+            escaped.Append(c);
+        }
+        escaped.Append('\\', backslashes * 2);
+        return escaped.Append('"').ToString();
     }
 
     protected override void ConfigureStartInfo(ProcessStartInfo startInfo)
