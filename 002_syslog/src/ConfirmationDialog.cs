@@ -103,7 +103,7 @@ public class ConfirmationDialog : Form
         // 
         // btnApply
         // 
-        this.btnApply.DialogResult = System.Windows.Forms.DialogResult.No;
+        this.btnApply.DialogResult = System.Windows.Forms.DialogResult.Yes;
         this.btnApply.Location = new System.Drawing.Point(325, 107);
         this.btnApply.Name = "btnApply";
         this.btnApply.Size = new System.Drawing.Size(75, 23);
@@ -113,7 +113,7 @@ public class ConfirmationDialog : Form
         // 
         // btnSkip
         // 
-        this.btnSkip.DialogResult = System.Windows.Forms.DialogResult.Yes;
+        this.btnSkip.DialogResult = System.Windows.Forms.DialogResult.No;
         this.btnSkip.Location = new System.Drawing.Point(244, 107);
         this.btnSkip.Name = "btnSkip";
         this.btnSkip.Size = new System.Drawing.Size(75, 23);
