@@ -67,15 +67,20 @@ public sealed partial class ConnectionSettingsForm : Form
     /// </summary>
     private IDataTransport CreateTransport()
     {
-        if (rbTcp.Checked)
+        if (OnUiThread(() => rbTcp.Checked))
         {
-            return new TcpDataTransport(txtHost.Text, (int)numTcpPort.Value);
+            return new TcpDataTransport(OnUiThread(() => txtHost.Text), OnUiThread(() => (int)numTcpPort.Value));
         }
-        if (rbSerial.Checked)
+        if (OnUiThread(() => rbSerial.Checked))
         {
-            return new SerialDataTransport(cbPort.Text, int.Parse(cbBaud.Text));
+            return new SerialDataTransport(OnUiThread(() => cbPort.Text), int.Parse(OnUiThread(() => cbBaud.Text)));
         }
         throw new Exception(StringTable.Get(-2109383205));
+    }
+
+    private T OnUiThread<T>(Func<T> read)
+    {
+        return InvokeRequired ? (T)Invoke(read) : read();
     }
 
     private void UpdatePanelVisibility()
@@ -100,12 +105,12 @@ public sealed partial class ConnectionSettingsForm : Form
     /// </summary>
     private bool ApplySelectedBaudRate(BackgroundWorker worker)
     {
-        return SetDeviceBaudRate(worker, int.Parse(cbNewBaud.Text));
+        return SetDeviceBaudRate(worker, int.Parse(OnUiThread(() => cbNewBaud.Text)));
     }
 
     private int DetectBaudRate(BackgroundWorker worker)
     {
-        return SerialPortTool.DetectBaudRate(cbPort.Text, StringTable.Get(-2109384396), StringTable.Get(-2109349959));
+        return SerialPortTool.DetectBaudRate(OnUiThread(() => cbPort.Text), StringTable.Get(-2109384396), StringTable.Get(-2109349959));
     }
 
     private void btnApply_Click(object sender, EventArgs e)
