@@ -158,7 +158,7 @@ public sealed partial class CsvImportForm : Form
             return;
         }
 
-        // Re-enabled only on the two normal exits. An exception here leaves the button disabled.
+        // Re-enabled when the job ends, including when it fails after the output file is opened.
         btnRunJob.Enabled = false;
 
         string[] startLineCMI;
@@ -194,6 +194,8 @@ public sealed partial class CsvImportForm : Form
         }
 
         sw = File.AppendText(filename);
+        try
+        {
 
         // The header row carries the base filename and start number typed by the user.
         sw.WriteLine(txtBasename.Text.ToString() + "," + txtSNMPfileName.Text.ToString() + ",IPV6_ADDRESS");
@@ -202,7 +204,7 @@ public sealed partial class CsvImportForm : Form
         for (int i = 0; i < startLineCMI.Length; i++)
         {
             csvLine = startLineCMI[i].Split(new Char[] { ',' });
-            if ((csvLine.Length >= 3) && (csvLine[4].ToString() == "\"SW_PATH\"") && (csvLine[4].ToString().Length >= 3) && (csvLine[0].ToString() != "SERIAL_NUM"))
+            if ((csvLine.Length >= 56) && (csvLine[4].ToString() == "\"SW_PATH\"") && (csvLine[4].ToString().Length >= 3) && (csvLine[0].ToString() != "SERIAL_NUM"))
             {
                 sTailNumber = csvLine[0].ToString().Trim();
                 sPriorTailNumber = sTailNumber.ToString().Trim();
@@ -237,7 +239,7 @@ public sealed partial class CsvImportForm : Form
         for (int i = 0; i < startLineCMI.Length; i++)
         {
             headerResult = startLineCMI[i].Split(new Char[] { ',' });
-            if ((headerResult.Length >= 3) && (headerResult[4].ToString().Length >= 3) && (headerResult[0].ToString() != "SERIAL_NUM"))
+            if ((headerResult.Length >= 56) && (headerResult[4].ToString().Length >= 3) && (headerResult[0].ToString() != "SERIAL_NUM"))
             {
                 string hopString = headerResult[55].ToString();
 
@@ -247,7 +249,7 @@ public sealed partial class CsvImportForm : Form
                 string iHopString0 = hopString.Substring(iHopIndex0);
                 if (Regex.IsMatch(iHopString0, "^[0-9]{1,6}"))
                 {
-                    int iHop0 = Convert.ToInt32(iHopString0);
+                    int iHop0 = Convert.ToInt32(Regex.Match(iHopString0, "^[0-9]{1,6}").Value);
                 }
 
                 int iHopIndex1 = hopString.IndexOf("AP1_") + 4;
@@ -263,7 +265,7 @@ public sealed partial class CsvImportForm : Form
             for (int i = 0; i < startLineCMI.Length; i++)
             {
                 csvLine = startLineCMI[i].Split(new Char[] { ',' });
-                if ((csvLine.Length >= 3) && (csvLine[4].ToString().Length >= 3) && (csvLine[0].ToString() != "SERIAL_NUM") && (csvLine[4].ToString() != "\"SW_PATH\""))
+                if ((csvLine.Length >= 56) && (csvLine[4].ToString().Length >= 3) && (csvLine[0].ToString() != "SERIAL_NUM") && (csvLine[4].ToString() != "\"SW_PATH\""))
                 {
                     string hopString = csvLine[55].ToString();
 
@@ -272,7 +274,7 @@ public sealed partial class CsvImportForm : Form
 
                     // A "CLOUDTRAX_CENTRAL" row whose SW_P number is iHop+1 becomes the parent for
                     // the next hop.
-                    if (Regex.IsMatch(iHopString0, "^[0-9]{1,6}") && ((Convert.ToInt32(iHopString0) - 1) == iHop) && (csvLine[4].ToString().Trim() == "\"CLOUDTRAX_CENTRAL\""))
+                    if (Regex.IsMatch(iHopString0, "^[0-9]{1,6}") && ((Convert.ToInt32(Regex.Match(iHopString0, "^[0-9]{1,6}").Value) - 1) == iHop) && (csvLine[4].ToString().Trim() == "\"CLOUDTRAX_CENTRAL\""))
                     {
                         sNextTailNumber = csvLine[0].ToString().Trim();
                         sNextIPaddress = csvLine[1].ToString().Trim();
@@ -308,6 +310,12 @@ public sealed partial class CsvImportForm : Form
         sw.Close();
 
         btnRunJob.Enabled = true;
+        }
+        finally
+        {
+            sw.Close();
+            btnRunJob.Enabled = true;
+        }
         MessageBox.Show("Command processed");
     }
 }
