@@ -88,7 +88,7 @@ internal sealed partial class DLinkSerialDeviceView : DeviceFormBase<DLinkSerial
         TextHideIf(DLinkSerialDevice.Metrics.RxTOTTimer, isRestricted);
         TextHideIf(DLinkSerialDevice.Metrics.SleepMode, isRestricted);
         TextHideIf(DLinkSerialDevice.Metrics.SoftCarrierDKey, isRestricted);
-        TextHideIf(DLinkSerialDevice.Metrics.RxTOTTimer, isRestricted);
+        TextHideIf(DLinkSerialDevice.Metrics.TimeoutTimer, isRestricted);
         TextHideIf(DLinkSerialDevice.Metrics.TxFrequency, isRestricted);
         TextHideIf(DLinkSerialDevice.Metrics.UnitID, isRestricted);
         TextHideIf(DLinkSerialDevice.Metrics.OwnerMessage, isRestricted);
