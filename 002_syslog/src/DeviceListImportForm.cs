@@ -149,10 +149,11 @@ public sealed class DeviceListImportForm : RadForm
 
         #endregion Array Handling
 
-        // Only the first _count lines of lineArr1 are visited. _count is the number of non-empty
-        // lines in the export.
-        for (int i = 0; i < _count; i++)
+        // Every line of lineArr1 is visited. Empty lines are skipped.
+        for (int i = 0; i < lineArr1.Length; i++)
         {
+            if (lineArr1[i].Length == 0)
+                continue;
             // Column 1 holds the device name, column 2 holds the payload with the bracketed
             // address, and column 6 holds the device config.
             fileline1 = lineArr1[i].Split('\t');
@@ -179,7 +180,7 @@ public sealed class DeviceListImportForm : RadForm
 
             string addr = fileline1[2].Substring(iEnabled + 1, iEnabled1 - iEnabled - 1);
 
-            if (addr.Length < 5 || Regex.Matches(addr, "^(25[0-5]|2[0-4][0-9]|[0-1]{1}[0-9]{2}|[1-9]{1}[0-9]{1}|[1-9])\\.(25[0-5]|2[0-4][0-9]|[0-1]{1}[0-9]{2}|[1-9]{1}[0-9]{1}|[1-9]|0)\\.(25[0-5]|2[0-4][0-9]|[0-1]{1}[0-9]{2}|[1-9]{1}[0-9]{1}|[1-9]|0)\\.(25[0-5]|2[0-4][0-9]|[0-1]{1}[0-9]{2}|[1-9]{1}[0-9]{1}|[0-9])$").Count > 0)
+            if (addr.Length < 5 || Regex.Matches(addr, "^(25[0-5]|2[0-4][0-9]|[0-1]{1}[0-9]{2}|[1-9]{1}[0-9]{1}|[1-9])\\.(25[0-5]|2[0-4][0-9]|[0-1]{1}[0-9]{2}|[1-9]{1}[0-9]{1}|[1-9]|0)\\.(25[0-5]|2[0-4][0-9]|[0-1]{1}[0-9]{2}|[1-9]{1}[0-9]{1}|[1-9]|0)\\.(25[0-5]|2[0-4][0-9]|[0-1]{1}[0-9]{2}|[1-9]{1}[0-9]{1}|[0-9])(:[0-9]{1,5})?$").Count == 0)
                 continue;
 
             string devConfig = string.Empty;
