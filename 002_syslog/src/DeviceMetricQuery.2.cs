@@ -72,7 +72,8 @@ internal sealed partial class DeviceMetricQuery
 				string value;
 				// Unknown or absent metric ids produce an empty cell, so every row has
 				// metricIds.Count + 1 cells.
-				if (!row.TryGetValue(device.FindMetricById(metricKey), out value))
+				DeviceMetric keyMetric = device.FindMetricById(metricKey);
+				if (keyMetric == null || !row.TryGetValue(keyMetric, out value))
 					value = String.Empty;
 
 				resultRow.Add(value);

@@ -699,7 +699,7 @@ namespace JALVATRA.RadioTools.Devices.v2 {
 		/// <param name="metricId">The metric identifier.</param>
 		/// <returns>DeviceMetric.</returns>
 		public DeviceMetric FindMetricById(string metricId) {
-			return GetAllDeviceMetrics(false).First(x => x.ID == metricId);
+			return GetAllDeviceMetrics(false).FirstOrDefault(x => x.ID == metricId);
 		}
 
 		/// <summary>
