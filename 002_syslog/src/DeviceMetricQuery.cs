@@ -99,7 +99,7 @@ internal sealed partial class DeviceMetricQuery
     {
         {MetricValueMeaning.SystemIPAddress, MetricValueType.Numeric},
         {MetricValueMeaning.AccessEnabled, MetricValueType.Numeric},
-        {MetricValueMeaning.Uptime, MetricValueType.Version},
+        {MetricValueMeaning.Uptime, MetricValueType.TimeSpan},
         {MetricValueMeaning.SequenceNumber, MetricValueType.String},
         {MetricValueMeaning.NetworkIsolationEnabled, MetricValueType.String},
         {MetricValueMeaning.Unspecified, MetricValueType.String},
