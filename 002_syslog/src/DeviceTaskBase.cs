@@ -239,13 +239,20 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
             shellWrapper = null;
             wrapper.Dispose();
         }
-        if (sshClient != null && sshClient.IsConnected)
+        if (sshClient != null)
         {
             SshClient client = sshClient;
             sshClient = null;
             // Disconnect gets at most 10 seconds and then is abandoned, so closing cannot hang on
             // an unresponsive device.
-            Task.Factory.StartNew(() => client.Disconnect()).Wait(10000);
+            if (client.IsConnected)
+            {
+                Task.Factory.StartNew(() => client.Disconnect()).Wait(10000);
+            }
+            else
+            {
+                client.Dispose();
+            }
         }
     }
 
