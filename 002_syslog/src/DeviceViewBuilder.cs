@@ -335,7 +335,7 @@ internal abstract class DeviceViewBuilder<TDevice> : DynamicDeviceBase<TDevice>
                         {
                             // Trims any trailing colons before adding one, so "Mode:" and "Mode"
                             // both become "Mode:".
-                            items.Add(new MetricDefinition2(prop.Value, prop.Text.TrimEnd(':') + ":", firstMetric));
+                            items.Add(new MetricDefinition2(prop.Value, (prop.Text ?? string.Empty).TrimEnd(':') + ":", firstMetric));
                         }
                     }
                     AddSpecialMetrics(items, view, area, column, j);
@@ -518,14 +518,14 @@ internal abstract class DeviceViewBuilder<TDevice> : DynamicDeviceBase<TDevice>
                 max = 0d;
             }
             // Name rules are checked after the signal-level rule, so a temperature match overrides
-            // it. The check reads property.Text, which must not be null here.
-            if (property.Text.IndexOf("temperature", StringComparison.OrdinalIgnoreCase) != -1 ||
+            // it. A null property.Text is treated as empty text.
+            if ((property.Text ?? string.Empty).IndexOf("temperature", StringComparison.OrdinalIgnoreCase) != -1 ||
                 (dataDef != null && dataDef.Name.IndexOf("temperature", StringComparison.OrdinalIgnoreCase) != -1))
             {
                 min = -40d;
                 max = 120d;
             }
-            else if (property.Text.IndexOf("RSL", StringComparison.OrdinalIgnoreCase) != -1 ||
+            else if ((property.Text ?? string.Empty).IndexOf("RSL", StringComparison.OrdinalIgnoreCase) != -1 ||
                 (dataDef != null && dataDef.Name.IndexOf("RSL", StringComparison.OrdinalIgnoreCase) != -1))
             {
                 min = -135d;
