@@ -334,7 +334,12 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynamic
     /// <param name="state">The state.</param>
     private void ClearServerConfig(object state)
     {
-        // Clearing has no master-user check, unlike applying.
+        // Clearing requires a master user, like applying.
+        if (!AppContext.IsMasterUser())
+        {
+            throw new Exception("Device Control is only authorized to Master Administrator.");
+        }
+
         string username, password, ipAddress;
         this.ResolveTransferProtocolSettings(out ipAddress, out username, out password);
 
@@ -520,9 +525,10 @@ internal sealed partial class DeviceViewModel : DeviceViewBuilder<GEOrbitDynamic
                 currentValue = new Dictionary<string, string>();
             }
 
-            // This counts status values that were not present before. Values that only disappear
-            // trigger no tab refresh, because the count stays at zero.
-            var newMetricInactive = currentValue.Values.Distinct().Except(this.cfgStatus.Values.Distinct()).Count();
+            // This counts status values that were added or removed since the last snapshot, so
+            // either change triggers a tab refresh.
+            var newMetricInactive = currentValue.Values.Distinct().Except(this.cfgStatus.Values.Distinct()).Count()
+                + this.cfgStatus.Values.Distinct().Except(currentValue.Values.Distinct()).Count();
             if (newMetricInactive > 0)
             {
                 this.cfgStatus = currentValue;
