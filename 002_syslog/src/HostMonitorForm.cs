@@ -91,13 +91,12 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 			return;
 		}
 		Log(StringTable.bpv(-2109436258) + host.dyw().ToString() + StringTable.bpv(-2109436279));
-		// With keep-missing on, a host already in the previous result is not added again as a new
-		// item. Such a host also gets no state or job handlers.
-		if (keepMissingCheckBox.Checked && previousHosts.Any(known => known.Equals(host)))
-			return;
+		// With keep-missing on, a host already in the previous result is added again but is not
+		// highlighted as a new item.
+		bool isKnown = keepMissingCheckBox.Checked && previousHosts.Any(known => known.Equals(host));
 		System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem();
 		item.Tag = (object)host;
-		item.BackColor = System.Drawing.Color.GreenYellow;
+		item.BackColor = isKnown ? System.Drawing.Color.White : System.Drawing.Color.GreenYellow;
 		item.SubItems.Add(host.dyw().ToString());
 		item.SubItems.Add(string.Empty);
 		item.SubItems.Add(string.Empty);
@@ -417,7 +416,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 		{
 			System.Windows.Forms.ListViewItem.ListViewSubItem subItem = hostListView.HitTest(e.Location).SubItem;
 
-			if (subItem != null && item.SubItems.IndexOf(subItem) == 0)
+			if (subItem != null && item.SubItems.IndexOf(subItem) == 0 && item.ImageIndex >= 0)
 			{
 				// The tooltip is shown again only when the pointer moves to a different sub-item,
 				// which keeps it from being re-shown on every mouse move.
