@@ -85,7 +85,7 @@ public sealed class IpAddressRange
                 return null;
             }
 
-            // The family of the input decides whether the number is written back as 4 or 8 bytes.
+            // The family of the input decides whether the number is written back as 4 or 16 bytes.
             return IpAddressRange.FromNumber(ipAddress.AddressFamily, totalCount + 1);
         }
 
@@ -165,6 +165,8 @@ public sealed class IpAddressRange
     public static ulong ToNumber(IPAddress ipAddress)
     {
         byte[] bytes = ipAddress.GetAddressBytes();
+        // An IPv6 address is represented by its upper 64 bits (the network part).
+        if (bytes.Length == 16) Array.Resize(ref bytes, 8);
         Array.Reverse(bytes);
         if (bytes.Length != 8)
         {
@@ -191,6 +193,8 @@ public sealed class IpAddressRange
         // The bytes are reversed back to network order, because the IPAddress constructor expects
         // big-endian bytes.
         Array.Reverse(bytes);
+        // IPv6 takes the number as its upper 64 bits, with the lower 64 bits left at zero.
+        if (addressFamily == AddressFamily.InterNetworkV6) Array.Resize(ref bytes, 16);
 
         return new IPAddress(bytes);
     }
