@@ -125,7 +125,7 @@ public sealed partial class MainForm2 : RadForm
 
         // The value is capped at 100 for the bar. Zero or negative progress hides the bar and
         // clears the status text.
-        pbOperationStatus.Value1 = Math.Min(100, e.ProgressPercentage);
+        pbOperationStatus.Value1 = Math.Max(0, Math.Min(100, e.ProgressPercentage));
         pbOperationStatus.Visibility = (e.ProgressPercentage <= 0) ? ElementVisibility.Collapsed : ElementVisibility.Visible;
 
         if (e.ProgressPercentage <= 0)
