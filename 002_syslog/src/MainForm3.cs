@@ -166,7 +166,7 @@ public sealed class MainForm3 : Form
 				Responder responder = (Responder)this.responderGrid.CurrentRow.Cells[0].Value;
 				using (ModbusSettingsForm modbusSettingsForm = new ModbusSettingsForm(ref responder))
 				{
-					bool flag7 = sender is DataGridView && this.stopButton.Enabled;
+					bool flag7 = this.stopButton.Enabled;
 					if (flag7)
 					{
 						modbusSettingsForm.LockConnectionGroup();
