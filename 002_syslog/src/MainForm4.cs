@@ -51,7 +51,7 @@ public sealed partial class MainForm4 : Form
 
 		using (var proc = new System.Diagnostics.Process())
 		{
-			proc.StartInfo.RedirectStandardOutput = true;
+			proc.StartInfo.RedirectStandardOutput = false;
 			proc.StartInfo.UseShellExecute = false;
 			proc.StartInfo.CreateNoWindow = true;
 			// crd must end with a path separator, since the subfolder is appended by plain
