@@ -558,7 +558,15 @@ public sealed class MainForm5 : Form
         });
 
         client.Connect();
-        RegisterDevices(entries, deviceMonitor);
+        try
+        {
+            RegisterDevices(entries, deviceMonitor);
+        }
+        catch
+        {
+            StopMonitoring();
+            throw;
+        }
 
         foreach (var entry in entries)
         {
