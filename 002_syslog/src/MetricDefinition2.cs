@@ -145,8 +145,8 @@ public sealed class MetricDefinition2
         });
         this.SetTertiaryValueFactory(delegate (DeviceState x)
         {
-            // No null check here, so with a null format a missing metric throws on ToString.
-            return metricFormat != null ? string.Format(metricFormat, x[metric]) : x[metric].ToString();
+            // With a null format a missing metric gives an empty tertiary value.
+            return metricFormat != null ? string.Format(metricFormat, x[metric]) : (x[metric] == null ? string.Empty : x[metric].ToString());
         });
     }
 }
