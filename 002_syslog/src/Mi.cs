@@ -236,7 +236,7 @@ internal sealed partial class SerialPortSettingsControl : ValueEditorBase
     /// As with parityNames, the position is the StopBits value, so index 0 ("#") corresponds to
     /// StopBits.None.
     /// </summary>
-    private static readonly List<string> stopBitNames = new List<string>() { "#", "0", "1", "2" };
+    private static readonly List<string> stopBitNames = new List<string>() { "#", "1", "2", "1.5" };
 
     /// <summary>
     /// Accepts either four comma-separated fields or the compact pattern below. If neither form
@@ -273,13 +273,13 @@ internal sealed partial class SerialPortSettingsControl : ValueEditorBase
             // choice in place.
             shortFormat = true;
             portSettings.BaudRate = int.Parse(
-                holder.Match.Groups["arm"].Value);
+                holder.Match.Groups[1].Value);
             portSettings.DataBits = int.Parse(
-                holder.Match.Groups["bit"].Value[0].ToString());
+                holder.Match.Groups[2].Value);
             portSettings.Parity = (Parity)parityNames.IndexOf(
                 parityNames.FirstOrDefault(holder.MatchesEntry));
             portSettings.StopBits =
-                (StopBits)int.Parse(holder.Match.Groups["bit"].Value[2].ToString());
+                (StopBits)int.Parse(holder.Match.Groups[4].Value);
         }
     }
 
@@ -288,7 +288,7 @@ internal sealed partial class SerialPortSettingsControl : ValueEditorBase
         // The branch is chosen by the form last parsed. The long form joins the same four fields
         // in the order BindControl reads them, using the list names for parity and stop bits.
         return shortFormat
-            ? string.Format("{0}{1}-{2}", portSettings.BaudRate.ToString(),
+            ? string.Format("{0},{1}{2}{3}", portSettings.BaudRate.ToString(),
                 portSettings.DataBits.ToString(),
                 parityNames[(int)portSettings.Parity][0].ToString(),
                 stopBitNames[(int)portSettings.StopBits].Replace("#", "*"))
