@@ -131,10 +131,12 @@ public sealed class ModbusClient
             {
                 // Waits at most 2 seconds for the connect. The timeout path throws into the catch
                 // below, so it reports through StatusMessage like any other connect error.
-                if (!tcpClient.BeginConnect(host, port, null, null).AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(2.0)))
+                IAsyncResult connectResult = tcpClient.BeginConnect(host, port, null, null);
+                if (!connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(2.0)))
                 {
                     throw new Exception("TCP connection timeout");
                 }
+                tcpClient.EndConnect(connectResult);
                 tcpConnected = tcpClient.Connected;
                 if (tcpConnected)
                 {
@@ -144,6 +146,8 @@ public sealed class ModbusClient
             catch (Exception ex)
             {
                 StatusMessage = "Error opening " + host + ":" + port.ToString() + " " + ex.Message;
+                tcpClient.Close();
+                tcpClient = null;
                 return false;
             }
             if (tcpConnected)
@@ -298,24 +302,25 @@ public sealed class ModbusClient
     }
 
     /// <summary>
-    /// Register values are written big-endian. The MBAP length is 6 + 2*count, for example 10 for
-    /// two registers. No byte-count field is written after the count, so the data begins right
-    /// after it.
+    /// Register values are written big-endian. The MBAP length is 7 + 2*count, for example 11 for
+    /// two registers. A byte-count field (2*count) is written after the count, and the data begins
+    /// right after it.
     /// </summary>
     private void BuildWriteRequest(byte unitAddress, byte functionCode, ushort address, ushort count, ushort[] values, ref byte[] frame)
     {
         if (this.ExtendedHeader() && !this.IsOffline)
         {
-            WriteMbapHeader(ref frame, unitAddress, (ushort)(6 + count * 2));
+            WriteMbapHeader(ref frame, unitAddress, (ushort)(7 + count * 2));
             frame[7] = functionCode;
             frame[8] = (byte)(address >> 8);
             frame[9] = (byte)address;
             frame[10] = (byte)(count >> 8);
             frame[11] = (byte)count;
+            frame[12] = (byte)(count * 2);
             for (int i = 0; i < (int)count; i++)
             {
-                frame[12 + i * 2] = (byte)(values[i] >> 8);
-                frame[13 + i * 2] = (byte)values[i];
+                frame[13 + i * 2] = (byte)(values[i] >> 8);
+                frame[14 + i * 2] = (byte)values[i];
             }
             return;
         }
@@ -326,10 +331,11 @@ public sealed class ModbusClient
         frame[3] = (byte)address;
         frame[4] = (byte)(count >> 8);
         frame[5] = (byte)count;
+        frame[6] = (byte)(count * 2);
         for (int i = 0; i < (int)count; i++)
         {
-            frame[6 + i * 2] = (byte)(values[i] >> 8);
-            frame[7 + i * 2] = (byte)values[i];
+            frame[7 + i * 2] = (byte)(values[i] >> 8);
+            frame[8 + i * 2] = (byte)values[i];
         }
         ComputeCrc(frame, frame.Length, ref crc);
         frame[frame.Length - 2] = crc[0];
@@ -385,8 +391,9 @@ public sealed class ModbusClient
 
     /// <summary>
     /// Reads holding registers (function 3) and keeps the serial-era path: the reply is read with
-    /// ReadReply and decoded at offset 3. The values array must hold 125 entries, because the loop
-    /// runs over the whole 256-byte buffer, not just the bytes received: (256 - 5) / 2 = 125.
+    /// ReadReply and decoded at offset 3 over RTU or 9 over TCP. The values array must hold 125
+    /// entries, because the loop runs over the whole 256-byte buffer, not just the bytes received:
+    /// (256 - 5) / 2 = 125 over RTU.
     /// </summary>
     public bool ReadRegisters(byte unitAddress, ushort address, ushort count, ref short[] values)
     {
@@ -421,11 +428,12 @@ public sealed class ModbusClient
             }
             if (CheckCrc(reply, received))
             {
-                for (int i = 0; i < (reply.Length - 5) / 2; i++)
+                int dataStart = (this.ExtendedHeader() && !this.IsOffline) ? 9 : 3;
+                for (int i = 0; i < (reply.Length - dataStart - 2) / 2; i++)
                 {
-                    values[i] = (short)reply[2 * i + 3];
+                    values[i] = (short)reply[2 * i + dataStart];
                     values[i] = (short)((int)values[i] << 8);
-                    values[i] = (short)((int)values[i] + (int)reply[2 * i + 4]);
+                    values[i] = (short)((int)values[i] + (int)reply[2 * i + dataStart + 1]);
                 }
                 StatusMessage = "Value(s) Read";
                 return true;
@@ -788,7 +796,7 @@ public sealed class ModbusClient
     }
 
     /// <summary>
-    /// The request size is 8 + 2*count, plus 4 over TCP. values must hold at least count entries.
+    /// The request size is 9 + 2*count, plus 4 over TCP. values must hold at least count entries.
     /// The CRC is checked on every transport, but over TCP that check always passes.
     /// </summary>
     public byte[] WriteRegisters(byte functionCode, byte unitAddress, ushort address, ushort count, ushort[] values)
@@ -797,7 +805,7 @@ public sealed class ModbusClient
         byte[] result;
         lock (obj)
         {
-            byte[] request = new byte[8 + (int)(count * 2) + ((this.ExtendedHeader() && !this.IsOffline) ? 4 : 0)];
+            byte[] request = new byte[9 + (int)(count * 2) + ((this.ExtendedHeader() && !this.IsOffline) ? 4 : 0)];
             BuildWriteRequest(unitAddress, functionCode, address, count, values, ref request);
             try
             {
