@@ -103,7 +103,7 @@ public sealed class ModbusSettingsForm : Form
         FillPortLists();
 
         // The form keeps the caller's own object, so every write lands on it directly. Com and IP
-        // write isSerial even when the dialog is cancelled.
+        // only switch the panels; isSerial is written by Save.
         this.modbusResponder = devise;
         Text = "Ведомое устройство " + modbusResponder.Name +" - настройки";
         nameTextBox.Text = modbusResponder.Name;
@@ -152,19 +152,29 @@ public sealed class ModbusSettingsForm : Form
     private void Com(object s, EventArgs e)
     {
         serialPanel.Enabled = serialRadioButton.Checked;
-        // Both handlers take isSerial from the serial button, so the flag stays correct whichever
-        // radio raised the event.
-        modbusResponder.isSerial = serialRadioButton.Checked;
     }
 
     private void IP(object s, EventArgs e)
     {
         tcpPanel.Enabled = tcpRadioButton.Checked;
-        modbusResponder.isSerial = serialRadioButton.Checked;
     }
 
     private void Save(object s, EventArgs e)
     {
+        try
+        {
+            for (int j = 0; j < RegisterFormatter.DefaultTimeout; j++)
+            {
+                UInt16.Parse(holdingGrid.Rows[j].Cells[1].Value.ToString());
+                UInt16.Parse(inputGrid.Rows[j].Cells[1].Value.ToString());
+            }
+        }
+        catch
+        {
+            MessageBox.Show(StringTable.bpv(-2109363359));
+            return;
+        }
+
         modbusResponder.Name = nameTextBox.Text;
         // The control's range is 1 to 255, so the cast to byte never truncates.
         modbusResponder.SlaveAddr = (byte)slaveAddressNumeric.Value;
@@ -188,8 +198,8 @@ public sealed class ModbusSettingsForm : Form
             modbusResponder.Coils[j] = (bool)coilsGrid.Rows[j].Cells[1].Value;
             modbusResponder.Disctete[j] = (bool)discreteGrid.Rows[j].Cells[1].Value;
             // A value that is not a whole number from 0 to 65535 fails the parse, shows a message
-            // and returns before DialogResult is set, so the dialog stays open. Fields and rows
-            // before the failing one have already been written to the responder by then.
+            // and returns before DialogResult is set, so the dialog stays open. All values are
+            // checked at the start of Save, before anything is written to the responder.
             try
             {
                 modbusResponder.Holding[j] = UInt16.Parse(holdingGrid.Rows[j].Cells[1].Value.ToString());
@@ -275,7 +285,7 @@ public sealed class ModbusSettingsForm : Form
         }
 
         //стоп-биты
-        foreach (string s in new string[] { "1", "1.5", "2" })
+        foreach (string s in new string[] { "1", "2", "1.5" })
         {
             this.stopBitsComboBox.Items.Add(s);
         }
