@@ -105,13 +105,12 @@ internal sealed partial class NarrowbandDeviceEditor : DeviceFormBase<Narrowband
 
         ConnectionOptions perfOptions = new ConnectionOptions();
         perfOptions.SetSelectedIndex(1);
-        // The page-3 list used for the chart columns is filtered by IsPageThreeMetric, while the
-        // formatting below is applied to a separate unfiltered list built from the same page.
-        builder.SplitIntoColumns(cfgPerfGroup, DeviceMetricExtensions.ToMetricSequence(Device.AllMetrics.FilterByUIPage(Device, (UIPage)3, false).Where(IsPageThreeMetric)), perfOptions, string.Empty);
-
-        var cfgPerfList = DeviceMetricExtensions.ToMetricSequence(Device.AllMetrics.FilterByUIPage(Device, (UIPage)3, false)).ToList();
+        // The page-3 list used for the chart columns is filtered by IsPageThreeMetric, and the
+        // formatting below is applied to that same list before it is placed on the page.
+        var cfgPerfList = DeviceMetricExtensions.ToMetricSequence(Device.AllMetrics.FilterByUIPage(Device, (UIPage)3, false).Where(IsPageThreeMetric)).ToList();
         DeviceMetricExtensions.ForEachMatching(cfgPerfList, Metrics.Performance.RSSI, ApplyRssiFormat);
         DeviceMetricExtensions.ForEachMatching(cfgPerfList, Metrics.Performance.Temperature, ApplyTemperatureFormat);
+        builder.SplitIntoColumns(cfgPerfGroup, cfgPerfList, perfOptions, string.Empty);
 
         ChartPanel moduleGroup = builder.AddChart(cfgPerfGroup, 1, 1, string.Empty, ConnectionOptions.Default);
 
