@@ -30,7 +30,7 @@ public sealed class NetworkApi
 	public static extern int UnenableRouter(ref NativeOverlapped pOverlapped, out int pfEnabled);
 
 	[DllImport("kernel32", SetLastError = true)]
-	public static extern int GetOverlappedResult(IntPtr hFile, NativeOverlapped lpOverlapped, out int lpNumberOfBytesTransferred, bool bWait);
+	public static extern int GetOverlappedResult(IntPtr hFile, ref NativeOverlapped lpOverlapped, out int lpNumberOfBytesTransferred, bool bWait);
 
 	[DllImport("kernel32", SetLastError = true)]
 	public static extern IntPtr GetProcessHeap();
