@@ -242,6 +242,7 @@ internal sealed partial class NetworkSetupCommands : ScriptBase
         // looks at output from the last key.
         TerminalHost.UnderlyingTerminal.Read();
         TerminalHost.UnderlyingTerminal.SendSymbols("2");
+        System.Threading.Thread.Sleep(200);
         if (TerminalHost.UnderlyingTerminal.Read().Contains("DHCP"))
         {
             TerminalHost.UnderlyingTerminal.SendCommand("s e");
