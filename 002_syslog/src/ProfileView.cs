@@ -497,13 +497,13 @@ public sealed partial class ProfileView : RadForm
     }
 
     /// <summary>
-    /// Always creates a fresh device from the selected model and replaces the field. The selected
-    /// item must carry a SupportedModel.
+    /// Always creates a fresh device from the selected model and replaces the field. A serial item
+    /// carries no SupportedModel and stands for the serial model.
     /// </summary>
     private GenericDevice BuildDeviceFromForm()
     {
-        var selectedSupportedModel = (SupportedModel)cb_deviceName_Items.SelectedItem.Value;
-        String modelId = selectedSupportedModel.ModelId;
+        var selectedSupportedModel = cb_deviceName_Items.SelectedItem.Value as SupportedModel;
+        String modelId = selectedSupportedModel != null ? selectedSupportedModel.ModelId : StringTable.bpv(-2109364631);
 
         // In edit mode the new device takes the loaded one's id, so saving replaces it.
         String editedId = IsEditMode ? device.Id : null;
@@ -512,7 +512,7 @@ public sealed partial class ProfileView : RadForm
         device.SetValue(GenericDevice.Metrics.Name, this.tb_name.Text);
         device.SetValue(GenericDevice.Metrics.ConnectionType, this.cb_connType_Items.Text);
         device.SetValue(GenericDevice.Metrics.Model, modelId);
-        device.SetValue(GenericDevice.Metrics.ExplicitModel, selectedSupportedModel.DisplayName);
+        device.SetValue(GenericDevice.Metrics.ExplicitModel, selectedSupportedModel != null ? selectedSupportedModel.DisplayName : cb_deviceName_Items.Text);
 
         // GenerateId runs only when Create left the id empty.
         if (String.IsNullOrEmpty(device.Id)) device.SetId(GenericDevice.GenerateId(device));
@@ -595,8 +595,8 @@ public sealed partial class ProfileView : RadForm
             return;
         }
 
-        var deviceModel = (SupportedModel)(cb_deviceName_Items.SelectedItem).Value;
-        String modelId = deviceModel.ModelId;
+        var deviceModel = (cb_deviceName_Items.SelectedItem).Value as SupportedModel;
+        String modelId = deviceModel != null ? deviceModel.ModelId : StringTable.bpv(-2109364631);
 
         var newDevice = BuildDeviceFromForm();
         DeviceStorageFactory.Default.Save(new DeviceSaveRequest { Device = newDevice });
