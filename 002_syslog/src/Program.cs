@@ -28,8 +28,8 @@ static class Program
         AppContext.InitializeLogger(Environment.GetCommandLineArgs().Any(x => string.CompareOrdinal(x, @"-f") == 0));
 
 
-        // The console target is enabled when "-c" is absent.
-        if (!showConsoleLog)
+        // The console target is enabled when "-c" is given.
+        if (showConsoleLog)
             AppContext.EnableConsoleLogTarget();
 
         if (showConsoleLog && noDSNControllersLoading)
