@@ -1102,29 +1102,42 @@ public sealed partial class ProtocolTesterForm : Telerik.WinControls.UI.RadForm
             var sp = new System.IO.Ports.SerialPort();
             try
             {
-                sp.PortName = portName;
-                sp.BaudRate = int.Parse(baudRate);
-                sp.DataBits = int.Parse(dataBit);
+                // A setting the port rejects returns after restoring the Send button and hiding
+                // the label, the same as a failed Open below.
+                try
+                {
+                    sp.PortName = portName;
+                    sp.BaudRate = int.Parse(baudRate);
+                    sp.DataBits = int.Parse(dataBit);
 
-                // If no string matches, the SerialPort default stop bits stay in force, and the
-                // same holds for parity below.
-                if (stopBit == StringTable.Get(-2109361336)) { sp.StopBits = System.IO.Ports.StopBits.None; }
+                    // If no string matches, the SerialPort default stop bits stay in force, and the
+                    // same holds for parity below.
+                    if (stopBit == StringTable.Get(-2109361336)) { sp.StopBits = System.IO.Ports.StopBits.None; }
 
-                if (stopBit == StringTable.Get(-2109349018)) { sp.StopBits = System.IO.Ports.StopBits.One; }
+                    if (stopBit == StringTable.Get(-2109349018)) { sp.StopBits = System.IO.Ports.StopBits.One; }
 
-                if (stopBit == StringTable.Get(-2109349010)) { sp.StopBits = System.IO.Ports.StopBits.OnePointFive; }
+                    if (stopBit == StringTable.Get(-2109349010)) { sp.StopBits = System.IO.Ports.StopBits.OnePointFive; }
 
-                if (stopBit == StringTable.Get(-2109349036)) { sp.StopBits = System.IO.Ports.StopBits.Two; }
+                    if (stopBit == StringTable.Get(-2109349036)) { sp.StopBits = System.IO.Ports.StopBits.Two; }
 
-                if (parity == StringTable.Get(-2109353531)) { sp.Parity = System.IO.Ports.Parity.None; }
+                    if (parity == StringTable.Get(-2109353531)) { sp.Parity = System.IO.Ports.Parity.None; }
 
-                if (parity == StringTable.Get(-2109353934)) { sp.Parity = System.IO.Ports.Parity.Odd; }
+                    if (parity == StringTable.Get(-2109353934)) { sp.Parity = System.IO.Ports.Parity.Odd; }
 
-                if (parity == StringTable.Get(-2109353928)) { sp.Parity = System.IO.Ports.Parity.Even; }
+                    if (parity == StringTable.Get(-2109353928)) { sp.Parity = System.IO.Ports.Parity.Even; }
 
-                if (parity == StringTable.Get(-2109353947)) { sp.Parity = System.IO.Ports.Parity.Mark; }
+                    if (parity == StringTable.Get(-2109353947)) { sp.Parity = System.IO.Ports.Parity.Mark; }
 
-                if (parity == StringTable.Get(-2109353966)) { sp.Parity = System.IO.Ports.Parity.Space; }
+                    if (parity == StringTable.Get(-2109353966)) { sp.Parity = System.IO.Ports.Parity.Space; }
+                }
+                catch
+                {
+                    System.Windows.Forms.MessageBox.Show(StringTable.Get(-2109431730) + portName + StringTable.Get(-2109431648));
+                    btSend.Text = StringTable.Get(-2109431562);
+                    lblChecking.Visible = false;
+                    System.Windows.Forms.Application.DoEvents();
+                    return;
+                }
 
                 // A failed Open returns after restoring the Send button and hiding the label.
                 // Otherwise the form would stay in its running state.
