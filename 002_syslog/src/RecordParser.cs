@@ -1,6 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
+using System.Globalization;
 
 internal sealed partial class RecordParser
 {
@@ -59,7 +60,7 @@ internal sealed partial class RecordParser
             
 			// The raw value is ddmm.mmmm. Dividing by 100 gives dd.mmmm, for example 4807.038
 			// becomes 48.07038, before it is converted to decimal degrees.
-			GgaFix.Latitude = ConvertToDecDegrees(Convert.ToDouble(data[1]) / 100);
+			GgaFix.Latitude = ConvertToDecDegrees(Convert.ToDouble(data[1], CultureInfo.InvariantCulture) / 100);
 			// Anything other than "S", including an empty field, is treated as North. For
 			// longitude, anything other than "E" is treated as West.
 			if (data[2] == "S")
@@ -67,7 +68,7 @@ internal sealed partial class RecordParser
 			else
 				GgaFix.latNorthOrSouth = Hemisphere.North;
 				
-			GgaFix.Longitude = ConvertToDecDegrees(Convert.ToDouble(data[3]) / 100);
+			GgaFix.Longitude = ConvertToDecDegrees(Convert.ToDouble(data[3], CultureInfo.InvariantCulture) / 100);
 			if (data[4] == "E")
 				GgaFix.longEastOrWest = Hemisphere.East;
 			else
@@ -75,8 +76,8 @@ internal sealed partial class RecordParser
 
             GgaFix.gpsQuailityIndicater = (FixQuality)Convert.ToUInt32(data[5]);
             GgaFix.satQtyUsed = Convert.ToInt32(data[6]);
-			GgaFix.horDilation = Convert.ToDouble(data[7]);
-			GgaFix.alt = Convert.ToDouble(data[8]);
+			GgaFix.horDilation = Convert.ToDouble(data[7], CultureInfo.InvariantCulture);
+			GgaFix.alt = Convert.ToDouble(data[8], CultureInfo.InvariantCulture);
 
             GgaFix.numDataSets++;
 		}
