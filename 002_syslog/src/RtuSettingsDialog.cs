@@ -707,7 +707,7 @@ public sealed class RtuSettingsDialog : Form
 		this.registerNumberNumeric.Margin = new Padding(4);
 		this.registerNumberNumeric.Maximum = new decimal(new int[]
 		{
-			99999,
+			65535,
 			0,
 			0,
 			0
