@@ -70,7 +70,16 @@ public sealed class SerialBridgeForm : System.Windows.Forms.Form
 			}
 			
 			var endPoint = new System.Net.IPEndPoint(System.Net.IPAddress.Parse(address), (int) portNumericUpDown.Value);
-			var serialPort = new System.IO.Ports.SerialPort(portNameComboBox.Text, baudRate, parity, dataBits, stopBits);
+			System.IO.Ports.SerialPort serialPort;
+			try
+			{
+				serialPort = new System.IO.Ports.SerialPort(portNameComboBox.Text, baudRate, parity, dataBits, stopBits);
+			}
+			catch (System.ArgumentOutOfRangeException ex)
+			{
+				System.Windows.Forms.MessageBox.Show(ex.Message);
+				return;
+			}
 			AppContext.jli().Start(endPoint, serialPort);
 		}
 	}
