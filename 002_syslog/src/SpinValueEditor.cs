@@ -112,7 +112,7 @@ class SpinValueEditor : ValueEditorBase
 
             // A negative or missing precision keeps the current number of decimal places.
             SpinEditor.DecimalPlaces = (item.Precision().HasValue && item.Precision().Value >= 0) ? item.Precision().Value : SpinEditor.DecimalPlaces;
-            SpinEditor.Increment = (item.Precision().HasValue) ? item.Tolerance().Value : 1.0M;
+            SpinEditor.Increment = (item.Precision().HasValue && item.Tolerance().HasValue) ? item.Tolerance().Value : 1.0M;
         }
 
         if (!string.IsNullOrWhiteSpace(propertyValue))     // if property value is not null
