@@ -279,8 +279,9 @@ public sealed partial class TileMapControl : Control
         {
             // The movement is inverted, so dragging right moves the center left, and the map
             // follows the mouse.
-            int dx = _mouseLastPoint.X - e.X;
-            int dy = _mouseLastPoint.Y - e.Y;
+            double dragScale = CurrentScale();
+            int dx = (int)((_mouseLastPoint.X - e.X) / dragScale);
+            int dy = (int)((_mouseLastPoint.Y - e.Y) / dragScale);
             if (dx == 0 && dy == 0)
                 return;
             _mouseLastPoint = new Point(e.X, e.Y);
