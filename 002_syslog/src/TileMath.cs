@@ -9,7 +9,7 @@ public static class TileMath
         // 40075016.686 is the equatorial circumference in metres, halved for each zoom level and
         // spread over 256 px. Math.Cos takes radians. At latitude 0 and zoom 0 this gives about
         // 156543 m per pixel.
-        return Math.Abs(40075016.686 * Math.Cos(latitude) / Math.Pow(2.0, zoomLevel) / 256.0);
+        return Math.Abs(40075016.686 * Math.Cos(ToRadians(latitude)) / Math.Pow(2.0, zoomLevel) / 256.0);
     }
 
     public static double ToRadians(double degrees)
