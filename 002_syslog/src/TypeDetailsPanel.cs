@@ -203,17 +203,19 @@ internal sealed partial class TypeDetailsPanel : UserControl
         var tempRate = (Convert.ToDouble(width) / length);
         // The loop repeats until the measured text fits the width, because the marker and uneven
         // glyph widths can make one cut too short.
-        while (tempRate < 1)
+        while (tempRate < 1 && tempValue != TRL.GuiResource_TextOmit)
         {
             // Each pass cuts the text in proportion to how far it overflows, then takes 3 more
             // characters to leave room for the omission marker. For example, 200 characters at
             // rate 0.5 gives 99 - 3 = 96 characters plus the marker, which is then measured again.
-            tempValue = tempValue.Substring(0, Convert.ToInt32((tempValue.Length - 1) * tempRate) - 3) +
+            tempValue = tempValue.Substring(0, Math.Max(0, Convert.ToInt32((tempValue.Length - 1) * tempRate) - 3)) +
                         TRL.GuiResource_TextOmit;
             length = Convert.ToInt32(graphics1.MeasureString(tempValue, font).Width);
 
             tempRate = (Convert.ToDouble(width) / length);
         }
+        graphics1.Dispose();
+        label.Dispose();
         return tempValue?.Trim();
     }
 
