@@ -96,9 +96,9 @@ public partial class WlanScanPanel : UserControl
             var bssidName = new PhysicalAddress(wlanResult.dot11Bssid).ToString();
             var signalStrength = wlanResult.rssi;
             var strengthQuality = wlanResult.linkQuality;
-            // The centre frequency is divided by one million and padded to three digits, so
-            // 2412000 becomes "@002" and 5180000 becomes "@005".
-            var frequency = "@" + ((Double)wlanResult.chCenterFrequency / 1e6).ToString("000");
+            // The centre frequency is reported in kHz and shown in MHz, so 2412000 becomes
+            // "@2412" and 5180000 becomes "@5180".
+            var frequency = "@" + ((Double)wlanResult.chCenterFrequency / 1e3).ToString("000");
 
             var radList = this.traceWLANScanList.Items.Where(val =>
             {

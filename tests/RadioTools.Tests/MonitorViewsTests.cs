@@ -86,7 +86,7 @@ namespace RadioTools.Tests
                     Assert.True(view.IsScanning());
                     var list = Field<Telerik.WinControls.UI.RadListControl>(view, "traceWLANScanList");
                     Assert.True(FormDriver.WaitFor(() => list.Items.Count == 2));
-                    Assert.Equal("Name: PlantNet  RSS: -61  LQ: 78  @002  MAC: 001122AABBCC", list.Items[0].Text);
+                    Assert.Equal("Name: PlantNet  RSS: -61  LQ: 78  @2437  MAC: 001122AABBCC", list.Items[0].Text);
                     Assert.Equal("Yard", ((WlanScanPanel.NetworkData)list.Items[1].Value).SSID);
                 }
             }
