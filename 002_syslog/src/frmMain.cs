@@ -106,10 +106,11 @@ public sealed partial class ImageCache : ImageProvider {
       fileInfo.Delete();
       return null;
     }
-    // Image.FromStream needs its stream open for the image's lifetime; disposing it here may break
-    // later drawing of this image.
-    using (Stream stream = fileInfo.OpenRead()) {
-      Image image = Image.FromStream(stream);
+    // Image.FromStream needs its stream open for the image's lifetime, so the pixels are copied
+    // into a new Bitmap before the stream is disposed.
+    using (Stream stream = fileInfo.OpenRead())
+    using (Image loaded = Image.FromStream(stream)) {
+      Image image = new Bitmap(loaded);
       ImageHolder holder = new ImageHolder();
       holder.Image(image);
       return holder;
