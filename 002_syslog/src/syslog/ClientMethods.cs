@@ -63,17 +63,21 @@ namespace syslog {
         /// </summary>
         /// <param name="message">The new message.</param>
         public static void FireNewMessageReceived(SyslogMessage message) {
-            // A throwing handler stops the handlers after it in the invocation list.
-            // RemotingException is dropped, and any other exception is logged as a warning.
-            if (messageHandled != null) {
-                try {
-                    messageHandled(message);
-                }
-                catch (System.Runtime.Remoting.RemotingException) {
-                }
-                catch (System.Exception e) {
-                    EventLogWriter.dqq("Server logging error on '" + e.Message,
-                        System.Diagnostics.EventLogEntryType.Warning);
+            // Each handler in the invocation list is called on its own, so a throwing handler does not stop the others.
+            // A handler that raises RemotingException is removed, and any other exception is logged as a warning.
+            SyslogHandler handlers = messageHandled;
+            if (handlers != null) {
+                foreach (SyslogHandler handler in handlers.GetInvocationList()) {
+                    try {
+                        handler(message);
+                    }
+                    catch (System.Runtime.Remoting.RemotingException) {
+                        RemoveHandler(handler);
+                    }
+                    catch (System.Exception e) {
+                        EventLogWriter.dqq("Server logging error on '" + e.Message,
+                            System.Diagnostics.EventLogEntryType.Warning);
+                    }
                 }
             }
         }
