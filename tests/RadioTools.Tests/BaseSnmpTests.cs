@@ -36,6 +36,8 @@ namespace RadioTools.Tests
             var bulkWalk = SnmpHelper.BulkWalk(VersionCode.V2, new IPEndPoint(IPAddress.Loopback, snmpd.Port), new OctetString("private"),
                 system, system, 2000, 4, WalkMode.WithinSubtree, null, null);
             Assert.Equal(walk.Select(v => v.Id.ToString()), bulkWalk.Select(v => v.Id.ToString()));
+            // The agent's MIB view ends in this subtree, so its walk ends at the end of the view.
+            Assert.All(snmp.Walk("1.3.6.1.6.3").ToList(), v => Assert.StartsWith("1.3.6.1.6.3.", v.Id.ToString()));
 
             Assert.True(snmp.Set(WritableText, new OctetString("v2c written"), true));
             Assert.Equal("v2c written", BaseSnmp.ResultToString(snmp.Get(WritableText)));
