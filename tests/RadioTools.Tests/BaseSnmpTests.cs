@@ -53,6 +53,11 @@ namespace RadioTools.Tests
             Assert.Equal(snmp.Get("1.3.6.1.2.1.1.5.0").ToString(), BaseSnmp.ResultToString(snmp.GetNext(SystemGroup + ".4.0").Data));
             Assert.Equal(snmpd.V2c("private").Walk(SystemGroup).Count(), snmp.Walk(SystemGroup).Count());
             Assert.Equal(3, snmp.GetBulk(new[] { SystemGroup }, 3).Count);
+            var endpoint = new IPEndPoint(IPAddress.Loopback, snmpd.Port);
+            var system = new ObjectIdentifier(SystemGroup);
+            var bulkWalk = SnmpHelper.BulkWalk(VersionCode.V3, endpoint, new OctetString(user), system, system, 2000, 4, WalkMode.WithinSubtree,
+                SnmpHelper.GetPrivacyProvider(digest, authPassword, privacy, key), Messenger.GetNextDiscovery(SnmpType.GetBulkRequestPdu).GetResponse(2000, endpoint));
+            Assert.Equal(snmp.Walk(SystemGroup).Select(v => v.Id.ToString()), bulkWalk.Select(v => v.Id.ToString()));
 
             Assert.True(snmp.Set(WritableText, new OctetString(user), true));
             Assert.Equal(user, BaseSnmp.ResultToString(snmpd.V2c("private").Get(WritableText)));
