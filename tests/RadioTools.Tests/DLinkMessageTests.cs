@@ -17,6 +17,10 @@ namespace RadioTools.Tests
             Assert.Equal(0x4FF, reply.Register);
             Assert.Equal("ABCD", reply.HexData);
             Assert.True(reply.IsActive);
+
+            DLinkMessage signal = DLinkMessage.Parse("S0400012A");
+            Assert.Equal(DLinkMessage.TYPE_SIGNAL, signal.MessageType);
+            Assert.Equal(0x2A, signal.Register);
         }
 
         [Fact]
