@@ -196,7 +196,8 @@ namespace RadioTools.Tests
                 "pass_persist " + Save + " /usr/bin/python3 " + Path.Combine(StandIn.Root, "stubs/snmpd/aprisa.py") + " " + Save + " " + running + " " + Path.Combine(server.Dir, "files", "aprisa.cfg"),
                 "override .1.3.6.1.4.1.26543.2.2.9.3.1.1.1.5.1 octet_str \"/home/monitor/aprisa.cfg\"",
                 "override .1.3.6.1.4.1.26543.2.2.1.1.8.109 integer -855",
-                "override .1.3.6.1.4.1.26543.2.2.1.1.19.109 integer 10"
+                "override .1.3.6.1.4.1.26543.2.2.1.1.19.109 integer 10",
+                "override .1.3.6.1.4.1.26543.2.2.10.1.1.3.0 integer 41"
             });
             using (var snmpd = new Snmpd(conf))
             {
@@ -208,6 +209,8 @@ namespace RadioTools.Tests
 
                 controller.PrepareExecution();
                 var rssi = controller.ReadMetricValues(new[] { new ReadMetricRequest(Rssi()) }).Single();
+                // The temperature's divisor is the constant 1, not an object to fetch.
+                var temperature = controller.ReadMetricValues(new[] { new ReadMetricRequest(Temperature()) }).Single();
                 // The first login is the empty one; the radio refuses it and the delegate gives the user's.
                 controller.DownloadConfiguration(output, null, (ref string user, ref string password) =>
                 {
@@ -217,6 +220,7 @@ namespace RadioTools.Tests
                 });
                 controller.CleanupExecution();
                 Assert.Equal("-85.5", rssi.Value);
+                Assert.Equal("41", temperature.Value);
                 Assert.Equal(1, logins);
                 Assert.Equal("hostname aprisa-7\n", Encoding.ASCII.GetString(output.ToArray()));
             }
@@ -271,6 +275,7 @@ namespace RadioTools.Tests
         // Not touched before the devices are registered: AprisaDevice.Metrics.Performance's
         // initializer reaches GenericDevice's, which would read its fields while they are unset.
         private static DeviceMetric Rssi() => AprisaDevice.Metrics.Performance.RSSI;
+        private static DeviceMetric Temperature() => AprisaDevice.Metrics.Performance.Temperature;
 
         /// <summary>The batch form with topology values whose first part is given.</summary>
         private static SshBatchForm Batch(string first)
