@@ -54,6 +54,8 @@ namespace RadioTools.Tests
             {
                 Directory.CreateDirectory(SettingsManager.SettingsPath);
                 Directory.CreateDirectory(SettingsManager.RadioBackupsPath);
+                // A migration tried before the legacy list is there leaves no new store behind.
+                Assert.Throws<InvalidOperationException>(() => DeviceStorageMigrator.Migrate());
                 var parent = Radio("Master", "SN-P1");
                 var child = Radio("Remote", "SN-C1", parent);
                 IDeviceStorage legacy = DeviceStorageFactory.OpenLegacyStorage();
