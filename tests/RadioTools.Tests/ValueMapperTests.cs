@@ -1,4 +1,5 @@
 using JALVATRA.RadioTools.Devices.v2.Mappers;
+using JALVATRA.RadioTools.Devices.v2.Mappers.Serial;
 using Xunit;
 using Messages = JALVATRA.RadioTools.Constants.Messages;
 
@@ -26,6 +27,15 @@ namespace RadioTools.Tests
             Assert.Equal("450.125", mapper.FormatValue("450125000", null));
             Assert.Equal("450125000", mapper.ConvertToData("450.125", null));
             Assert.Equal(Messages.NA, mapper.FormatValue("n/a", null));
+        }
+
+        [Fact]
+        public void IpConfigMapperNamesTheDhcpSettingOfTheSerialReply()
+        {
+            IValueMapper mapper = new IpConfigDHCPMapper();
+
+            Assert.Equal("DHCP", mapper.FormatValue("IPAddress=10.0.0.5\r\nDHCP=Yes", null));
+            Assert.Equal("Static", mapper.FormatValue("IPAddress=10.0.0.5\r\nDHCP=No", null));
         }
     }
 }
