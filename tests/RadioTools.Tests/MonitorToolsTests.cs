@@ -56,6 +56,13 @@ namespace RadioTools.Tests
                     Assert.Equal(6, item.ImageIndex);
                     Assert.Equal(host.jnx().ToString("-2109436161") + "-2109355070", item.SubItems[2].Text);
                 }
+
+                // A second pass keeping the missing hosts lists the hosts found again.
+                Field<CheckBox>(form, "keepMissingCheckBox").Checked = true;
+                log.Items.Clear();
+                Click(form, "startButton");
+                WaitFor(() => log.Items.Cast<string>().Any(line => line.EndsWith("-2109436667")));
+                Assert.Equal(new[] { "127.0.0.1", "127.0.0.2", "127.0.0.3", "127.0.0.4" }, Field<ListView>(form, "hostListView").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
             }
         }
 
