@@ -40,6 +40,12 @@ namespace RadioTools.Tests
             Assert.True(server.Process.WaitForExit(10000));
             Assert.Equal(new[] { Path.GetDirectoryName(tool), "--port=2000", "--ip=127.0.0.1", "--interface=eth0", "--relayMode", "--traceOn" },
                 File.ReadAllLines(tool + ".args"));
+
+            // An interface name with spaces stays one argument.
+            server = new CommandLineProcess();
+            server.StartWithOptions(null, "Local Area Connection", null, false, false, false);
+            Assert.True(server.Process.WaitForExit(10000));
+            Assert.Equal(new[] { Path.GetDirectoryName(tool), "--interface=Local Area Connection" }, File.ReadAllLines(tool + ".args"));
         }
 
         /// <summary>Clicks a button of the monitor page's tool row; returns the messages it shows.</summary>
