@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -117,6 +118,23 @@ namespace RadioTools.Tests
                     Assert.Equal("321", Poll(form, () => { })[0][2]);
                 }
             }
+        }
+
+        [Fact]
+        public void ResponderSettingsShowItsStopBitsAndACancelledEditChangesNothing()
+        {
+            var responder = new Responder { Name = "slave", isSerial = false, stopBits = StopBits.Two };
+            using (var form = new ModbusSettingsForm(ref responder))
+            {
+                form.Show();
+                Assert.Equal("2", FormDriver.Field<ComboBox>(form, "stopBitsComboBox").Text);
+                FormDriver.Field<RadioButton>(form, "serialRadioButton").Checked = true;
+                FormDriver.Field<TextBox>(form, "nameTextBox").Text = "renamed";
+                FormDriver.Field<DataGridView>(form, "holdingGrid").Rows[5].Cells[1].Value = "x";
+                Assert.Single(FormDriver.Answer(() => FormDriver.Field<Button>(form, "okButton").PerformClick(), 1));
+                FormDriver.Field<Button>(form, "cancelButton").PerformClick();
+            }
+            Assert.Equal(new object[] { "slave", false }, new object[] { responder.Name, responder.isSerial });
         }
 
         [Fact]
