@@ -315,6 +315,18 @@ namespace RadioTools.Tests
         }
 
         [Fact]
+        public void SerialSettingsAreWrittenBackInTheFormTheyWereRead()
+        {
+            var definition = new MetricDefinition();
+            definition.SetValueType(MetricValueType.SerialConfiguration);
+            var dialog = new MetricConfigDialog(definition);
+            var result = DialogResult.None;
+            Answer(() => result = dialog.ShowEditor("9600,8e2"), form => All(form).OfType<RadButton>().Single(b => b.DialogResult == DialogResult.OK).PerformClick());
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("9600,8e2", dialog.GetTitle());
+        }
+
+        [Fact]
         public void ConfigurationUploadNeedsATftpServer()
         {
             var device = (DynamicSnmpDevice)GenericDevice.Create("Mercury");
