@@ -185,6 +185,29 @@ namespace RadioTools.Tests
         }
 
         [Fact]
+        public void TesterRunOnASerialPortThatIsGoneStopsWithAMessage()
+        {
+            string file = SettingsManager.GetSettingsFileName();
+            Directory.CreateDirectory(SettingsManager.SettingsPath);
+            File.WriteAllText(file, "");
+            string section = StringTable.Get(-2109430586);
+            var ini = new ProtocolTesterForm.IniFile(file);
+            ini.WriteValue(section, StringTable.Get(-2109353954), "ttyGONE");
+            ini.WriteValue(section, StringTable.Get(-2109353752), StringTable.Get(-2109430993));
+            ini.WriteValue(section, StringTable.Get(-2109430984), StringTable.Get(-2109430725));
+            using (var form = new ProtocolTesterForm())
+            {
+                form.Show();
+                FormDriver.Field<RadPageView>(form, "radPageView1").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPage2");
+                FormDriver.Field<RadCheckBox>(form, "cbTag01").Checked = true;
+                var send = FormDriver.Field<RadButton>(form, "btSend");
+
+                Assert.Equal(new[] { StringTable.Get(-2109431730) + StringTable.Get(-2109431648) }, Answer(send.PerformClick));
+                Assert.Equal(StringTable.Get(-2109431562), send.Text);
+            }
+        }
+
+        [Fact]
         public void TesterRefusesToSaveAMalformedTagAddress()
         {
             string file = SettingsManager.GetSettingsFileName();
