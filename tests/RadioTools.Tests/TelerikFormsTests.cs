@@ -76,6 +76,11 @@ namespace RadioTools.Tests
                 Assert.StartsWith("The interface speed", section.HeaderText);
                 Assert.EndsWith("...", section.HeaderText);
                 Assert.Equal(Telerik.WinControls.ElementVisibility.Visible, section.CollapsiblePanelElement.HeaderElement.HeaderButtonElement.Visibility);
+
+                // a panel narrower than the header button leaves only the omission mark
+                panel.Width = 30;
+                panel.SetDescription("Interface speed");
+                Assert.Equal("...", section.HeaderText);
             }
         }
     }
