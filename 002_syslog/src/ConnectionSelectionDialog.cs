@@ -42,11 +42,11 @@ internal sealed class ConnectionSelectionDialog : Form
             return;
         }
         entry = new DeviceEntry();
-        entry.dcm(item.DeviceName);
-        entry.dcn(item.DeviceId);
-        entry.dcp(item.DeviceName);
-        entry.dco(item.DeviceModel);
-        entry.dcq(item.Serial);
+        entry.SetDisplayName(item.DeviceName);
+        entry.SetDeviceId(item.DeviceId);
+        entry.SetDeviceName(item.DeviceName);
+        entry.SetDeviceModel(item.DeviceModel);
+        entry.SetSerialNumber(item.Serial);
         DialogResult = DialogResult.OK;
     }
 }

@@ -20,31 +20,31 @@ internal sealed class DeviceEntry
     private DeviceController controller;
 
     /// <summary>The name shown in the lists.</summary>
-    public string dcm() { return displayName; }
-    public void dcm(string value) { displayName = value; }
-    public void dcm(ConnectionProperties value) { connection = value; }
-    public void dcm(AddressSettings value) { addressSettings = value; }
-    public void dcm(GenericDevice value) { device = value; }
-    public void dcm(DeviceController value) { controller = value; }
+    public string GetDisplayName() { return displayName; }
+    public void SetDisplayName(string value) { displayName = value; }
+    public void SetConnection(ConnectionProperties value) { connection = value; }
+    public void SetAddressSettings(AddressSettings value) { addressSettings = value; }
+    public void SetDevice(GenericDevice value) { device = value; }
+    public void SetController(DeviceController value) { controller = value; }
 
-    public ConnectionProperties jmq() { return connection; }
-    public AddressSettings jmr() { return addressSettings; }
-    public GenericDevice jms() { return device; }
-    public DeviceController jmt() { return controller; }
+    public ConnectionProperties GetConnection() { return connection; }
+    public AddressSettings GetAddressSettings() { return addressSettings; }
+    public GenericDevice GetDevice() { return device; }
+    public DeviceController GetController() { return controller; }
 
     /// <summary>The stored radio's id.</summary>
-    public string dcn() { return deviceId; }
-    public void dcn(string value) { deviceId = value; }
+    public string GetDeviceId() { return deviceId; }
+    public void SetDeviceId(string value) { deviceId = value; }
 
     /// <summary>The stored radio's model.</summary>
-    public string dco() { return deviceModel; }
-    public void dco(string value) { deviceModel = value; }
+    public string GetDeviceModel() { return deviceModel; }
+    public void SetDeviceModel(string value) { deviceModel = value; }
 
     /// <summary>The stored radio's name.</summary>
-    public string dcp() { return deviceName; }
-    public void dcp(string value) { deviceName = value; }
+    public string GetDeviceName() { return deviceName; }
+    public void SetDeviceName(string value) { deviceName = value; }
 
     /// <summary>The stored radio's serial number.</summary>
-    public string dcq() { return serialNumber; }
-    public void dcq(string value) { serialNumber = value; }
+    public string GetSerialNumber() { return serialNumber; }
+    public void SetSerialNumber(string value) { serialNumber = value; }
 }

@@ -175,8 +175,8 @@ internal sealed class DeviceMonitor
     private ReadingRecord Read(Target target)
     {
         var values = new string[FieldMeanings.Length];
-        values[4] = target.Entry.dcm();
-        var address = target.Entry.jmr();
+        values[4] = target.Entry.GetDisplayName();
+        var address = target.Entry.GetAddressSettings();
         if (address != null && address.cbv() && !Network.Ping(address.jjj(), address.jjk(), address.cbw()))
         {
             return new ReadingRecord(values);
@@ -208,7 +208,7 @@ internal sealed class DeviceMonitor
         }
         catch (Exception ex)
         {
-            AppContext.GetLogger().Warn(ex, "Reading {0} failed", target.Entry.dcm());
+            AppContext.GetLogger().Warn(ex, "Reading {0} failed", target.Entry.GetDisplayName());
         }
         return new ReadingRecord(values);
     }

@@ -227,8 +227,8 @@ internal sealed partial class DeviceSettingsForm : Form
             }
 
             DeviceEntry args = new DeviceEntry();
-            args.dcm(display);
-            args.dcm(properties);
+            args.SetDisplayName(display);
+            args.SetConnection(properties);
             return args;
         }
         catch (Exception)
@@ -254,11 +254,11 @@ internal sealed partial class DeviceSettingsForm : Form
             DeviceEntry args = new DeviceEntry();
 
             // The device name serves as both the display name and the device name.
-            args.dcm(this._deviceTree.SelectedItem.DeviceName);
-            args.dcn(this._deviceTree.SelectedItem.DeviceId);
-            args.dcp(this._deviceTree.SelectedItem.DeviceName);
-            args.dco(this._deviceTree.SelectedItem.DeviceModel);
-            args.dcq(this._deviceTree.SelectedItem.Serial);
+            args.SetDisplayName(this._deviceTree.SelectedItem.DeviceName);
+            args.SetDeviceId(this._deviceTree.SelectedItem.DeviceId);
+            args.SetDeviceName(this._deviceTree.SelectedItem.DeviceName);
+            args.SetDeviceModel(this._deviceTree.SelectedItem.DeviceModel);
+            args.SetSerialNumber(this._deviceTree.SelectedItem.Serial);
             return args;
         }
         catch (Exception)
@@ -361,7 +361,7 @@ internal sealed partial class DeviceSettingsForm : Form
             //Create the connection properties based on the configuration
             DeviceEntry connectionProperties = CreateConnectionProperties();
             //Update the connection properties with the advanced properties
-            connectionProperties.dcm(advancedProperties);
+            connectionProperties.SetAddressSettings(advancedProperties);
             //Trigger the event providing the connection properies as an arg
             OnValidating(connectionProperties);
             //Keep the accepted entry

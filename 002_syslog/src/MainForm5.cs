@@ -144,14 +144,14 @@ public sealed class MainForm5 : Form
             number++;
             try
             {
-                var device = entry.jms();
-                var controller = entry.jmt();
+                var device = entry.GetDevice();
+                var controller = entry.GetController();
 
                 if (device == null)
                 {
                     // An entry with no stored device id is detected from its connection
                     // properties; otherwise the device is loaded from storage by that id.
-                    if (string.IsNullOrEmpty(entry.dcn()))
+                    if (string.IsNullOrEmpty(entry.GetDeviceId()))
                     {
                         // Create (Detect)
                         device = DetectDevice(entry);
@@ -167,7 +167,7 @@ public sealed class MainForm5 : Form
                         // From storage
                         device = DeviceStorageFactory.Default.LoadSafe(new DeviceLoadRequest()
                         {
-                            DeviceId = entry.dcn()
+                            DeviceId = entry.GetDeviceId()
                         }).Device;
                     }
                 }
@@ -220,7 +220,7 @@ public sealed class MainForm5 : Form
             }
             catch (Exception ex)
             {
-                throw new Exception(string.Format(StringTable.bpv(-2109212596), number, entry.dcm(), ex.Message), ex);
+                throw new Exception(string.Format(StringTable.bpv(-2109212596), number, entry.GetDisplayName(), ex.Message), ex);
             }
         }
     }
@@ -232,35 +232,35 @@ public sealed class MainForm5 : Form
     private GenericDevice DetectDevice(DeviceEntry entry)
     {
         // Serial
-        var serial = entry.jmq() as SerialConnectionProperties;
+        var serial = entry.GetConnection() as SerialConnectionProperties;
         if (serial != null)
         {
             return CreateSerialDevice(serial);
         }
 
         // Narrowband
-        var narrowband = entry.jmq() as NarrowbandConnectionProperties;
+        var narrowband = entry.GetConnection() as NarrowbandConnectionProperties;
         if (narrowband != null)
         {
             return CreateNarrowbandDevice(narrowband);
         }
 
         // SNMP
-        var snmp = entry.jmq() as SnmpConnectionProperties;
+        var snmp = entry.GetConnection() as SnmpConnectionProperties;
         if (snmp != null)
         {
             return DetectSnmpDevice(snmp);
         }
 
         // Wlan
-        var wlan = entry.jmq() as WlanConnectionProperties;
+        var wlan = entry.GetConnection() as WlanConnectionProperties;
         if (wlan != null)
         {
             return CreateWlanDevice(wlan);
         }
 
         // File
-        var file = entry.jmq() as PortConnectionProperties;
+        var file = entry.GetConnection() as PortConnectionProperties;
         if (file != null)
         {
             return CreateSetupDevice(file);
@@ -427,7 +427,7 @@ public sealed class MainForm5 : Form
 
             if (settingsForm.ShowDialog() == DialogResult.OK)
             {
-                this.devicesListControl.Items.Add(new RadListDataItem(settingsForm.GetTarget().dcm(), settingsForm.GetTarget()));
+                this.devicesListControl.Items.Add(new RadListDataItem(settingsForm.GetTarget().GetDisplayName(), settingsForm.GetTarget()));
             }
         }
     }
@@ -476,7 +476,7 @@ public sealed class MainForm5 : Form
             summaryView.SetBounds(0, 145 * index, this.deviceSummaryPanel.Width - 15, 140);
             summaryView.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
             summaryView.Tag = entry;
-            summaryView.TitleLabel.Text = string.Format(StringTable.bpv(-2109213339), index + 1, entry.dcm());
+            summaryView.TitleLabel.Text = string.Format(StringTable.bpv(-2109213339), index + 1, entry.GetDisplayName());
             this.deviceSummaryPanel.Controls.Add(summaryView);
 
             index++;
@@ -620,15 +620,15 @@ public sealed class MainForm5 : Form
             SetRunningState(true);
 
             DeviceEntry connected_device = new DeviceEntry();
-            connected_device.dcm(StringTable.bpv(-2109213287) + Path.GetFileName(f_name));
-            connected_device.dcm(new PortConnectionProperties(f_name));
+            connected_device.SetDisplayName(StringTable.bpv(-2109213287) + Path.GetFileName(f_name));
+            connected_device.SetConnection(new PortConnectionProperties(f_name));
 
             var file = new SetupDevice();
             file.SetSetupValue(f_name);
-            connected_device.dcm(file);
+            connected_device.SetDevice(file);
 
             var controller = new GpsDeviceController(file);
-            connected_device.dcm(controller);
+            connected_device.SetController(controller);
 
             Start(new List<DeviceEntry> { connected_device }, controller);
             this.mapEnabledCheckBox.Checked = true;
@@ -654,8 +654,8 @@ public sealed class MainForm5 : Form
             SetRunningState(true);
 
             DeviceEntry connected_device = new DeviceEntry();
-            connected_device.dcm(StringTable.bpv(-2109213287) + Path.GetFileName(f_name));
-            connected_device.dcm(new PortConnectionProperties(f_name));
+            connected_device.SetDisplayName(StringTable.bpv(-2109213287) + Path.GetFileName(f_name));
+            connected_device.SetConnection(new PortConnectionProperties(f_name));
 
             var samples = GpsDeviceController.ReadSentences(f_name).ToList();
             if (samples.Count == 0)
@@ -703,7 +703,7 @@ public sealed class MainForm5 : Form
 
             foreach (var entry in tracks.Keys)
             {
-                this.trackDeviceDropDown.Items.Add(new RadListDataItem(entry.dcm(), entry));
+                this.trackDeviceDropDown.Items.Add(new RadListDataItem(entry.GetDisplayName(), entry));
             }
 
             this.trackDeviceDropDown.SelectedIndex = 0;
@@ -740,7 +740,7 @@ public sealed class MainForm5 : Form
         this.trackDeviceDropDown.Items.Clear();
         foreach (var entry in tracks.Keys)
         {
-            this.trackDeviceDropDown.Items.Add(new RadListDataItem(entry.dcm(), entry));
+            this.trackDeviceDropDown.Items.Add(new RadListDataItem(entry.GetDisplayName(), entry));
         }
 
         // Index 0 selects the first device so the map has a track to draw; entries is non-empty on
@@ -885,29 +885,29 @@ public sealed class MainForm5 : Form
         foreach (var device in this.devicesListControl.Items.Select(i => (DeviceEntry)i.Value))
         {
             var entry = new JsonSettings.Configuration2.ConnectionEntry();
-            entry.Name = device.dcm();
+            entry.Name = device.GetDisplayName();
             // Entries without both a model and a name are stored by the assembly-qualified type
             // name of their connection properties plus their serialized data; the others are
             // stored by their topology fields.
-            if (string.IsNullOrEmpty(device.dco()) || string.IsNullOrEmpty(device.dcp()))
+            if (string.IsNullOrEmpty(device.GetDeviceModel()) || string.IsNullOrEmpty(device.GetDeviceName()))
             {
-                entry.ConnectionType = device.jmq().GetType().AssemblyQualifiedName;
-                entry.ConnectionData = device.jmq().Serialize();
+                entry.ConnectionType = device.GetConnection().GetType().AssemblyQualifiedName;
+                entry.ConnectionData = device.GetConnection().Serialize();
             }
             else
             {
-                entry.TopologyRadioDeviceId = device.dcn();
-                entry.TopologyRadioModel = device.dco();
-                entry.TopologyRadioName = device.dcp();
-                entry.TopologyRadioSerial = device.dcq();
+                entry.TopologyRadioDeviceId = device.GetDeviceId();
+                entry.TopologyRadioModel = device.GetDeviceModel();
+                entry.TopologyRadioName = device.GetDeviceName();
+                entry.TopologyRadioSerial = device.GetSerialNumber();
             }
 
-            if (device.jmr() != null)
+            if (device.GetAddressSettings() != null)
             {
-                entry.PingEnabled = device.jmr().cbv();
-                entry.PingIpAddress = device.jmr().jjj();
-                entry.PingTimeout = device.jmr().jjk();
-                entry.PingPacketSize = device.jmr().cbw();
+                entry.PingEnabled = device.GetAddressSettings().cbv();
+                entry.PingIpAddress = device.GetAddressSettings().jjj();
+                entry.PingTimeout = device.GetAddressSettings().jjk();
+                entry.PingPacketSize = device.GetAddressSettings().cbw();
             }
 
             config_to_save.Entries.Add(entry);
@@ -944,33 +944,33 @@ public sealed class MainForm5 : Form
                 DeviceEntry device = new DeviceEntry();
                 var addressSettings = new AddressSettings();
                 addressSettings.cbv(false);
-                device.dcm(addressSettings);
-                device.dcm(entry.Name);
+                device.SetAddressSettings(addressSettings);
+                device.SetDisplayName(entry.Name);
                 if (string.IsNullOrEmpty(entry.TopologyRadioModel) || string.IsNullOrEmpty(entry.TopologyRadioName))
                 {
                     // The connection type is rebuilt from the stored assembly-qualified name and
                     // needs a public parameterless constructor.
                     var connection = (ConnectionProperties)Activator.CreateInstance(Type.GetType(entry.ConnectionType));
                     connection.Deserialize(entry.ConnectionData);
-                    device.dcm(connection);
+                    device.SetConnection(connection);
                 }
                 else
                 {
-                    device.dcn(entry.TopologyRadioDeviceId);
-                    device.dco(entry.TopologyRadioModel);
-                    device.dcp(entry.TopologyRadioName);
-                    device.dcq(entry.TopologyRadioSerial);
+                    device.SetDeviceId(entry.TopologyRadioDeviceId);
+                    device.SetDeviceModel(entry.TopologyRadioModel);
+                    device.SetDeviceName(entry.TopologyRadioName);
+                    device.SetSerialNumber(entry.TopologyRadioSerial);
                 }
 
-                if (device.jmr() != null)
+                if (device.GetAddressSettings() != null)
                 {
-                    device.jmr().cbv(entry.PingEnabled);
-                    device.jmr().cbv(entry.PingIpAddress);
-                    device.jmr().cbv(entry.PingTimeout);
-                    device.jmr().cbw(entry.PingPacketSize);
+                    device.GetAddressSettings().cbv(entry.PingEnabled);
+                    device.GetAddressSettings().cbv(entry.PingIpAddress);
+                    device.GetAddressSettings().cbv(entry.PingTimeout);
+                    device.GetAddressSettings().cbw(entry.PingPacketSize);
                 }
 
-                this.devicesListControl.Items.Add(new RadListDataItem(device.dcm(), device));
+                this.devicesListControl.Items.Add(new RadListDataItem(device.GetDisplayName(), device));
             }
         }
     }
@@ -1155,7 +1155,7 @@ public sealed class MainForm5 : Form
 
             if (settingsForm.ShowDialog() == DialogResult.OK)
             {
-                this.devicesListControl.Items.Add(new RadListDataItem(settingsForm.GetTarget().dcm(), settingsForm.GetTarget()));
+                this.devicesListControl.Items.Add(new RadListDataItem(settingsForm.GetTarget().GetDisplayName(), settingsForm.GetTarget()));
             }
         }
     }
@@ -1173,7 +1173,7 @@ public sealed class MainForm5 : Form
         {
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                this.devicesListControl.Items.Add(new RadListDataItem(dialog.cdc().dcm(), dialog.cdc()));
+                this.devicesListControl.Items.Add(new RadListDataItem(dialog.cdc().GetDisplayName(), dialog.cdc()));
             }
         }
     }
@@ -2780,23 +2780,23 @@ public sealed class MainForm5 : Form
     /// </summary>
     private void ValidateNewDevice(object sender, DeviceSettingsForm.ValidatingEventArgs e)
     {
-        var sameType = devicesListControl.Items.Select(i => ((DeviceEntry)i.Value).jmq()).Where(c => c.GetType() == e.erc().jmq().GetType());
-        if ((e.erc().jmq() is SnmpConnectionProperties) && sameType.Cast<SnmpConnectionProperties>().Any(f => (e.erc().jmq() as SnmpConnectionProperties).IpAddress == f.IpAddress))
+        var sameType = devicesListControl.Items.Select(i => ((DeviceEntry)i.Value).GetConnection()).Where(c => c.GetType() == e.erc().GetConnection().GetType());
+        if ((e.erc().GetConnection() is SnmpConnectionProperties) && sameType.Cast<SnmpConnectionProperties>().Any(f => (e.erc().GetConnection() as SnmpConnectionProperties).IpAddress == f.IpAddress))
         {
             e.erc(true);
-            e.erc(string.Format(StringTable.bpv(-2109224216), (e.erc().jmq() as SnmpConnectionProperties).IpAddress));
+            e.erc(string.Format(StringTable.bpv(-2109224216), (e.erc().GetConnection() as SnmpConnectionProperties).IpAddress));
         }
 
-        if ((e.erc().jmq() is NarrowbandConnectionProperties) && sameType.Cast<NarrowbandConnectionProperties>().Any(f => (e.erc().jmq() as NarrowbandConnectionProperties).IpAddress == f.IpAddress))
+        if ((e.erc().GetConnection() is NarrowbandConnectionProperties) && sameType.Cast<NarrowbandConnectionProperties>().Any(f => (e.erc().GetConnection() as NarrowbandConnectionProperties).IpAddress == f.IpAddress))
         {
             e.erc(true);
-            e.erc(string.Format(StringTable.bpv(-2109224216), (e.erc().jmq() as NarrowbandConnectionProperties).IpAddress));
+            e.erc(string.Format(StringTable.bpv(-2109224216), (e.erc().GetConnection() as NarrowbandConnectionProperties).IpAddress));
         }
 
-        if ((e.erc().jmq() is SerialConnectionProperties) && sameType.Cast<SerialConnectionProperties>().Any(f => (e.erc().jmq() as SerialConnectionProperties).PortName == f.PortName))
+        if ((e.erc().GetConnection() is SerialConnectionProperties) && sameType.Cast<SerialConnectionProperties>().Any(f => (e.erc().GetConnection() as SerialConnectionProperties).PortName == f.PortName))
         {
             e.erc(true);
-            e.erc(string.Format(StringTable.bpv(-2109224676), (e.erc().jmq() as SerialConnectionProperties).PortName));
+            e.erc(string.Format(StringTable.bpv(-2109224676), (e.erc().GetConnection() as SerialConnectionProperties).PortName));
         }
     }
 
@@ -2834,23 +2834,23 @@ public sealed class MainForm5 : Form
     /// </summary>
     private void ValidateNewDeviceFromMenu(object sender, DeviceSettingsForm.ValidatingEventArgs e)
     {
-        var sameType = devicesListControl.Items.Select(i => ((DeviceEntry)i.Value).jmq()).Where(c => c.GetType() == e.erc().jmq().GetType());
-        if ((e.erc().jmq() is SnmpConnectionProperties) && sameType.Cast<SnmpConnectionProperties>().Any(f => (e.erc().jmq() as SnmpConnectionProperties).IpAddress == f.IpAddress))
+        var sameType = devicesListControl.Items.Select(i => ((DeviceEntry)i.Value).GetConnection()).Where(c => c.GetType() == e.erc().GetConnection().GetType());
+        if ((e.erc().GetConnection() is SnmpConnectionProperties) && sameType.Cast<SnmpConnectionProperties>().Any(f => (e.erc().GetConnection() as SnmpConnectionProperties).IpAddress == f.IpAddress))
         {
             e.erc(true);
-            e.erc(string.Format(StringTable.bpv(-2109224216), (e.erc().jmq() as SnmpConnectionProperties).IpAddress));
+            e.erc(string.Format(StringTable.bpv(-2109224216), (e.erc().GetConnection() as SnmpConnectionProperties).IpAddress));
         }
 
-        if ((e.erc().jmq() is NarrowbandConnectionProperties) && sameType.Cast<NarrowbandConnectionProperties>().Any(f => (e.erc().jmq() as NarrowbandConnectionProperties).IpAddress == f.IpAddress))
+        if ((e.erc().GetConnection() is NarrowbandConnectionProperties) && sameType.Cast<NarrowbandConnectionProperties>().Any(f => (e.erc().GetConnection() as NarrowbandConnectionProperties).IpAddress == f.IpAddress))
         {
             e.erc(true);
-            e.erc(string.Format(StringTable.bpv(-2109224216), (e.erc().jmq() as NarrowbandConnectionProperties).IpAddress));
+            e.erc(string.Format(StringTable.bpv(-2109224216), (e.erc().GetConnection() as NarrowbandConnectionProperties).IpAddress));
         }
 
-        if ((e.erc().jmq() is SerialConnectionProperties) && sameType.Cast<SerialConnectionProperties>().Any(f => (e.erc().jmq() as SerialConnectionProperties).PortName == f.PortName))
+        if ((e.erc().GetConnection() is SerialConnectionProperties) && sameType.Cast<SerialConnectionProperties>().Any(f => (e.erc().GetConnection() as SerialConnectionProperties).PortName == f.PortName))
         {
             e.erc(true);
-            e.erc(string.Format(StringTable.bpv(-2109224676), (e.erc().jmq() as SerialConnectionProperties).PortName));
+            e.erc(string.Format(StringTable.bpv(-2109224676), (e.erc().GetConnection() as SerialConnectionProperties).PortName));
         }
     }
 

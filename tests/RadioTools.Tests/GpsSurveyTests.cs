@@ -63,10 +63,10 @@ namespace RadioTools.Tests
             Directory.CreateDirectory(SettingsManager.DeviceDataPath);
             DeviceStorageFactory.Default.Save(new DeviceSaveRequest { Device = radio });
             var entry = new DeviceEntry();
-            entry.dcm("Unit 7");
-            entry.dcn(radio.Id);
-            entry.dco(radio.GetModel());
-            entry.dcp("Unit 7");
+            entry.SetDisplayName("Unit 7");
+            entry.SetDeviceId(radio.Id);
+            entry.SetDeviceModel(radio.GetModel());
+            entry.SetDeviceName("Unit 7");
             return entry;
         }
 
@@ -103,7 +103,7 @@ namespace RadioTools.Tests
                     using (var setup = new MainForm5())
                     {
                         setup.Show();
-                        Field<RadListControl>(setup, "devicesListControl").Items.Add(new RadListDataItem(entry.dcm(), entry));
+                        Field<RadListControl>(setup, "devicesListControl").Items.Add(new RadListDataItem(entry.GetDisplayName(), entry));
                         Select(Field<RadDropDownList>(setup, "gpsPortDropDown"), port);
                         Field<RadCheckBox>(setup, "writeCsvCheckBox").Checked = true;
                         Answer(() => Field<RadButton>(setup, "saveSettingsButton").PerformClick(), 1);
@@ -113,7 +113,7 @@ namespace RadioTools.Tests
                         form.Show();
                         Field<RadButton>(form, "loadSettingsButton").PerformClick();
                         Assert.Equal(port, Field<RadDropDownList>(form, "gpsPortDropDown").Text);
-                        Assert.Equal(entry.dcn(), ((DeviceEntry)Field<RadListControl>(form, "devicesListControl").Items.Single().Value).dcn());
+                        Assert.Equal(entry.GetDeviceId(), ((DeviceEntry)Field<RadListControl>(form, "devicesListControl").Items.Single().Value).GetDeviceId());
 
                         Field<RadButton>(form, "startButton").PerformClick();
                         AssertLiveGps(form);
@@ -191,7 +191,7 @@ namespace RadioTools.Tests
             {
                 form.Show();
                 var listed = new DeviceEntry();
-                listed.dcm(new SnmpConnectionProperties("127.0.0.1", 161, "public", "private", SnmpVersion.Ver2));
+                listed.SetConnection(new SnmpConnectionProperties("127.0.0.1", 161, "public", "private", SnmpVersion.Ver2));
                 var devices = Field<RadListControl>(form, "devicesListControl");
                 devices.Items.Add(new RadListDataItem("listed", listed));
 
@@ -229,7 +229,7 @@ namespace RadioTools.Tests
 
                 Assert.Equal(new[] { string.Format(StringTable.bpv(-2109224216), "127.0.0.1") }, messages);
                 Assert.Equal(new[] { "listed", "SNMP: 127.0.0.2:161" }, devices.Items.Select(i => i.Text));
-                Assert.Equal("127.0.0.2", ((SnmpConnectionProperties)((DeviceEntry)devices.Items[1].Value).jmq()).IpAddress);
+                Assert.Equal("127.0.0.2", ((SnmpConnectionProperties)((DeviceEntry)devices.Items[1].Value).GetConnection()).IpAddress);
             }
         }
 
@@ -241,7 +241,7 @@ namespace RadioTools.Tests
                 form.Show();
                 Select(Field<RadDropDownList>(form, "gpsPortDropDown"), Path.Combine(dir, "ttyNONE"));
                 var entry = new DeviceEntry();
-                entry.dcm("Unit 7");
+                entry.SetDisplayName("Unit 7");
                 Field<RadListControl>(form, "devicesListControl").Items.Add(new RadListDataItem("Unit 7", entry));
 
                 var messages = Answer(() => Field<RadButton>(form, "startButton").PerformClick(), 1);
