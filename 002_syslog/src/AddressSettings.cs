@@ -10,16 +10,16 @@ internal sealed class AddressSettings
     private int timeout;
     private int retryCount;
 
-    public bool cbv() { return used; }
-    public void cbv(bool value) { used = value; }
+    public bool IsUsed() { return used; }
+    public void SetUsed(bool value) { used = value; }
 
-    public string jjj() { return ipAddress; }
-    public void cbv(string value) { ipAddress = value; }
+    public string GetIpAddress() { return ipAddress; }
+    public void SetIpAddress(string value) { ipAddress = value; }
 
-    public int jjk() { return timeout; }
-    public void cbv(int value) { timeout = value; }
+    public int GetTimeout() { return timeout; }
+    public void SetTimeout(int value) { timeout = value; }
 
     /// <summary>The number of tries.</summary>
-    public int cbw() { return retryCount; }
-    public void cbw(int value) { retryCount = value; }
+    public int GetRetryCount() { return retryCount; }
+    public void SetRetryCount(int value) { retryCount = value; }
 }

@@ -177,7 +177,7 @@ internal sealed class DeviceMonitor
         var values = new string[FieldMeanings.Length];
         values[4] = target.Entry.GetDisplayName();
         var address = target.Entry.GetAddressSettings();
-        if (address != null && address.cbv() && !Network.Ping(address.jjj(), address.jjk(), address.cbw()))
+        if (address != null && address.IsUsed() && !Network.Ping(address.GetIpAddress(), address.GetTimeout(), address.GetRetryCount()))
         {
             return new ReadingRecord(values);
         }

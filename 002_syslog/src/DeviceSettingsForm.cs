@@ -185,13 +185,13 @@ internal sealed partial class DeviceSettingsForm : Form
             throw new Exception("If you wish to modify advanced settings, you must enter a valid IP Address.");
         }
         AddressSettings properties = new AddressSettings();
-        properties.cbv(this._advancedCheckBox.Checked);
+        properties.SetUsed(this._advancedCheckBox.Checked);
         // Stored only when valid, so an entry never carries a malformed address, even with the
         // custom setting off.
-        properties.cbv(DataValidation.IsValidIP(this._ipAddress.Text) ? this._ipAddress.Text : string.Empty);
+        properties.SetIpAddress(DataValidation.IsValidIP(this._ipAddress.Text) ? this._ipAddress.Text : string.Empty);
         // The spin editor value is a decimal; the cast truncates any fraction toward zero.
-        properties.cbw(((int)this._retryCount.Value));
-        properties.cbv((int)this._timeoutCount.Value);
+        properties.SetRetryCount(((int)this._retryCount.Value));
+        properties.SetTimeout((int)this._timeoutCount.Value);
         return properties;
     }
 

@@ -904,10 +904,10 @@ public sealed class MainForm5 : Form
 
             if (device.GetAddressSettings() != null)
             {
-                entry.PingEnabled = device.GetAddressSettings().cbv();
-                entry.PingIpAddress = device.GetAddressSettings().jjj();
-                entry.PingTimeout = device.GetAddressSettings().jjk();
-                entry.PingPacketSize = device.GetAddressSettings().cbw();
+                entry.PingEnabled = device.GetAddressSettings().IsUsed();
+                entry.PingIpAddress = device.GetAddressSettings().GetIpAddress();
+                entry.PingTimeout = device.GetAddressSettings().GetTimeout();
+                entry.PingPacketSize = device.GetAddressSettings().GetRetryCount();
             }
 
             config_to_save.Entries.Add(entry);
@@ -943,7 +943,7 @@ public sealed class MainForm5 : Form
             {
                 DeviceEntry device = new DeviceEntry();
                 var addressSettings = new AddressSettings();
-                addressSettings.cbv(false);
+                addressSettings.SetUsed(false);
                 device.SetAddressSettings(addressSettings);
                 device.SetDisplayName(entry.Name);
                 if (string.IsNullOrEmpty(entry.TopologyRadioModel) || string.IsNullOrEmpty(entry.TopologyRadioName))
@@ -964,10 +964,10 @@ public sealed class MainForm5 : Form
 
                 if (device.GetAddressSettings() != null)
                 {
-                    device.GetAddressSettings().cbv(entry.PingEnabled);
-                    device.GetAddressSettings().cbv(entry.PingIpAddress);
-                    device.GetAddressSettings().cbv(entry.PingTimeout);
-                    device.GetAddressSettings().cbw(entry.PingPacketSize);
+                    device.GetAddressSettings().SetUsed(entry.PingEnabled);
+                    device.GetAddressSettings().SetIpAddress(entry.PingIpAddress);
+                    device.GetAddressSettings().SetTimeout(entry.PingTimeout);
+                    device.GetAddressSettings().SetRetryCount(entry.PingPacketSize);
                 }
 
                 this.devicesListControl.Items.Add(new RadListDataItem(device.GetDisplayName(), device));
