@@ -56,11 +56,11 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 		prefixComboBox.SelectedItem = (object)StringTable.bpv(-2109380187);
 		monitor = new PingMonitor((int)threadCountUpDown.Value, (int)retryCountUpDown.Value, continuousCheckBox.Checked, (int)timeoutUpDown.Value, (int)ttlUpDown.Value, dontFragmentCheckBox.Checked, (int)packetSizeUpDown.Value);
 
-		monitor.fgq(new PingMonitor.HostFoundHandler(OnHostFound));
-		monitor.fgq(new PingMonitor.MonitorRefreshHandler(OnScanStarted));
-		monitor.fgs(new PingMonitor.MonitorRefreshHandler(OnScanFinished));
-		monitor.fgu(new PingMonitor.MonitorRefreshHandler(OnCycleCompleted));
-		monitor.fgq(new PingMonitor.ProgressHandler(OnProgress));
+		monitor.AddHostFoundHandler(new PingMonitor.HostFoundHandler(OnHostFound));
+		monitor.AddScanStartedHandler(new PingMonitor.MonitorRefreshHandler(OnScanStarted));
+		monitor.AddScanFinishedHandler(new PingMonitor.MonitorRefreshHandler(OnScanFinished));
+		monitor.AddCycleCompletedHandler(new PingMonitor.MonitorRefreshHandler(OnCycleCompleted));
+		monitor.AddProgressHandler(new PingMonitor.ProgressHandler(OnProgress));
 		hostListView.ListViewItemSorter = (System.Collections.IComparer)new IpAddressComparer();
 		// Setting the index last runs OnModeChanged, and through it SetIdle, only after the
 		// monitor and its handlers exist.
@@ -240,7 +240,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 		}
 		SetIdle(true);
 		Log(StringTable.bpv(-2109436667));
-		Log(StringTable.bpv(-2109436565) + monitor.jqi().Count.ToString());
+		Log(StringTable.bpv(-2109436565) + monitor.GetHosts().Count.ToString());
 		if (keepMissingCheckBox.Checked && previousHosts != null)
 		{
 			// ToList materializes the missing hosts before any rows are added. IsMissing compares
@@ -265,14 +265,14 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 		}
 		// The snapshot is taken after the missing rows are added, so those rows compare against
 		// the previous run and not against this one.
-		previousHosts = monitor.jqi().ToList();
+		previousHosts = monitor.GetHosts().ToList();
 		SetIdle(true);
 		progressBar.Value = 0;
 	}
 
 	private bool IsMissing(PingTarget host)
 	{
-		return !monitor.jqi().Any(current => current.Equals(host));
+		return !monitor.GetHosts().Any(current => current.Equals(host));
 	}
 
 	private void OnScanStarted(PingMonitor sender)
@@ -306,7 +306,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 			return;
 		}
 		Log(StringTable.bpv(-2109436482));
-		Log(StringTable.bpv(-2109436565) + monitor.jqi().Count.ToString());
+		Log(StringTable.bpv(-2109436565) + monitor.GetHosts().Count.ToString());
 		Log(StringTable.bpv(-2109436502));
 		progressBar.Value = 0;
 	}
@@ -367,37 +367,37 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 
 	private void OnTimeoutChanged(object sender, System.EventArgs e)
 	{
-		monitor.fgq((int)timeoutUpDown.Value);
+		monitor.SetTimeout((int)timeoutUpDown.Value);
 	}
 
 	private void OnTtlChanged(object sender, System.EventArgs e)
 	{
-		monitor.fgr((int)ttlUpDown.Value);
+		monitor.SetTtl((int)ttlUpDown.Value);
 	}
 
 	private void OnPacketSizeChanged(object sender, System.EventArgs e)
 	{
-		monitor.fgs((int)packetSizeUpDown.Value);
+		monitor.SetPacketSize((int)packetSizeUpDown.Value);
 	}
 
 	private void OnDontFragmentChanged(object sender, System.EventArgs e)
 	{
-		monitor.fgq(dontFragmentCheckBox.Checked);
+		monitor.SetDontFragment(dontFragmentCheckBox.Checked);
 	}
 
 	private void OnThreadCountChanged(object sender, System.EventArgs e)
 	{
-		monitor.fgt((int)threadCountUpDown.Value);
+		monitor.SetThreadCount((int)threadCountUpDown.Value);
 	}
 
 	private void OnRetryCountChanged(object sender, System.EventArgs e)
 	{
-		monitor.fgu((int)retryCountUpDown.Value);
+		monitor.SetRetryCount((int)retryCountUpDown.Value);
 	}
 
 	private void OnContinuousChanged(object sender, System.EventArgs e)
 	{
-		monitor.fgr(continuousCheckBox.Checked);
+		monitor.SetContinuous(continuousCheckBox.Checked);
 		if (continuousCheckBox.Checked)
 			keepMissingCheckBox.Checked = false;
 		keepMissingCheckBox.Enabled = previousHosts != null && !continuousCheckBox.Checked && modeComboBox.SelectedIndex > 0;
@@ -405,7 +405,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 
 	private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 	{
-		monitor.fgt(true);
+		monitor.Stop(true);
 	}
 
 	private void OnHostListMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -436,7 +436,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 
 	private void StartOrStop()
 	{
-		if (!monitor.jqm())
+		if (!monitor.IsRunning())
 		{
 			// In single-address mode, the end of the range is set equal to the start.
 			if (modeComboBox.SelectedIndex == 0)
@@ -457,7 +457,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 			{
 				// IPAddress.Parse and int.Parse throw FormatException on bad input, and that case
 				// gets its own message. Any other exception shows its own message text.
-				monitor.fgq(modeComboBox.SelectedIndex == 2
+				monitor.Start(modeComboBox.SelectedIndex == 2
 					? new IpAddressRange(System.Net.IPAddress.Parse(startAddressTextBox.Text), int.Parse(endAddressTextBox.Text))
 					: new IpAddressRange(System.Net.IPAddress.Parse(startAddressTextBox.Text), System.Net.IPAddress.Parse(endAddressTextBox.Text)));
 			}
@@ -473,7 +473,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 		else
 		{
 			// A running monitor is stopped with false, whereas closing the form passes true.
-			monitor.fgt(false);
+			monitor.Stop(false);
 		}
 	}
 
@@ -485,7 +485,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 		try
 		{
 			StartOrStop();
-			startButton.Enabled = !monitor.jqm();
+			startButton.Enabled = !monitor.IsRunning();
 		}
 		catch
 		{

@@ -5,11 +5,11 @@ using System.Net.NetworkInformation;
 using System.Threading;
 
 /// <summary>
-/// Pings every address of a range (fgq(IpAddressRange)) on a number of threads, each address up to
+/// Pings every address of a range (Start(IpAddressRange)) on a number of threads, each address up to
 /// the retry count until it answers, with the timeout, TTL, don't-fragment flag and packet size
 /// set. A host that answers for the first time is reported as found; a host already found is
 /// updated, and dropped once it no longer answers. In continuous mode the pass repeats, one
-/// timeout apart, until fgt stops it. The handlers run on the scanning threads.
+/// timeout apart, until Stop stops it. The handlers run on the scanning threads.
 /// </summary>
 public sealed class PingMonitor
 {
@@ -48,54 +48,54 @@ public sealed class PingMonitor
         this.packetSize = packetSize;
     }
 
-    public void fgq(HostFoundHandler handler) => hostFound += handler;
+    public void AddHostFoundHandler(HostFoundHandler handler) => hostFound += handler;
 
     /// <summary>Adds a handler for the start of a scan.</summary>
-    public void fgq(MonitorRefreshHandler handler) => scanStarted += handler;
+    public void AddScanStartedHandler(MonitorRefreshHandler handler) => scanStarted += handler;
 
     /// <summary>Adds a handler for the end of a scan.</summary>
-    public void fgs(MonitorRefreshHandler handler) => scanFinished += handler;
+    public void AddScanFinishedHandler(MonitorRefreshHandler handler) => scanFinished += handler;
 
     /// <summary>Adds a handler for the end of each pass in continuous mode.</summary>
-    public void fgu(MonitorRefreshHandler handler) => cycleCompleted += handler;
+    public void AddCycleCompletedHandler(MonitorRefreshHandler handler) => cycleCompleted += handler;
 
-    public void fgq(ProgressHandler handler) => progress += handler;
+    public void AddProgressHandler(ProgressHandler handler) => progress += handler;
 
     /// <summary>Sets the timeout in ms.</summary>
-    public void fgq(int value) => timeout = value;
+    public void SetTimeout(int value) => timeout = value;
 
     /// <summary>Sets the TTL.</summary>
-    public void fgr(int value) => ttl = value;
+    public void SetTtl(int value) => ttl = value;
 
     /// <summary>Sets the packet size in bytes.</summary>
-    public void fgs(int value) => packetSize = value;
+    public void SetPacketSize(int value) => packetSize = value;
 
-    public void fgq(bool value) => dontFragment = value;
+    public void SetDontFragment(bool value) => dontFragment = value;
 
     /// <summary>Sets the thread count, used from the next scan.</summary>
-    public void fgt(int value) => threadCount = value;
+    public void SetThreadCount(int value) => threadCount = value;
 
     /// <summary>Sets the retry count: the pings sent to an address before it counts as silent.</summary>
-    public void fgu(int value) => retryCount = value;
+    public void SetRetryCount(int value) => retryCount = value;
 
     /// <summary>Sets continuous mode.</summary>
-    public void fgr(bool value) => continuous = value;
+    public void SetContinuous(bool value) => continuous = value;
 
     /// <summary>The hosts that answer now.</summary>
-    public List<PingTarget> jqi()
+    public List<PingTarget> GetHosts()
     {
         lock (hosts)
             return new List<PingTarget>(hosts);
     }
 
     /// <summary>True while a scan runs.</summary>
-    public bool jqm() => running;
+    public bool IsRunning() => running;
 
     /// <summary>
     /// Stops the scan after the pings under way; with closing set (the form closes) no handler is
     /// called any more.
     /// </summary>
-    public void fgt(bool closing)
+    public void Stop(bool closing)
     {
         this.closing |= closing;
         stopping = true;
@@ -103,7 +103,7 @@ public sealed class PingMonitor
     }
 
     /// <summary>Starts a scan of the range.</summary>
-    public void fgq(IpAddressRange range)
+    public void Start(IpAddressRange range)
     {
         lock (hosts)
             hosts.Clear();
