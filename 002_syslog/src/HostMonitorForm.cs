@@ -90,14 +90,14 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 
 			return;
 		}
-		Log(StringTable.bpv(-2109436258) + host.dyw().ToString() + StringTable.bpv(-2109436279));
+		Log(StringTable.bpv(-2109436258) + host.GetAddress().ToString() + StringTable.bpv(-2109436279));
 		// With keep-missing on, a host already in the previous result is added again but is not
 		// highlighted as a new item.
 		bool isKnown = keepMissingCheckBox.Checked && previousHosts.Any(known => known.Equals(host));
 		System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem();
 		item.Tag = (object)host;
 		item.BackColor = isKnown ? System.Drawing.Color.White : System.Drawing.Color.GreenYellow;
-		item.SubItems.Add(host.dyw().ToString());
+		item.SubItems.Add(host.GetAddress().ToString());
 		item.SubItems.Add(string.Empty);
 		item.SubItems.Add(string.Empty);
 		item.SubItems.Add(string.Empty);
@@ -105,16 +105,16 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 		hostListView.Sort();
 		// The handlers are attached only after the item is in the list, because the state and job
 		// handlers locate the row through FindItem.
-		host.dyw(new PingTarget.HostJobChangedHandler(OnHostJobChanged));
-		host.dyw(new PingTarget.HostStateChangedHandler(OnHostStateChanged));
-		if (!host.dyy())
+		host.AddJobChangedHandler(new PingTarget.HostJobChangedHandler(OnHostJobChanged));
+		host.AddStateChangedHandler(new PingTarget.HostStateChangedHandler(OnHostStateChanged));
+		if (!host.HasNoAnswers())
 		{
-			item.ImageIndex = (int)host.jny();
-			item.SubItems[2].Text = host.jnx().ToString(StringTable.bpv(-2109436161)) + StringTable.bpv(-2109355070);
-			// The answer ratio is shown as dyx divided by jnv, computed as a float. If jnv is
+			item.ImageIndex = (int)host.GetStateLevel();
+			item.SubItems[2].Text = host.GetRoundTripTime().ToString(StringTable.bpv(-2109436161)) + StringTable.bpv(-2109355070);
+			// The answer ratio is shown as GetAnswers divided by GetSent, computed as a float. If GetSent is
 			// zero, the float division yields infinity or NaN rather than throwing.
-			item.SubItems[3].Text = ((float)host.dyx() / (float)host.jnv()).ToString(StringTable.bpv(-2109436187));
-			item.SubItems[4].Text = host.job();
+			item.SubItems[3].Text = ((float)host.GetAnswers() / (float)host.GetSent()).ToString(StringTable.bpv(-2109436187));
+			item.SubItems[4].Text = host.GetHostName();
 		}
 		// A new timer per item resets the highlight colour after 2000 ms. The timer keeps the item
 		// in Tag, and the tick handler unhooks itself after the single tick.
@@ -137,7 +137,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 		}
 		System.Windows.Forms.ListViewItem item = FindItem(host);
 		if (item != null)
-			item.SubItems[4].Text = host.job();
+			item.SubItems[4].Text = host.GetHostName();
 	}
 
 	private void OnHighlightTimerTick(object sender, System.EventArgs e)
@@ -157,25 +157,25 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 
 			return;
 		}
-		if (!host.dyy())
+		if (!host.HasNoAnswers())
 		{
 			System.Windows.Forms.ListViewItem item = FindItem(host);
 
 			if (item != null)
-				if (host.joa())
+				if (host.IsAlive())
 				{
-					item.ImageIndex = (int)host.jny();
-					item.SubItems[2].Text = host.jnx().ToString(StringTable.bpv(-2109436161)) + StringTable.bpv(-2109355070);
-					item.SubItems[3].Text = ((float)host.dyx() / (float)host.jnv()).ToString(StringTable.bpv(-2109436187));
+					item.ImageIndex = (int)host.GetStateLevel();
+					item.SubItems[2].Text = host.GetRoundTripTime().ToString(StringTable.bpv(-2109436161)) + StringTable.bpv(-2109355070);
+					item.SubItems[3].Text = ((float)host.GetAnswers() / (float)host.GetSent()).ToString(StringTable.bpv(-2109436187));
 					return;
 				}
 				else
 				{
-					Log(StringTable.bpv(-2109436258) + host.dyw().ToString() + StringTable.bpv(-2109436179));
+					Log(StringTable.bpv(-2109436258) + host.GetAddress().ToString() + StringTable.bpv(-2109436179));
 					// The handlers are detached before the row is scheduled for removal, so a
 					// later state change cannot update a row that is about to disappear.
-					host.dyx(new PingTarget.HostStateChangedHandler(OnHostStateChanged));
-					host.dyx(new PingTarget.HostJobChangedHandler(OnHostJobChanged));
+					host.RemoveStateChangedHandler(new PingTarget.HostStateChangedHandler(OnHostStateChanged));
+					host.RemoveJobChangedHandler(new PingTarget.HostJobChangedHandler(OnHostJobChanged));
 					item.BackColor = System.Drawing.Color.IndianRed;
 					// The row stays visible in red for 2000 ms and is then removed by
 					// OnRemoveTimerTick.
@@ -250,7 +250,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 				System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem();
 				item.Tag = (object)missing;
 				item.BackColor = System.Drawing.Color.LightGray;
-				item.SubItems.Add(missing.dyw().ToString());
+				item.SubItems.Add(missing.GetAddress().ToString());
 				item.SubItems.Add(string.Empty);
 				item.SubItems.Add(string.Empty);
 				item.SubItems.Add(string.Empty);
@@ -260,7 +260,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 				item.ImageIndex = 0;
 				item.SubItems[2].Text = StringTable.bpv(-2109361694);
 				item.SubItems[3].Text = 1d.ToString(StringTable.bpv(-2109436187));
-				item.SubItems[4].Text = missing.job();
+				item.SubItems[4].Text = missing.GetHostName();
 			}
 		}
 		// The snapshot is taken after the missing rows are added, so those rows compare against
@@ -287,8 +287,8 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 		// stop posting updates to this form.
 		foreach (System.Windows.Forms.ListViewItem item in hostListView.Items)
 		{
-			((PingTarget)item.Tag).dyx(new PingTarget.HostStateChangedHandler(OnHostStateChanged));
-			((PingTarget)item.Tag).dyx(new PingTarget.HostJobChangedHandler(OnHostJobChanged));
+			((PingTarget)item.Tag).RemoveStateChangedHandler(new PingTarget.HostStateChangedHandler(OnHostStateChanged));
+			((PingTarget)item.Tag).RemoveJobChangedHandler(new PingTarget.HostJobChangedHandler(OnHostJobChanged));
 		}
 		hostListView.Items.Clear();
 		logListBox.Items.Clear();
@@ -924,8 +924,8 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 
 		public int Compare(object x, object y)
 		{
-			byte[] first = ((PingTarget)((System.Windows.Forms.ListViewItem)x).Tag).dyw().GetAddressBytes(),
-				second = ((PingTarget)((System.Windows.Forms.ListViewItem)y).Tag).dyw().GetAddressBytes();
+			byte[] first = ((PingTarget)((System.Windows.Forms.ListViewItem)x).Tag).GetAddress().GetAddressBytes(),
+				second = ((PingTarget)((System.Windows.Forms.ListViewItem)y).Tag).GetAddress().GetAddressBytes();
 			// Compares from the last address byte toward the first and stops at the first byte
 			// that differs, or at byte 0. So the last octet decides order, and the first octet is
 			// reached only when all later octets match. Both addresses must have the same byte

@@ -186,7 +186,7 @@ public sealed class PingMonitor
         PingTarget host, found = null;
         lock (hosts)
         {
-            host = hosts.Find(known => known.dyw().Equals(address));
+            host = hosts.Find(known => known.GetAddress().Equals(address));
             if (host == null && answered)
                 hosts.Add(found = new PingTarget(address, pings, reply.RoundtripTime));
             else if (host != null && !answered)

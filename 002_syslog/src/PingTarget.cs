@@ -4,9 +4,9 @@ using System.Net.Sockets;
 using System.Threading;
 
 /// <summary>
-/// A host that answered PingMonitor: its address (dyw), the answers (dyx) to the pings sent (jnv),
-/// the last round-trip time in ms (jnx), its state (jny: 0 once it stops answering, else 1 to 6
-/// rising with the share of answered pings), whether it answers (joa) and its job (job): the host
+/// A host that answered PingMonitor: its address (GetAddress), the answers (GetAnswers) to the pings sent (GetSent),
+/// the last round-trip time in ms (GetRoundTripTime), its state (GetStateLevel: 0 once it stops answering, else 1 to 6
+/// rising with the share of answered pings), whether it answers (IsAlive) and its job (GetHostName): the host
 /// name, looked up in the background once the host is found.
 /// </summary>
 public sealed class PingTarget
@@ -38,30 +38,30 @@ public sealed class PingTarget
         ThreadPool.QueueUserWorkItem(state => ResolveName());
     }
 
-    public IPAddress dyw() => address;
+    public IPAddress GetAddress() => address;
 
-    public int dyx() => answers;
+    public int GetAnswers() => answers;
 
-    public int jnv() => sent;
+    public int GetSent() => sent;
 
-    public long jnx() => roundTripTime;
+    public long GetRoundTripTime() => roundTripTime;
 
-    public int jny() => alive ? 1 + 5 * answers / sent : 0;
+    public int GetStateLevel() => alive ? 1 + 5 * answers / sent : 0;
 
-    public bool joa() => alive;
+    public bool IsAlive() => alive;
 
     /// <summary>True while no answer is on record, so there are no figures to show.</summary>
-    public bool dyy() => answers == 0;
+    public bool HasNoAnswers() => answers == 0;
 
-    public string job() => jobText;
+    public string GetHostName() => jobText;
 
-    public void dyw(HostJobChangedHandler handler) => jobChanged += handler;
+    public void AddJobChangedHandler(HostJobChangedHandler handler) => jobChanged += handler;
 
-    public void dyx(HostJobChangedHandler handler) => jobChanged -= handler;
+    public void RemoveJobChangedHandler(HostJobChangedHandler handler) => jobChanged -= handler;
 
-    public void dyw(HostStateChangedHandler handler) => stateChanged += handler;
+    public void AddStateChangedHandler(HostStateChangedHandler handler) => stateChanged += handler;
 
-    public void dyx(HostStateChangedHandler handler) => stateChanged -= handler;
+    public void RemoveStateChangedHandler(HostStateChangedHandler handler) => stateChanged -= handler;
 
     public override bool Equals(object obj) => obj is PingTarget other && address.Equals(other.address);
 

@@ -50,11 +50,11 @@ namespace RadioTools.Tests
                 foreach (var item in items)
                 {
                     var host = (PingTarget)item.Tag;
-                    Assert.True(host.joa());
-                    Assert.Equal(1, host.jnv());
-                    Assert.Equal(1, host.dyx());
+                    Assert.True(host.IsAlive());
+                    Assert.Equal(1, host.GetSent());
+                    Assert.Equal(1, host.GetAnswers());
                     Assert.Equal(6, item.ImageIndex);
-                    Assert.Equal(host.jnx().ToString("-2109436161") + "-2109355070", item.SubItems[2].Text);
+                    Assert.Equal(host.GetRoundTripTime().ToString("-2109436161") + "-2109355070", item.SubItems[2].Text);
                 }
 
                 // A second pass keeping the missing hosts lists the hosts found again.
@@ -87,8 +87,8 @@ namespace RadioTools.Tests
                 foreach (ListViewItem item in list.Items)
                 {
                     var host = (PingTarget)item.Tag;
-                    Assert.True(host.jnv() >= 2);
-                    Assert.Equal(host.jnv(), host.dyx());
+                    Assert.True(host.GetSent() >= 2);
+                    Assert.Equal(host.GetSent(), host.GetAnswers());
                 }
             }
         }
