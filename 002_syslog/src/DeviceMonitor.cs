@@ -239,7 +239,7 @@ internal sealed class DeviceMonitor
         {
             AppendLine(string.Format(CultureInfo.InvariantCulture, "{0:F6}\t{1:F6}\t{2}",
                 GeoUtils.AdjustLatitudeSign(gga.Latitude, gga.LatitudeHemisphere),
-                GeoUtils.AdjustLongitudeSign(gga.Longitude, gga.LongitudeHemisphere), reading.ico()));
+                GeoUtils.AdjustLongitudeSign(gga.Longitude, gga.LongitudeHemisphere), reading.GetSignalLevel()));
         }
     }
 
@@ -269,19 +269,19 @@ internal sealed class DeviceMonitor
             this.values = values;
         }
 
-        public string ico() { return values[0]; }
-        public string icp() { return values[1]; }
-        public string icq() { return values[2]; }
-        public string icr() { return values[3]; }
-        public string ics() { return values[4]; }
-        public string ict() { return values[5]; }
-        public string icu() { return values[6]; }
-        public string icv() { return values[7]; }
-        public string icw() { return values[8]; }
-        public string icx() { return values[9]; }
-        public string icy() { return values[10]; }
-        public string icz() { return values[11]; }
-        public string ida() { return values[12]; }
-        public string idb() { return values[13]; }
+        public string GetSignalLevel() { return values[0]; }
+        public string GetSnr() { return values[1]; }
+        public string GetRsrp() { return values[2]; }
+        public string GetRsrq() { return values[3]; }
+        public string GetRadioName() { return values[4]; }
+        public string GetServiceType() { return values[5]; }
+        public string GetBand() { return values[6]; }
+        public string GetChannel() { return values[7]; }
+        public string GetCarrier() { return values[8]; }
+        public string GetApn() { return values[9]; }
+        public string GetModemState() { return values[10]; }
+        public string GetTemperature() { return values[11]; }
+        public string GetUptime() { return values[12]; }
+        public string GetLastError() { return values[13]; }
     }
 }

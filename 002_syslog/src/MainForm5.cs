@@ -802,20 +802,20 @@ public sealed class MainForm5 : Form
         var view = this.deviceSummaryPanel.Controls.OfType<SummaryView>().FirstOrDefault(v => v.Tag == entry);
         if (view != null)
         {
-            view.Row1ValueLabel.Text = string.IsNullOrEmpty(record.ico()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.ico();
-            view.Row2ValueLabel.Text = string.IsNullOrEmpty(record.icp()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.icp();
-            view.Row3ValueLabel.Text = string.IsNullOrEmpty(record.icq()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.icq();
-            view.Row4ValueLabel.Text = string.IsNullOrEmpty(record.icr()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.icr();
-            view.Row1SecondValueLabel.Text = string.IsNullOrEmpty(record.ics()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.ics();
-            view.Row2SecondValueLabel.Text = string.IsNullOrEmpty(record.ict()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.ict();
-            view.Row3SecondValueLabel.Text = string.IsNullOrEmpty(record.icu()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.icu();
-            view.Row1ThirdValueLabel.Text = string.IsNullOrEmpty(record.icv()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.icv();
-            view.Row2ThirdValueLabel.Text = string.IsNullOrEmpty(record.icw()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.icw();
-            view.Row3ThirdValueLabel.Text = string.IsNullOrEmpty(record.icx()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.icx();
-            view.Row1FifthValueLabel.Text = string.IsNullOrEmpty(record.icy()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.icy();
-            view.Row2FifthValueLabel.Text = string.IsNullOrEmpty(record.icz()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.icz();
-            view.Row3FifthValueLabel.Text = string.IsNullOrEmpty(record.ida()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.ida();
-            view.Row4SecondValueLabel.Text = string.IsNullOrEmpty(record.idb()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.idb();
+            view.Row1ValueLabel.Text = string.IsNullOrEmpty(record.GetSignalLevel()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetSignalLevel();
+            view.Row2ValueLabel.Text = string.IsNullOrEmpty(record.GetSnr()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetSnr();
+            view.Row3ValueLabel.Text = string.IsNullOrEmpty(record.GetRsrp()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetRsrp();
+            view.Row4ValueLabel.Text = string.IsNullOrEmpty(record.GetRsrq()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetRsrq();
+            view.Row1SecondValueLabel.Text = string.IsNullOrEmpty(record.GetRadioName()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetRadioName();
+            view.Row2SecondValueLabel.Text = string.IsNullOrEmpty(record.GetServiceType()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetServiceType();
+            view.Row3SecondValueLabel.Text = string.IsNullOrEmpty(record.GetBand()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetBand();
+            view.Row1ThirdValueLabel.Text = string.IsNullOrEmpty(record.GetChannel()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetChannel();
+            view.Row2ThirdValueLabel.Text = string.IsNullOrEmpty(record.GetCarrier()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetCarrier();
+            view.Row3ThirdValueLabel.Text = string.IsNullOrEmpty(record.GetApn()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetApn();
+            view.Row1FifthValueLabel.Text = string.IsNullOrEmpty(record.GetModemState()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetModemState();
+            view.Row2FifthValueLabel.Text = string.IsNullOrEmpty(record.GetTemperature()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetTemperature();
+            view.Row3FifthValueLabel.Text = string.IsNullOrEmpty(record.GetUptime()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetUptime();
+            view.Row4SecondValueLabel.Text = string.IsNullOrEmpty(record.GetLastError()) ? JALVATRA.RadioTools.Constants.Messages.NA : record.GetLastError();
         }
 
         if (deviceMonitor != null && deviceMonitor.GetNmeaClient().DataInitiated())
@@ -829,9 +829,9 @@ public sealed class MainForm5 : Form
                 // Empty or NA readings become negative infinity so the point still marks the
                 // position. Otherwise the value is parsed with the invariant culture, e.g.
                 // "-67.5".
-                point.SetValue(string.IsNullOrEmpty(record.ico()) || record.ico() == JALVATRA.RadioTools.Constants.Messages.NA
+                point.SetValue(string.IsNullOrEmpty(record.GetSignalLevel()) || record.GetSignalLevel() == JALVATRA.RadioTools.Constants.Messages.NA
                     ? double.NegativeInfinity
-                    : double.Parse(record.ico(), CultureInfo.InvariantCulture));
+                    : double.Parse(record.GetSignalLevel(), CultureInfo.InvariantCulture));
                 point.SetLatitude(GeoUtils.AdjustLatitudeSign(deviceMonitor.GetNmeaClient().GPGGAData.Latitude, deviceMonitor.GetNmeaClient().GPGGAData.LatitudeHemisphere));
                 point.SetLongitude(GeoUtils.AdjustLongitudeSign(deviceMonitor.GetNmeaClient().GPGGAData.Longitude, deviceMonitor.GetNmeaClient().GPGGAData.LongitudeHemisphere));
                 point.SetTime(deviceMonitor.GetNmeaClient().LastDataTime);

@@ -47,26 +47,26 @@ internal class SentenceSender : ReportWriterBase
         var data = new[]
 		{
 			DateTime.Now.ToString(),
-			record.ics(),
+			record.GetRadioName(),
 			(rmc.Year != 0 ? GeoUtils.GetDateTime(rmc).ToString() : String.Empty),
 			GeoUtils.AdjustLatitudeSign(gga.Latitude, gga.LatitudeHemisphere).ToString(),
 			GeoUtils.AdjustLongitudeSign(gga.Longitude, gga.LongitudeHemisphere).ToString(),
 			gga.Altitude.ToString(),
 			(Math.Round(JALVATRA.RadioTools.Utilities.Converters.MetersToFeets(gga.Altitude))).ToString(),
 			rmc.GroundSpeed.ToString(),
-            record.ico(),
-            record.icp(),
-            record.icq(),
-            record.icr(),
-            record.ict(),
-            record.icu(),
-            record.icv(),
-            record.icw(),
-            record.icx(),
-            record.icy(),
-            record.icz(),
-            record.ida(),
-            record.idb()
+            record.GetSignalLevel(),
+            record.GetSnr(),
+            record.GetRsrp(),
+            record.GetRsrq(),
+            record.GetServiceType(),
+            record.GetBand(),
+            record.GetChannel(),
+            record.GetCarrier(),
+            record.GetApn(),
+            record.GetModemState(),
+            record.GetTemperature(),
+            record.GetUptime(),
+            record.GetLastError()
         };
 
         var message = String.Join(MESSAGE_SEPARATOR, System.Linq.Enumerable.Select(data, value => value));
