@@ -238,7 +238,7 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
 
     protected virtual IEnumerable<string> FormatField(ExtractionField get, string db)
     {
-        return new List<string> { get.hqx() + StringTable.bpv(-2109357854) + db };
+        return new List<string> { get.GetDisplayName() + StringTable.bpv(-2109357854) + db };
     }
 
     public bool Run()
@@ -408,20 +408,20 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
             {
                 SendField(@in, @as, sf);
 
-                Log.Info(StringTable.bpv(-2109459281), @in.hqx(), by);
+                Log.Info(StringTable.bpv(-2109459281), @in.GetDisplayName(), by);
 
                 result = true;
             }
             catch (Exception)
             {
 
-                Log.Info(StringTable.bpv(-2109459324), @in.hqx());
+                Log.Info(StringTable.bpv(-2109459324), @in.GetDisplayName());
             }
 
             if (!result)
             {
                 IDictionary<string, object> @if = new ExpandoObject();
-                @if[StringTable.bpv(-2109459226)] = string.Format(StringTable.bpv(-2109459248), @in.hqx());
+                @if[StringTable.bpv(-2109459226)] = string.Format(StringTable.bpv(-2109459248), @in.GetDisplayName());
                 @if[StringTable.bpv(-2109459589)] = false;
                 RaiseActionRequested(this, StringTable.bpv(-2109459612), (object)@if);
 
@@ -450,13 +450,13 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
 
     private void SendField(FieldExtractorBase.ExtractionField qi, string cy1, ConfigSource nhg)
     {
-        qi.jvx().Invoke(cy1);
+        qi.GetWriter().Invoke(cy1);
 
         if ((nhg.jqx() & FieldFlags.Verify) == FieldFlags.Verify)
         {
-            if (qi.jvw() != null)
+            if (qi.GetReader() != null)
             {
-                var nqp = qi.jvw().Invoke();
+                var nqp = qi.GetReader().Invoke();
 
                 if (!cy1.Equals(nqp, StringComparison.OrdinalIgnoreCase))
                 {
@@ -476,12 +476,12 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
     protected void RegisterField(string name, string by, Action<string> @do, Func<string> @if, Func<string, string> @in, Func<string, string> @is)
     {
         var field = new FieldExtractorBase.ExtractionField();
-        field.hqw(name);
-        field.hqx(by);
-        field.hqw(@do);
-        field.hqw(@if);
-        field.hqw(@in);
-        field.hqx(@is);
+        field.SetName(name);
+        field.SetDisplayName(by);
+        field.SetWriter(@do);
+        field.SetReader(@if);
+        field.SetFormatter(@in);
+        field.SetValueFormatter(@is);
 
         fieldList.Add(field);
     }
@@ -519,7 +519,7 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
                 // matched is an error.
                 if (token == null && values.Count > 0)
                 {
-                    throw new Exception(string.Format(StringTable.Get(-387474655), path, field.hqx()));
+                    throw new Exception(string.Format(StringTable.Get(-387474655), path, field.GetDisplayName()));
                 }
 
                 if (token != null)
@@ -551,13 +551,13 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
     {
         foreach (FieldExtractorBase.ExtractionField field in fieldList)
         {
-            if (field.jvw() == null)
+            if (field.GetReader() == null)
             {
                 continue;
             }
 
-            Log.Info(StringTable.Get(-387474668), field.hqx());
-            string value = field.jvw()();
+            Log.Info(StringTable.Get(-387474668), field.GetDisplayName());
+            string value = field.GetReader()();
 
             if (field.ValueFormatter != null)
             {
@@ -579,7 +579,7 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
         private string fieldName;
 
 
-        private string defaultValue;
+        private string displayName;
 
 
         private Func<string, string> toDisplay;
@@ -597,19 +597,19 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
 
         public string GetName() { return fieldName; }
 
-        public void hqw(string value) { fieldName = value; }
+        public void SetName(string value) { fieldName = value; }
 
-        public string hqx() { return defaultValue; }
+        public string GetDisplayName() { return displayName; }
 
-        public void hqx(string value) { defaultValue = value; }
+        public void SetDisplayName(string value) { displayName = value; }
 
-        public Action<string> jvx() { return writer; }
+        public Action<string> GetWriter() { return writer; }
 
-        public void hqw(Action<string> value) { writer = value; }
+        public void SetWriter(Action<string> value) { writer = value; }
 
-        public Func<string> jvw() { return reader; }
+        public Func<string> GetReader() { return reader; }
 
-        public void hqw(Func<string> value) { reader = value; }
+        public void SetReader(Func<string> value) { reader = value; }
 
         /// <summary>Turns a value from the JSON into what the writer sends.</summary>
         public Func<string, string> Formatter
@@ -617,7 +617,7 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
             get { return toDisplay; }
         }
 
-        public void hqw(Func<string, string> value) { toDisplay = value; }
+        public void SetFormatter(Func<string, string> value) { toDisplay = value; }
 
         /// <summary>Turns what the reader returns into the value written to the JSON.</summary>
         public Func<string, string> ValueFormatter
@@ -625,7 +625,7 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
             get { return fromDisplay; }
         }
 
-        public void hqx(Func<string, string> value) { fromDisplay = value; }
+        public void SetValueFormatter(Func<string, string> value) { fromDisplay = value; }
     }
 
 }
