@@ -25,12 +25,12 @@ public sealed class ToolsPanel : UserControl
         try
         {
             UpdateManager.UpdateInfo info = manager.CheckForUpdate();
-            resultLabel.Text = info.cdr();
-            if (!info.jjq() || MessageBox.Show(info.cdr(), checkButton.Text, MessageBoxButtons.YesNo) != DialogResult.Yes)
+            resultLabel.Text = info.GetMessage();
+            if (!info.IsUpdateAvailable() || MessageBox.Show(info.GetMessage(), checkButton.Text, MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
 
             // The second line of the version text names the package.
-            manager.DownloadPackage(info.cdq(), percent =>
+            manager.DownloadPackage(info.GetPackageUrl(), percent =>
             {
                 AppContext.Publish(this, new ProgressChangedEventArgs(percent, null));
                 return false;

@@ -135,13 +135,13 @@ internal sealed partial class UpdateManager
 			throw new Exception(StringTable.bpv(-2109234342));
 		}
 		UpdateManager.UpdateInfo info = new UpdateManager.UpdateInfo();
-		info.cdp(lines[0]);
+		info.SetVersion(lines[0]);
 		bool hasSecondLine = lines.Count > 1;
 		if (hasSecondLine)
 		{
-			info.cdq(lines[1]);
+			info.SetPackageUrl(lines[1]);
 		}
-		string[] latestParts = info.cdp().Split(new char[]
+		string[] latestParts = info.GetVersion().Split(new char[]
 		{
 			'.'
 		});
@@ -184,18 +184,18 @@ internal sealed partial class UpdateManager
 				}
 			}
 		}
-		info.cdp(isNewer);
-		bool updateAvailable = info.jjq();
+		info.SetUpdateAvailable(isNewer);
+		bool updateAvailable = info.IsUpdateAvailable();
 		if (updateAvailable)
 		{
-			info.cdr(currentNotNumeric ? string.Format(StringTable.bpv(-2109234633), AppContext.cra, info.cdp()) : string.Format(StringTable.bpv(-2109234203), new object[]
+			info.SetMessage(currentNotNumeric ? string.Format(StringTable.bpv(-2109234633), AppContext.cra, info.GetVersion()) : string.Format(StringTable.bpv(-2109234203), new object[]
 			{
-				info.cdp()
+				info.GetVersion()
 			}));
 		}
 		else
 		{
-			info.cdr(currentNotNumeric ? string.Format(StringTable.bpv(-2109234517), AppContext.cra) : string.Format(StringTable.bpv(-2109234599), AppContext.cra));
+			info.SetMessage(currentNotNumeric ? string.Format(StringTable.bpv(-2109234517), AppContext.cra) : string.Format(StringTable.bpv(-2109234599), AppContext.cra));
 		}
 		return info;
 	}
@@ -283,7 +283,7 @@ internal sealed partial class UpdateManager
 
 		private string version;
 
-		private string details;
+		private string packageUrl;
 
 		private bool updateAvailable;
 
@@ -291,20 +291,20 @@ internal sealed partial class UpdateManager
 
 		// The latest version, its details, whether it is newer than the running one, and the
 		// text for the user.
-		public string cdp() => version;
+		public string GetVersion() => version;
 
-		public void cdp(string value) => version = value;
+		public void SetVersion(string value) => version = value;
 
-		public string cdq() => details;
+		public string GetPackageUrl() => packageUrl;
 
-		public void cdq(string value) => details = value;
+		public void SetPackageUrl(string value) => packageUrl = value;
 
-		public void cdp(bool value) => updateAvailable = value;
+		public void SetUpdateAvailable(bool value) => updateAvailable = value;
 
-		public bool jjq() => updateAvailable;
+		public bool IsUpdateAvailable() => updateAvailable;
 
-		public string cdr() => message;
+		public string GetMessage() => message;
 
-		public void cdr(string value) => message = value;
+		public void SetMessage(string value) => message = value;
 	}
 }
