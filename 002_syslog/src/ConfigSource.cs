@@ -14,21 +14,21 @@ internal sealed class ConfigSource
     private EventHandler commandStarting;
     private readonly Dictionary<string, string> settings = new Dictionary<string, string>();
 
-    public string fin() { return json; }
+    public string GetJson() { return json; }
 
-    public void fin(string value) { json = value; }
+    public void SetJson(string value) { json = value; }
 
-    public FieldFlags jqx() { return flags; }
+    public FieldFlags GetFlags() { return flags; }
 
-    public void fim(FieldFlags value) { flags = value; }
+    public void SetFlags(FieldFlags value) { flags = value; }
 
-    public void fim(string value) { serialNumber = value; }
+    public void SetSerialNumber(string value) { serialNumber = value; }
 
-    public void fim(EventHandler value) { commandStarting = value; }
+    public void SetCommandStarting(EventHandler value) { commandStarting = value; }
 
     public Dictionary<string, string> GetSettings() { return settings; }
 
     public Dictionary<string, string> jqy() { return settings; }
 
-    public void jqz() { commandStarting?.Invoke(this, EventArgs.Empty); }
+    public void RaiseCommandStarting() { commandStarting?.Invoke(this, EventArgs.Empty); }
 }

@@ -125,7 +125,7 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
             Log.Info(prefix + " Executing...");
             Thread.Sleep(50);
             // Called before every command, including the first.
-            source.jqz();
+            source.RaiseCommandStarting();
             bool succeeded = false;
             try
             {

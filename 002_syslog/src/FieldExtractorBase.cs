@@ -352,7 +352,7 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
     {
         SetCancelRequested(false);
 
-        JObject dd = (JObject)JObject.Parse(sf.fin()).SelectToken(StringTable.bpv(-2109438139), true);
+        JObject dd = (JObject)JObject.Parse(sf.GetJson()).SelectToken(StringTable.bpv(-2109438139), true);
 
         try
         {
@@ -401,7 +401,7 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
 
             var @in = @do.Key;
             var @as = @do.Value;
-            String by = ((sf.jqx() & FieldFlags.Verify) == FieldFlags.Verify) ? StringTable.bpv(-2109459269) : StringTable.bpv(-2109386491);
+            String by = ((sf.GetFlags() & FieldFlags.Verify) == FieldFlags.Verify) ? StringTable.bpv(-2109459269) : StringTable.bpv(-2109386491);
             bool result = false;
 
             try
@@ -452,7 +452,7 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
     {
         qi.GetWriter().Invoke(cy1);
 
-        if ((nhg.jqx() & FieldFlags.Verify) == FieldFlags.Verify)
+        if ((nhg.GetFlags() & FieldFlags.Verify) == FieldFlags.Verify)
         {
             if (qi.GetReader() != null)
             {

@@ -668,18 +668,18 @@ public sealed partial class ProvisionForm : Form
     private ConfigSource CreateConfigSource(string ipAddress, string sn)
     {
         var provisionOptions = new ConfigSource();
-        provisionOptions.fin(ipAddress);
-        provisionOptions.fim(FieldFlags.None);
+        provisionOptions.SetJson(ipAddress);
+        provisionOptions.SetFlags(FieldFlags.None);
 
         if (this.settings.Provision.VerifyProvision)
         {
             // Verification adds the synchronous flag on top of the flags cleared just above, so
             // the flags are reset on every new source before any option is added.
-            provisionOptions.fim(provisionOptions.jqx() | FieldFlags.Synchronous);
+            provisionOptions.SetFlags(provisionOptions.GetFlags() | FieldFlags.Synchronous);
         }
-        provisionOptions.fim(sn);
+        provisionOptions.SetSerialNumber(sn);
         // An empty handler is registered, so the source never holds a null callback.
-        provisionOptions.fim(new EventHandler((sender, e) => { }));
+        provisionOptions.SetCommandStarting(new EventHandler((sender, e) => { }));
 
         return provisionOptions;
     }
