@@ -4,9 +4,9 @@ internal sealed class ConfigResult
     private string text;
     private string actionName;
 
-    public string bul() { return text; }
+    public string GetText() { return text; }
 
-    public void bul(string value) { text = value; }
+    public void SetText(string value) { text = value; }
 
-    public string bum() { return actionName; }
+    public string GetActionName() { return actionName; }
 }

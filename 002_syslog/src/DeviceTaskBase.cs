@@ -54,7 +54,7 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
             }
         }
         ConfigResult result = new ConfigResult();
-        result.bul(script.ToString());
+        result.SetText(script.ToString());
         return result;
     }
 

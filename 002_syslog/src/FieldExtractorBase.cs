@@ -215,7 +215,7 @@ internal abstract partial class FieldExtractorBase : DataProviderBase
         }
 
         var ex = new ConfigResult();
-        ex.bul(sb.ToString());
+        ex.SetText(sb.ToString());
 
         return ex;
     }

@@ -871,10 +871,10 @@ public sealed partial class ProvisionForm : Form
         if (this.currentProvider != null)
         {
             var obj = this.currentProvider.ImportJson(value);
-            this.templateTextBox.Text = obj.bul();
+            this.templateTextBox.Text = obj.GetText();
             // The provision button shows the action name from the imported template, or a default
             // label when the template gives none.
-            this.provisionButton.Text = string.IsNullOrEmpty(obj.bum()) ? StringTable.bpv(-2109469229) : obj.bum();
+            this.provisionButton.Text = string.IsNullOrEmpty(obj.GetActionName()) ? StringTable.bpv(-2109469229) : obj.GetActionName();
         }
         else
         {
