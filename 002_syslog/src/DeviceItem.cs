@@ -22,13 +22,13 @@ internal sealed class DeviceItem
         this.address = address;
     }
 
-    public string cxv() { return name; }
+    public string GetName() { return name; }
 
-    public string cxw() { return value; }
+    public string GetValue() { return value; }
 
-    public string cxx() { return displayName; }
+    public string GetDisplayName() { return displayName; }
 
-    public string cxy() { return address; }
+    public string GetAddress() { return address; }
 
-    public Action jmc() { return action; }
+    public Action GetAction() { return action; }
 }

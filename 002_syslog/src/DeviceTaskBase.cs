@@ -48,9 +48,9 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
         System.Text.StringBuilder script = new System.Text.StringBuilder();
         foreach (DeviceItem item in items)
         {
-            if (item.cxx() != null && item.cxy() != null)
+            if (item.GetDisplayName() != null && item.GetAddress() != null)
             {
-                script.AppendLine($"if {item.cxx()} == '{item.cxy()}' then return false end");
+                script.AppendLine($"if {item.GetDisplayName()} == '{item.GetAddress()}' then return false end");
             }
         }
         ConfigResult result = new ConfigResult();
@@ -104,8 +104,8 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
             Log.Trace("Discovered commands:");
             for (int index = 0; index < items.Count; index++)
             {
-                Log.Trace("  [{0}] [NAME] {1}", index, items[index].cxv());
-                Log.Trace("  [{0}] [COMMAND] {1}", index, items[index].cxw());
+                Log.Trace("  [{0}] [NAME] {1}", index, items[index].GetName());
+                Log.Trace("  [{0}] [COMMAND] {1}", index, items[index].GetValue());
             }
             Log.Trace("End ");
         }
@@ -116,12 +116,12 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
             // completes and logs its result.
             if (IsCancelRequested) throw new OperationCanceledException(StringTable.bpv(-2109438932));
             DeviceItem item = items[index++];
-            Log.Trace("Executing command [{0}], command index [{1}] of [{2}]", item.cxv(), index, items.Count);
+            Log.Trace("Executing command [{0}], command index [{1}] of [{2}]", item.GetName(), index, items.Count);
             // Each command reports twice, before and after it runs. With 5 commands, step is
             // 100/10 = 10, giving 10, 20, ... 100. Integer division truncates the step, so with 3
             // commands it is 100/6 = 16 and the final report is 96, not 100.
             ReportProgress(100 / (items.Count * 2) * (index * 2 - 1), null);
-            string prefix = $"[{item.cxv().Trim(':')}]";
+            string prefix = $"[{item.GetName().Trim(':')}]";
             Log.Info(prefix + " Executing...");
             Thread.Sleep(50);
             // Called before every command, including the first.
@@ -131,7 +131,7 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
             {
                 // A failing command is logged and counted as unsuccessful, but never stops the
                 // remaining commands.
-                item.jmc().Invoke();
+                item.GetAction().Invoke();
                 succeeded = true;
             }
             catch (Exception ex)
@@ -325,7 +325,7 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
         /// <summary>Reports the item's value under its name with the run's values.</summary>
         public void isa(DeviceItem item)
         {
-            Parameters.GetSettings()[item.cxv()] = item.cxw();
+            Parameters.GetSettings()[item.GetName()] = item.GetValue();
         }
     }
 
