@@ -458,17 +458,17 @@ internal sealed partial class DeviceSettingsForm : Form
         private void SetEntry(DeviceEntry entry) { this._entry = entry; }
 
         /// <summary>The entry to validate.</summary>
-        public DeviceEntry erc() { return this._entry; }
+        public DeviceEntry GetEntry() { return this._entry; }
 
         public bool HasError() { return this._error; }
 
         /// <summary>Marks the entry as refused.</summary>
-        public void erc(bool error) { this._error = error; }
+        public void SetError(bool error) { this._error = error; }
 
         public string GetErrorMessage() { return this._errorMessage; }
 
         /// <summary>The reason the entry is refused.</summary>
-        public void erc(string errorMessage) { this._errorMessage = errorMessage; }
+        public void SetErrorMessage(string errorMessage) { this._errorMessage = errorMessage; }
     }
     #endregion Public Classes
 }

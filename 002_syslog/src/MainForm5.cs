@@ -2780,23 +2780,23 @@ public sealed class MainForm5 : Form
     /// </summary>
     private void ValidateNewDevice(object sender, DeviceSettingsForm.ValidatingEventArgs e)
     {
-        var sameType = devicesListControl.Items.Select(i => ((DeviceEntry)i.Value).GetConnection()).Where(c => c.GetType() == e.erc().GetConnection().GetType());
-        if ((e.erc().GetConnection() is SnmpConnectionProperties) && sameType.Cast<SnmpConnectionProperties>().Any(f => (e.erc().GetConnection() as SnmpConnectionProperties).IpAddress == f.IpAddress))
+        var sameType = devicesListControl.Items.Select(i => ((DeviceEntry)i.Value).GetConnection()).Where(c => c.GetType() == e.GetEntry().GetConnection().GetType());
+        if ((e.GetEntry().GetConnection() is SnmpConnectionProperties) && sameType.Cast<SnmpConnectionProperties>().Any(f => (e.GetEntry().GetConnection() as SnmpConnectionProperties).IpAddress == f.IpAddress))
         {
-            e.erc(true);
-            e.erc(string.Format(StringTable.bpv(-2109224216), (e.erc().GetConnection() as SnmpConnectionProperties).IpAddress));
+            e.SetError(true);
+            e.SetErrorMessage(string.Format(StringTable.bpv(-2109224216), (e.GetEntry().GetConnection() as SnmpConnectionProperties).IpAddress));
         }
 
-        if ((e.erc().GetConnection() is NarrowbandConnectionProperties) && sameType.Cast<NarrowbandConnectionProperties>().Any(f => (e.erc().GetConnection() as NarrowbandConnectionProperties).IpAddress == f.IpAddress))
+        if ((e.GetEntry().GetConnection() is NarrowbandConnectionProperties) && sameType.Cast<NarrowbandConnectionProperties>().Any(f => (e.GetEntry().GetConnection() as NarrowbandConnectionProperties).IpAddress == f.IpAddress))
         {
-            e.erc(true);
-            e.erc(string.Format(StringTable.bpv(-2109224216), (e.erc().GetConnection() as NarrowbandConnectionProperties).IpAddress));
+            e.SetError(true);
+            e.SetErrorMessage(string.Format(StringTable.bpv(-2109224216), (e.GetEntry().GetConnection() as NarrowbandConnectionProperties).IpAddress));
         }
 
-        if ((e.erc().GetConnection() is SerialConnectionProperties) && sameType.Cast<SerialConnectionProperties>().Any(f => (e.erc().GetConnection() as SerialConnectionProperties).PortName == f.PortName))
+        if ((e.GetEntry().GetConnection() is SerialConnectionProperties) && sameType.Cast<SerialConnectionProperties>().Any(f => (e.GetEntry().GetConnection() as SerialConnectionProperties).PortName == f.PortName))
         {
-            e.erc(true);
-            e.erc(string.Format(StringTable.bpv(-2109224676), (e.erc().GetConnection() as SerialConnectionProperties).PortName));
+            e.SetError(true);
+            e.SetErrorMessage(string.Format(StringTable.bpv(-2109224676), (e.GetEntry().GetConnection() as SerialConnectionProperties).PortName));
         }
     }
 
@@ -2834,23 +2834,23 @@ public sealed class MainForm5 : Form
     /// </summary>
     private void ValidateNewDeviceFromMenu(object sender, DeviceSettingsForm.ValidatingEventArgs e)
     {
-        var sameType = devicesListControl.Items.Select(i => ((DeviceEntry)i.Value).GetConnection()).Where(c => c.GetType() == e.erc().GetConnection().GetType());
-        if ((e.erc().GetConnection() is SnmpConnectionProperties) && sameType.Cast<SnmpConnectionProperties>().Any(f => (e.erc().GetConnection() as SnmpConnectionProperties).IpAddress == f.IpAddress))
+        var sameType = devicesListControl.Items.Select(i => ((DeviceEntry)i.Value).GetConnection()).Where(c => c.GetType() == e.GetEntry().GetConnection().GetType());
+        if ((e.GetEntry().GetConnection() is SnmpConnectionProperties) && sameType.Cast<SnmpConnectionProperties>().Any(f => (e.GetEntry().GetConnection() as SnmpConnectionProperties).IpAddress == f.IpAddress))
         {
-            e.erc(true);
-            e.erc(string.Format(StringTable.bpv(-2109224216), (e.erc().GetConnection() as SnmpConnectionProperties).IpAddress));
+            e.SetError(true);
+            e.SetErrorMessage(string.Format(StringTable.bpv(-2109224216), (e.GetEntry().GetConnection() as SnmpConnectionProperties).IpAddress));
         }
 
-        if ((e.erc().GetConnection() is NarrowbandConnectionProperties) && sameType.Cast<NarrowbandConnectionProperties>().Any(f => (e.erc().GetConnection() as NarrowbandConnectionProperties).IpAddress == f.IpAddress))
+        if ((e.GetEntry().GetConnection() is NarrowbandConnectionProperties) && sameType.Cast<NarrowbandConnectionProperties>().Any(f => (e.GetEntry().GetConnection() as NarrowbandConnectionProperties).IpAddress == f.IpAddress))
         {
-            e.erc(true);
-            e.erc(string.Format(StringTable.bpv(-2109224216), (e.erc().GetConnection() as NarrowbandConnectionProperties).IpAddress));
+            e.SetError(true);
+            e.SetErrorMessage(string.Format(StringTable.bpv(-2109224216), (e.GetEntry().GetConnection() as NarrowbandConnectionProperties).IpAddress));
         }
 
-        if ((e.erc().GetConnection() is SerialConnectionProperties) && sameType.Cast<SerialConnectionProperties>().Any(f => (e.erc().GetConnection() as SerialConnectionProperties).PortName == f.PortName))
+        if ((e.GetEntry().GetConnection() is SerialConnectionProperties) && sameType.Cast<SerialConnectionProperties>().Any(f => (e.GetEntry().GetConnection() as SerialConnectionProperties).PortName == f.PortName))
         {
-            e.erc(true);
-            e.erc(string.Format(StringTable.bpv(-2109224676), (e.erc().GetConnection() as SerialConnectionProperties).PortName));
+            e.SetError(true);
+            e.SetErrorMessage(string.Format(StringTable.bpv(-2109224676), (e.GetEntry().GetConnection() as SerialConnectionProperties).PortName));
         }
     }
 
