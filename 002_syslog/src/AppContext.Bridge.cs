@@ -5,7 +5,7 @@ public static partial class AppContext
     /// <summary>
     /// The program's one serial-TCP bridge; it keeps running while its form is closed.
     /// </summary>
-    public static SerialBridge jli()
+    public static SerialBridge GetSerialBridge()
     {
         lock (sync)
             return bridge ?? (bridge = new SerialBridge());
@@ -14,5 +14,5 @@ public static partial class AppContext
     /// <summary>
     /// The narrowband editor reaches its radio through the bridge's TCP server.
     /// </summary>
-    public static SerialBridge GetConnectionManager() => jli();
+    public static SerialBridge GetConnectionManager() => GetSerialBridge();
 }

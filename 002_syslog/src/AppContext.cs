@@ -39,17 +39,17 @@ public static partial class AppContext
     /// <summary>
     /// Set to leave the provisioning page out of the monitor tab; the program sets it nowhere.
     /// </summary>
-    public static bool crs { get; set; }
+    public static bool HideProvisioningPage { get; set; }
 
     /// <summary>
     /// Set to hide the narrowband setup button of the monitor tab; the program sets it nowhere.
     /// </summary>
-    public static bool crr { get; set; }
+    public static bool HideNarrowbandSetupButton { get; set; }
 
     /// <summary>
     /// The program's base folder, ending with a separator.
     /// </summary>
-    public static string crd => SettingsManager.RootPath.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+    public static string BaseFolder => SettingsManager.RootPath.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 
     public static string Version => typeof(AppContext).Assembly.GetName().Version.ToString();
 
@@ -124,7 +124,7 @@ public static partial class AppContext
     /// </summary>
     public static void CreateLogfile()
     {
-        var target = new FileTarget("Logfile") { FileName = crd + "RadioAdmin.log" };
+        var target = new FileTarget("Logfile") { FileName = BaseFolder + "RadioAdmin.log" };
         AddTarget(target, MinLevel, "*");
         logFile = target;
     }
@@ -206,7 +206,7 @@ public static partial class AppContext
     /// <summary>
     /// The form kept under the key, or null once it is closed.
     /// </summary>
-    public static Form jlm(string key)
+    public static Form GetCachedForm(string key)
     {
         lock (sync)
         {
@@ -215,7 +215,7 @@ public static partial class AppContext
         }
     }
 
-    public static void csg(string key, Form form)
+    public static void CacheForm(string key, Form form)
     {
         lock (sync)
             forms[key] = form;

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 /// </summary>
 public sealed class FilterView : Form
 {
-    private readonly TextBox fileBox = new TextBox { Text = AppContext.crd + "RadioAdmin.log" };
+    private readonly TextBox fileBox = new TextBox { Text = AppContext.BaseFolder + "RadioAdmin.log" };
     private readonly TextBox filterBox = new TextBox();
     private readonly Button filterButton = new Button { Text = "Filter" };
     private readonly ListBox resultList = new ListBox { HorizontalScrollbar = true };

@@ -13,9 +13,9 @@ public sealed partial class MainForm4 : Form
 	public MainForm4()
 	{
 		InitializeComponent();
-		// When crs is set the page is removed before any content is created, so ProvisionForm is
+		// When HideProvisioningPage is set the page is removed before any content is created, so ProvisionForm is
 		// only built when the page will be shown.
-		if (AppContext.crs)
+		if (AppContext.HideProvisioningPage)
 		{
 			this.PageView.Pages.Remove(OptionalPage);
 		}
@@ -54,25 +54,25 @@ public sealed partial class MainForm4 : Form
 			proc.StartInfo.RedirectStandardOutput = false;
 			proc.StartInfo.UseShellExecute = false;
 			proc.StartInfo.CreateNoWindow = true;
-			// crd must end with a path separator, since the subfolder is appended by plain
+			// BaseFolder must end with a path separator, since the subfolder is appended by plain
 			// concatenation.
-			proc.StartInfo.FileName = AppContext.crd + @"FlashBurn\FlashBurn.exe";
+			proc.StartInfo.FileName = AppContext.BaseFolder + @"FlashBurn\FlashBurn.exe";
 			if (!File.Exists(proc.StartInfo.FileName))
 			{
 				MessageBox.Show("檔案不存在:" + proc.StartInfo.FileName);
 				return;
 			}
 			// The working directory is switched only for the Start call so the tool resolves its
-			// own relative files, then restored to crd; it is not restored if Start throws.
-			Environment.CurrentDirectory = AppContext.crd + @"FlashBurn";
+			// own relative files, then restored to BaseFolder; it is not restored if Start throws.
+			Environment.CurrentDirectory = AppContext.BaseFolder + @"FlashBurn";
 			proc.Start();
-			Environment.CurrentDirectory = AppContext.crd;
+			Environment.CurrentDirectory = AppContext.BaseFolder;
 		}
 	}
 
 	private void Button2_Click(object s, EventArgs e)
 	{
-		var file = AppContext.crd + @"FlashBurn\elvadex3_main_app.bin";
+		var file = AppContext.BaseFolder + @"FlashBurn\elvadex3_main_app.bin";
 		if (!File.Exists(file))
 		{
 			MessageBox.Show("檔案不存在:" + file);
@@ -89,11 +89,11 @@ public sealed partial class MainForm4 : Form
 	{
 		// The form is cached under a shared key, so repeated clicks reuse one ToolWindow instead
 		// of creating a new one each time.
-		Form form = AppContext.jlm(StringTable.bpv(-2109386215));
+		Form form = AppContext.GetCachedForm(StringTable.bpv(-2109386215));
 		if (form == null)
 		{
 			form = new ToolWindow();
-			AppContext.csg(StringTable.bpv(-2109386215), form);
+			AppContext.CacheForm(StringTable.bpv(-2109386215), form);
 		}
 		ControlExtensions.DockControlFill(panel1, form);
 	}
@@ -155,7 +155,7 @@ public sealed partial class MainForm4 : Form
 
 	private void PageView_SelectedPageChanged(object sender, EventArgs e)
 	{
-		if (AppContext.crr)
+		if (AppContext.HideNarrowbandSetupButton)
 		{
 			b3_2.Visible = false;
 			Application.DoEvents();

@@ -6,7 +6,7 @@ using System.Threading;
 using NLog;
 
 /// <summary>
-/// The serial-TCP bridge behind AppContext.jli(): a TCP server on the given end point, and the
+/// The serial-TCP bridge behind AppContext.GetSerialBridge(): a TCP server on the given end point, and the
 /// bytes of its client go out of the serial port while the port's bytes go back to that client. A
 /// new client takes the place of the previous one. What it does is logged through the logger whose
 /// lines SerialBridgeForm shows.

@@ -37,9 +37,9 @@ public sealed class SerialBridgeForm : System.Windows.Forms.Form
 	
 	private void startButton_Click(object sender, System.EventArgs e)
 	{
-		if (AppContext.jli().IsStarted)
+		if (AppContext.GetSerialBridge().IsStarted)
 		{
-			AppContext.jli().Stop();
+			AppContext.GetSerialBridge().Stop();
 		}
 		else
 		{
@@ -80,7 +80,7 @@ public sealed class SerialBridgeForm : System.Windows.Forms.Form
 				System.Windows.Forms.MessageBox.Show(ex.Message);
 				return;
 			}
-			AppContext.jli().Start(endPoint, serialPort);
+			AppContext.GetSerialBridge().Start(endPoint, serialPort);
 		}
 	}
 	
@@ -88,7 +88,7 @@ public sealed class SerialBridgeForm : System.Windows.Forms.Form
 	{
 		logTextBox.Lines = System.Linq.Enumerable.ToArray(AppContext.csg(StringTable.bpv(-2109360836)));
 		
-		startButton.Text = AppContext.jli().IsStarted ? StringTable.bpv(-2109352268) : StringTable.bpv(-2109352313);
+		startButton.Text = AppContext.GetSerialBridge().IsStarted ? StringTable.bpv(-2109352268) : StringTable.bpv(-2109352313);
 		
 		string selectedPort = portNameComboBox.Text;
 		// The port list is rebuilt every tick to pick up ports that appear or disappear; the typed
@@ -98,17 +98,17 @@ public sealed class SerialBridgeForm : System.Windows.Forms.Form
 		System.Windows.Forms.Application.DoEvents();
 		portNameComboBox.Text = selectedPort;
 		
-		if (AppContext.jli().IsStarted)
+		if (AppContext.GetSerialBridge().IsStarted)
 		{
 			// While running, the controls show the live port and server settings, so edits made
 			// before the start are overwritten each second.
-			portNameComboBox.Text = AppContext.jli().SerialPort.PortName;
-			baudRateComboBox.Text = AppContext.jli().SerialPort.BaudRate.ToString();
-			dataBitsComboBox.Text = AppContext.jli().SerialPort.DataBits.ToString();
-			stopBitsComboBox.SelectedIndex = (int) AppContext.jli().SerialPort.StopBits;
-			parityComboBox.SelectedIndex = (int) AppContext.jli().SerialPort.Parity;
+			portNameComboBox.Text = AppContext.GetSerialBridge().SerialPort.PortName;
+			baudRateComboBox.Text = AppContext.GetSerialBridge().SerialPort.BaudRate.ToString();
+			dataBitsComboBox.Text = AppContext.GetSerialBridge().SerialPort.DataBits.ToString();
+			stopBitsComboBox.SelectedIndex = (int) AppContext.GetSerialBridge().SerialPort.StopBits;
+			parityComboBox.SelectedIndex = (int) AppContext.GetSerialBridge().SerialPort.Parity;
 			
-			var localEndPoint = (System.Net.IPEndPoint) AppContext.jli().Server.LocalEndpoint;
+			var localEndPoint = (System.Net.IPEndPoint) AppContext.GetSerialBridge().Server.LocalEndpoint;
 			
 			addressTextBox.Text = localEndPoint.Address.ToString();
 			portNumericUpDown.Value = localEndPoint.Port;
@@ -120,7 +120,7 @@ public sealed class SerialBridgeForm : System.Windows.Forms.Form
 		
 		// The settings groups start disabled and are enabled on the first tick, only while the
 		// bridge is stopped.
-		networkGroupBox.Enabled = serialGroupBox.Enabled = portGroupBox.Enabled = !AppContext.jli().IsStarted;
+		networkGroupBox.Enabled = serialGroupBox.Enabled = portGroupBox.Enabled = !AppContext.GetSerialBridge().IsStarted;
 	}
 	
 	protected override void Dispose(bool disposing) 

@@ -91,8 +91,8 @@ namespace RadioTools.Tests
             File.Delete(Place("FlashBurn", "FlashBurn.exe"));
             File.Delete(Place("FlashBurn", "elvadex3_main_app.bin"));
 
-            Assert.Equal(new[] { "檔案不存在:" + AppContext.crd + @"FlashBurn\FlashBurn.exe" }, Click("b2_7", 1));
-            Assert.Equal(new[] { "檔案不存在:" + AppContext.crd + @"FlashBurn\elvadex3_main_app.bin" }, Click("b2_1", 1));
+            Assert.Equal(new[] { "檔案不存在:" + AppContext.BaseFolder + @"FlashBurn\FlashBurn.exe" }, Click("b2_7", 1));
+            Assert.Equal(new[] { "檔案不存在:" + AppContext.BaseFolder + @"FlashBurn\elvadex3_main_app.bin" }, Click("b2_1", 1));
         }
     }
 }

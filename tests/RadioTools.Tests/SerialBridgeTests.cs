@@ -10,7 +10,7 @@ using Xunit;
 namespace RadioTools.Tests
 {
     /// <summary>
-    /// The monitor tab's serial-TCP bridge (SerialBridgeForm, AppContext.jli()) between a TCP client
+    /// The monitor tab's serial-TCP bridge (SerialBridgeForm, AppContext.GetSerialBridge()) between a TCP client
     /// and one end of a socat pty pair; the other end stands for the serial device.
     /// </summary>
     public class SerialBridgeTests
@@ -64,7 +64,7 @@ namespace RadioTools.Tests
                 Choose(form, "dataBitsComboBox", "8");
                 Choose(form, "portNameComboBox", bridged);
                 FormDriver.Field<Button>(form, "startButton").PerformClick();
-                Assert.True(AppContext.jli().IsStarted);
+                Assert.True(AppContext.GetSerialBridge().IsStarted);
 
                 using (var client = new TcpClient("127.0.0.1", port))
                 {
@@ -76,7 +76,7 @@ namespace RadioTools.Tests
                     Assert.Equal("from the radio", Read(network, 14));
                 }
                 FormDriver.Field<Button>(form, "startButton").PerformClick();
-                Assert.False(AppContext.jli().IsStarted);
+                Assert.False(AppContext.GetSerialBridge().IsStarted);
                 Assert.Contains(AppContext.csg(StringTable.bpv(-2109360836)), l => l.Contains("Client connected"));
             }
         }
@@ -90,7 +90,7 @@ namespace RadioTools.Tests
                 FormDriver.Field<TextBox>(form, "addressTextBox").Text = " ";
                 var texts = FormDriver.Answer(() => FormDriver.Field<Button>(form, "startButton").PerformClick(), 1);
                 Assert.Equal(new[] { "\"\" is not a valid IP address." }, texts);
-                Assert.False(AppContext.jli().IsStarted);
+                Assert.False(AppContext.GetSerialBridge().IsStarted);
             }
         }
     }

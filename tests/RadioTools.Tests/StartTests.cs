@@ -118,16 +118,16 @@ namespace RadioTools.Tests
             using (var host = new Form())
             {
                 host.Show();
-                var form = AppContext.jlm("StartTests.Kept") ?? new Form();
-                AppContext.csg("StartTests.Kept", form);
+                var form = AppContext.GetCachedForm("StartTests.Kept") ?? new Form();
+                AppContext.CacheForm("StartTests.Kept", form);
                 ControlExtensions.DockControlFill(host, form);
 
-                ControlExtensions.DockControlFill(host, AppContext.jlm("StartTests.Kept"));
+                ControlExtensions.DockControlFill(host, AppContext.GetCachedForm("StartTests.Kept"));
 
                 Assert.False(form.IsDisposed);
                 Assert.Same(form, host.Controls[0]);
                 ControlExtensions.DockControlFill(host, new Form());
-                Assert.Null(AppContext.jlm("StartTests.Kept"));
+                Assert.Null(AppContext.GetCachedForm("StartTests.Kept"));
             }
         }
     }
