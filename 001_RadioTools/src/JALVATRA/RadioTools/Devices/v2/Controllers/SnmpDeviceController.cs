@@ -16,8 +16,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers
 	{
 		#region Properties
 
-		private BaseSnmp ccm;
-		public BaseSnmp Connection { get { return ccm; } private set { ccm = value; } }
+		private BaseSnmp connection;
+		public BaseSnmp Connection { get { return connection; } private set { connection = value; } }
 
 		#endregion
 
