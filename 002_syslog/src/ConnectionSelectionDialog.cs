@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 /// <summary>
-/// Picks a stored radio from the device tree for the GPS survey; cdc() is the entry of the chosen
+/// Picks a stored radio from the device tree for the GPS survey; GetSelectedEntry() is the entry of the chosen
 /// radio once the dialog closes with OK.
 /// </summary>
 internal sealed class ConnectionSelectionDialog : Form
@@ -28,7 +28,7 @@ internal sealed class ConnectionSelectionDialog : Form
         CancelButton = cancelButton;
     }
 
-    public DeviceEntry cdc()
+    public DeviceEntry GetSelectedEntry()
     {
         return entry;
     }

@@ -1173,7 +1173,7 @@ public sealed class MainForm5 : Form
         {
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                this.devicesListControl.Items.Add(new RadListDataItem(dialog.cdc().GetDisplayName(), dialog.cdc()));
+                this.devicesListControl.Items.Add(new RadListDataItem(dialog.GetSelectedEntry().GetDisplayName(), dialog.GetSelectedEntry()));
             }
         }
     }
