@@ -323,7 +323,7 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
         public ConfigSource Parameters;
 
         /// <summary>Reports the item's value under its name with the run's values.</summary>
-        public void isa(DeviceItem item)
+        public void AddItemSetting(DeviceItem item)
         {
             Parameters.GetSettings()[item.GetName()] = item.GetValue();
         }
@@ -343,7 +343,7 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
                 CollectItem(items, pair.Key, node, json, context.Parameters, forExport);
             }
         }
-        items.ForEach(context.isa);
+        items.ForEach(context.AddItemSetting);
         return items;
     }
 
