@@ -7,11 +7,11 @@ using System.Windows.Forms;
 /// </summary>
 internal sealed class DevicePanel : UserControl
 {
-    public readonly Button btd = new Button { Left = 4, Top = 4, Width = 120, Height = 24, Text = StringTable.bpv(-2109220850) };
+    public readonly Button discoveryButton = new Button { Left = 4, Top = 4, Width = 120, Height = 24, Text = StringTable.bpv(-2109220850) };
 
     public DevicePanel()
     {
-        Controls.Add(btd);
+        Controls.Add(discoveryButton);
         Size = new Size(300, 32);
     }
 }

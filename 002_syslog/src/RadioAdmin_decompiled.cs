@@ -158,7 +158,7 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 			panelState.Panel = new DevicePanel();
 			panelState.Panel.Top = 0;
 			panelState.Panel.Left = 0;
-			((Control)panelState.Panel.btd).Click += new EventHandler(panelState.bsd);
+			((Control)panelState.Panel.discoveryButton).Click += new EventHandler(panelState.bsd);
 			IMetricContainer container = new IMetricContainer(panelPage);
 			container.Height = 300;
 			// The handler is also shared through a static field, so every container built here is
