@@ -21,7 +21,7 @@ internal sealed partial class GpsDeviceController : DeviceController<SetupDevice
         int latitudeIndex = -1;
         int altitudeIndex = -1;
         int speedIndex = -1;
-        int directionIndex = 1;
+        int rxPowerIndex = 1;
         int lineIndex = 0;
         foreach (string line in File.ReadLines(path))
         {
@@ -43,7 +43,7 @@ internal sealed partial class GpsDeviceController : DeviceController<SetupDevice
                 latitudeIndex = FindIndexOrThrow(fields, StringTable.Get(-2109450472));
                 altitudeIndex = FindIndexOrThrow(fields, StringTable.Get(-2109217891));
                 speedIndex = FindIndexOrThrow(fields, StringTable.Get(-2109217802));
-                directionIndex = FindIndexOrThrow(fields, StringTable.Get(-2109371403));
+                rxPowerIndex = FindIndexOrThrow(fields, StringTable.Get(-2109371403));
             }
             else
             {
@@ -75,9 +75,9 @@ internal sealed partial class GpsDeviceController : DeviceController<SetupDevice
                 {
                     sample.SetSpeed(new double?(double.Parse(fields[speedIndex], CultureInfo.InvariantCulture)));
                 }
-                if (!string.IsNullOrEmpty(fields[directionIndex]))
+                if (!string.IsNullOrEmpty(fields[rxPowerIndex]))
                 {
-                    sample.SetDirection(new double?(double.Parse(fields[directionIndex], CultureInfo.InvariantCulture)));
+                    sample.SetRxPower(new double?(double.Parse(fields[rxPowerIndex], CultureInfo.InvariantCulture)));
                 }
                 yield return sample;
             }

@@ -93,7 +93,7 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
         // Reads the sample at the last replayed position; this is -1 right after Connect.
         var keyframe = GetKeyframeAt(lastPosition);
         if (deviceMetric == SetupDevice.MetricDefinitions.PrimaryMetrics.PrimaryCustom)
-            return keyframe.GetLine();
+            return keyframe.GetMode();
 
         if (deviceMetric == SetupDevice.MetricDefinitions.SecondaryMetrics.SecondaryPowerCustom)
         {
@@ -214,9 +214,9 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
             // Sign of latitude and longitude becomes hemisphere; zero counts as south or west.
             GPGGAData = new GPGGAData()
             {
-                Hour = keyFrame.GetTimestamp()?.Hour ?? 0,
-                Minute = keyFrame.GetTimestamp()?.Minute ?? 0,
-                Second = keyFrame.GetTimestamp()?.Second ?? 0,
+                Hour = keyFrame.GetGpsTime()?.Hour ?? 0,
+                Minute = keyFrame.GetGpsTime()?.Minute ?? 0,
+                Second = keyFrame.GetGpsTime()?.Second ?? 0,
                 Latitude = Math.Abs(keyFrame.GetLatitude() ?? 0),
                 LatitudeHemisphere = (keyFrame.GetLatitude() ?? 0) > 0 ? Cardinal.N : Cardinal.S,
                 Longitude = Math.Abs(keyFrame.GetLongitude() ?? 0),
@@ -230,12 +230,12 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
 
             GPRMCData = new GPRMCData()
             {
-                Year = (keyFrame.GetTimestamp()?.Year ?? 0) % 100,
-                Month = keyFrame.GetTimestamp()?.Month ?? 1,
-                Day = keyFrame.GetTimestamp()?.Day ?? 1,
-                Hour = keyFrame.GetTimestamp()?.Hour ?? 0,
-                Minute = keyFrame.GetTimestamp()?.Minute ?? 0,
-                Second = keyFrame.GetTimestamp()?.Second ?? 0,
+                Year = (keyFrame.GetGpsTime()?.Year ?? 0) % 100,
+                Month = keyFrame.GetGpsTime()?.Month ?? 1,
+                Day = keyFrame.GetGpsTime()?.Day ?? 1,
+                Hour = keyFrame.GetGpsTime()?.Hour ?? 0,
+                Minute = keyFrame.GetGpsTime()?.Minute ?? 0,
+                Second = keyFrame.GetGpsTime()?.Second ?? 0,
                 Latitude = Math.Abs(keyFrame.GetLatitude() ?? 0),
                 Longitude = Math.Abs(keyFrame.GetLongitude() ?? 0),
                 LatitudeHemisphere = (keyFrame.GetLatitude() ?? 0) > 0 ? Cardinal.N : Cardinal.S,
@@ -287,7 +287,7 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
     public sealed partial class NmeaSample
     {
         DateTime time;
-        string line;
+        string mode;
         DateTime? timestamp;
         double? lat;
         double? lon;
@@ -297,9 +297,9 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
 
         public DateTime GetTime() { return time; }
         public void SetTime(DateTime value) { time = value; }
-        public string GetLine() { return line; }
-        public void SetMode(string value) { line = value; }
-        public DateTime? GetTimestamp() { return timestamp; }
+        public string GetMode() { return mode; }
+        public void SetMode(string value) { mode = value; }
+        public DateTime? GetGpsTime() { return timestamp; }
         public void SetGpsTime(DateTime? value) { timestamp = value; }
         public double? GetLatitude() { return lat; }
         public void SetLatitude(double? value) { lat = value; }
@@ -315,7 +315,7 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
         /// The recording's received power column: its header is the name of SetupDevice's power
         /// metric.
         /// </summary>
-        public void SetDirection(double? value) { rxPower = value; }
+        public void SetRxPower(double? value) { rxPower = value; }
     }
 
 
