@@ -16,22 +16,22 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
     /// Loads all recorded samples from the configured file and stores each with its millisecond
     /// offset from the first; an empty recording throws.
     /// </summary>
-    public GpsDeviceController(SetupDevice baseCommander) : base(baseCommander)
+    public GpsDeviceController(SetupDevice device) : base(device)
     {
-        var keyFrames = ReadSentences(baseCommander[SetupDevice.MetricDefinitions.SetupMetric]).ToList();
+        var samples = ReadSentences(device[SetupDevice.MetricDefinitions.SetupMetric]).ToList();
 
-        if (keyFrames.Count == 0)
+        if (samples.Count == 0)
             throw new Exception(Strings.StubFileIsEmpty);
 
-        timeWithOffflist = new List<Tuple<int, NmeaSample>>();
+        samplesByOffset = new List<Tuple<int, NmeaSample>>();
 
-        var initialKeyframeTime = keyFrames[0].GetTime();
+        var initialKeyframeTime = samples[0].GetTime();
 
         // Offsets assume samples are in time order; the first is always 0.
-        for (var i = 0; i < keyFrames.Count; ++i)
-            timeWithOffflist.Add(
-                new Tuple<int, NmeaSample>((int) (keyFrames[i].GetTime() - initialKeyframeTime).TotalMilliseconds,
-                    keyFrames[i]));
+        for (var i = 0; i < samples.Count; ++i)
+            samplesByOffset.Add(
+                new Tuple<int, NmeaSample>((int) (samples[i].GetTime() - initialKeyframeTime).TotalMilliseconds,
+                    samples[i]));
 
 
         // Created stopped; Connect starts it and Disconnect stops it.
@@ -43,7 +43,7 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
     private int lastPosition;
     private bool dataInitiated;
 
-    private readonly List<Tuple<int, NmeaSample>> timeWithOffflist;
+    private readonly List<Tuple<int, NmeaSample>> samplesByOffset;
 
     private DateTime connectedTime = DateTime.MinValue;
     private Timer varyingResponseTimer;
@@ -179,7 +179,7 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
     /// </summary>
     NmeaSample GetKeyframeAt(int offset)
     {
-        int total_dllist_timespan = timeWithOffflist.Last().Item1;
+        int total_dllist_timespan = samplesByOffset.Last().Item1;
         if (offset > total_dllist_timespan)
         {
             // A single-sample recording has span 0, so an offset above 0 divides by zero here.
@@ -187,7 +187,7 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
         }
 
         // Picks the first sample at or after the offset.
-        var keyFrame = timeWithOffflist.SkipWhile(x => x.Item1 < offset).FirstOrDefault()?.Item2;
+        var keyFrame = samplesByOffset.SkipWhile(x => x.Item1 < offset).FirstOrDefault()?.Item2;
         if (keyFrame == null)
             throw new Exception("KeyFrame can not be null.");
 
