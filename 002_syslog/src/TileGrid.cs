@@ -1,6 +1,6 @@
 /// <summary>
-/// The square tiles of the map: fyg() is their size in pixels; fyg(x, y) turns a pixel of the
-/// current tile level into tile units, e.g. pixel 2600 of 256-pixel tiles is tile 10.16.
+/// The square tiles of the map: GetTileSize() is their size in pixels; PixelToTile(x, y) turns a
+/// pixel of the current tile level into tile units, e.g. pixel 2600 of 256-pixel tiles is tile 10.16.
 /// </summary>
 internal sealed class TileGrid
 {
@@ -11,12 +11,12 @@ internal sealed class TileGrid
         this.tileSize = tileSize;
     }
 
-    public int fyg()
+    public int GetTileSize()
     {
         return tileSize;
     }
 
-    public void fyg(double pixelX, double pixelY, out double tileX, out double tileY)
+    public void PixelToTile(double pixelX, double pixelY, out double tileX, out double tileY)
     {
         tileX = pixelX / tileSize;
         tileY = pixelY / tileSize;

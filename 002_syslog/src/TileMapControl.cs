@@ -218,14 +218,14 @@ public sealed partial class TileMapControl : Control
             return;
         // Tile positions are in unscaled tile pixels relative to the top-left tile, less the part
         // of that tile cut off by the origin. They are scaled to screen space only afterwards.
-        int left = (tileX - _minTileX) * _tileGrid.fyg() - _offsetX;
-        int top = (tileY - _minTileY) * _tileGrid.fyg() - _offsetY;
+        int left = (tileX - _minTileX) * _tileGrid.GetTileSize() - _offsetX;
+        int top = (tileY - _minTileY) * _tileGrid.GetTileSize() - _offsetY;
         double scale = CurrentScale();
         double drawX = left * scale;
         double drawY = top * scale;
         // The size is rounded up so that neighboring tiles overlap by up to one pixel rather than
         // leaving seams.
-        double size = Math.Ceiling(_tileGrid.fyg() * scale);
+        double size = Math.Ceiling(_tileGrid.GetTileSize() * scale);
         // The lock stops RebuildView from disposing or replacing the bitmap and graphics while a
         // tile is drawn into them.
         lock (_drawLock) {
@@ -323,16 +323,16 @@ public sealed partial class TileMapControl : Control
         // center lands at the middle of the control.
         ComputeOrigin(_screenCenter.X, _screenCenter.Y, Width / 2, Height / 2, scale, out _originX, out _originY);
         double tileX, tileY;
-        _tileGrid.fyg((double)_originX, (double)_originY, out tileX, out tileY);
+        _tileGrid.PixelToTile((double)_originX, (double)_originY, out tileX, out tileY);
         _minTileX = (int)tileX;
         _minTileY = (int)tileY;
         // The offset is the fraction of the first tile lying left of or above the screen, in tile
         // pixels. Example: tileX 10.25 with 256-pixel tiles gives an offset of 64.
-        _offsetX = (int)(_tileGrid.fyg() * (tileX - _minTileX));
-        _offsetY = (int)(_tileGrid.fyg() * (tileY - _minTileY));
+        _offsetX = (int)(_tileGrid.GetTileSize() * (tileX - _minTileX));
+        _offsetY = (int)(_tileGrid.GetTileSize() * (tileY - _minTileY));
         // The extra one covers the partial tile at the far edge that the offset pushes into view.
-        _maxTileX = 1 + _minTileX + (int)(Width / scale / _tileGrid.fyg());
-        _maxTileY = 1 + _minTileY + (int)(Height / scale / _tileGrid.fyg());
+        _maxTileX = 1 + _minTileX + (int)(Width / scale / _tileGrid.GetTileSize());
+        _maxTileY = 1 + _minTileY + (int)(Height / scale / _tileGrid.GetTileSize());
         RequestTiles();
     }
 

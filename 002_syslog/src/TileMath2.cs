@@ -12,14 +12,14 @@ internal static class TileMath2
     {
         double tileX, tileY;
         TileMath.LatLonToTile(coordinate.GetCoordX(), coordinate.GetCoordY(), Level(zoom), out tileX, out tileY);
-        return new Point((int)Math.Round(tileX * grid.fyg()), (int)Math.Round(tileY * grid.fyg()));
+        return new Point((int)Math.Round(tileX * grid.GetTileSize()), (int)Math.Round(tileY * grid.GetTileSize()));
     }
 
     public static Coordinate eus(TileGrid grid, Point pixel, double zoom, double scale)
     {
         double tiles = Math.Pow(2, Level(zoom));
-        double longitude = pixel.X / (double)grid.fyg() / tiles * 360.0 - 180.0;
-        double latitude = Math.Atan(Math.Sinh(Math.PI * (1 - 2 * pixel.Y / (double)grid.fyg() / tiles))) * 180.0 / Math.PI;
+        double longitude = pixel.X / (double)grid.GetTileSize() / tiles * 360.0 - 180.0;
+        double latitude = Math.Atan(Math.Sinh(Math.PI * (1 - 2 * pixel.Y / (double)grid.GetTileSize() / tiles))) * 180.0 / Math.PI;
         return new Coordinate(latitude, longitude);
     }
 
