@@ -148,13 +148,13 @@ public sealed partial class TileMapControl : Control
             double oldScale = CurrentScale();
             double newScale = ScaleForZoom(zoom);
             Point anchorPixel = ScreenToPixel(anchor, oldScale);
-            Coordinate anchorCoordinate = TileMath2.eus(_tileGrid, anchorPixel, Zoom(), oldScale);
-            Point newAnchorPixel = TileMath2.eus(_tileGrid, anchorCoordinate, zoom, newScale);
+            Coordinate anchorCoordinate = TileMath2.PixelToCoordinate(_tileGrid, anchorPixel, Zoom(), oldScale);
+            Point newAnchorPixel = TileMath2.CoordinateToPixel(_tileGrid, anchorCoordinate, zoom, newScale);
             int originX, originY;
             ComputeOrigin(newAnchorPixel.X, newAnchorPixel.Y, anchor.X, anchor.Y, newScale, out originX, out originY);
             int centerX, centerY;
             ComputePixel(Width / 2, Height / 2, newScale, originX, originY, out centerX, out centerY);
-            Coordinate newCenter = TileMath2.eus(_tileGrid, new Point(centerX, centerY), zoom, newScale);
+            Coordinate newCenter = TileMath2.PixelToCoordinate(_tileGrid, new Point(centerX, centerY), zoom, newScale);
             // The center is set before the zoom so that the one pending refresh sees both values.
             UpdateCenter(newCenter);
             UpdateZoom(zoom);
@@ -288,7 +288,7 @@ public sealed partial class TileMapControl : Control
             Point newScreenCenter = new Point(_screenCenter.X + dx, _screenCenter.Y + dy);
             // The moved screen center is converted back to a coordinate, and the whole view is
             // rebuilt for every step of a drag.
-            Coordinate newCircleCenter = TileMath2.eus(_tileGrid, newScreenCenter, Zoom(), CurrentScale());
+            Coordinate newCircleCenter = TileMath2.PixelToCoordinate(_tileGrid, newScreenCenter, Zoom(), CurrentScale());
             UpdateCenter(newCircleCenter);
         }
         base.OnMouseMove(e);
@@ -317,7 +317,7 @@ public sealed partial class TileMapControl : Control
             Invalidate();
             return;
         }
-        _screenCenter = TileMath2.eus(_tileGrid, Center(), Zoom(), CurrentScale());
+        _screenCenter = TileMath2.CoordinateToPixel(_tileGrid, Center(), Zoom(), CurrentScale());
         double scale = CurrentScale();
         // The origin is the unscaled map pixel at the top-left of the control, chosen so that the
         // center lands at the middle of the control.

@@ -8,14 +8,14 @@ using System.Drawing;
 /// </summary>
 internal static class TileMath2
 {
-    public static Point eus(TileGrid grid, Coordinate coordinate, double zoom, double scale)
+    public static Point CoordinateToPixel(TileGrid grid, Coordinate coordinate, double zoom, double scale)
     {
         double tileX, tileY;
         TileMath.LatLonToTile(coordinate.GetCoordX(), coordinate.GetCoordY(), Level(zoom), out tileX, out tileY);
         return new Point((int)Math.Round(tileX * grid.GetTileSize()), (int)Math.Round(tileY * grid.GetTileSize()));
     }
 
-    public static Coordinate eus(TileGrid grid, Point pixel, double zoom, double scale)
+    public static Coordinate PixelToCoordinate(TileGrid grid, Point pixel, double zoom, double scale)
     {
         double tiles = Math.Pow(2, Level(zoom));
         double longitude = pixel.X / (double)grid.GetTileSize() / tiles * 360.0 - 180.0;
