@@ -11,7 +11,7 @@ public sealed partial class TileMapControl
     {
         private ConnectionEventArgs request;
 
-        public void cfe(object sender, DoWorkEventArgs e)
+        public void OnDoWork(object sender, DoWorkEventArgs e)
         {
             request = (ConnectionEventArgs)e.Argument;
             var state = new PagerState();
@@ -22,7 +22,7 @@ public sealed partial class TileMapControl
             e.Result = Owner.TileLoader().Process(state);
         }
 
-        public void cfe(object sender, RunWorkerCompletedEventArgs e)
+        public void OnWorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ((BackgroundWorker)sender).Dispose();
             var holder = e.Error == null ? e.Result as ImageHolder : null;

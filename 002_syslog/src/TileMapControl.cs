@@ -394,8 +394,8 @@ public sealed partial class TileMapControl : Control
         TileWorkerContext context = new TileWorkerContext();
         context.Owner = owner;
         BackgroundWorker worker = new BackgroundWorker();
-        worker.DoWork += new DoWorkEventHandler(context.cfe);
-        worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(context.cfe);
+        worker.DoWork += new DoWorkEventHandler(context.OnDoWork);
+        worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(context.OnWorkCompleted);
         return worker;
     }
 
