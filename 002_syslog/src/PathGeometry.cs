@@ -15,10 +15,10 @@ internal static partial class PathGeometry
 		{
 			if (startState != endState) {
 				if (endState != ContainmentState.Within)
-					yield return guw(start, end, gvj(endState), bounds);
+					yield return CrossingPoint(start, end, FirstCrossedSide(endState), bounds);
 
 				if (startState != ContainmentState.Within)
-					yield return guw(start, end, gvj(startState), bounds);
+					yield return CrossingPoint(start, end, FirstCrossedSide(startState), bounds);
 			}
 
 			if (startState == ContainmentState.Within)
@@ -28,7 +28,7 @@ internal static partial class PathGeometry
 		/// <summary>
 		/// The one side to cut against for a point outside the bounds, left and right first.
 		/// </summary>
-		private static ContainmentState gvj(ContainmentState state)
+		private static ContainmentState FirstCrossedSide(ContainmentState state)
 		{
 			foreach (var side in new[] { ContainmentState.Left, ContainmentState.Right, ContainmentState.Above, ContainmentState.Below })
 				if ((state & side) != 0)
@@ -39,7 +39,7 @@ internal static partial class PathGeometry
 		/// <summary>
 		/// Where the line from start to end crosses the given side of the bounds.
 		/// </summary>
-		private static PointF guw(Item start, Item end, ContainmentState side, RectangleF bounds)
+		private static PointF CrossingPoint(Item start, Item end, ContainmentState side, RectangleF bounds)
 		{
 			PointF a = start.ccu(), b = end.ccu();
 			if (side == ContainmentState.Left || side == ContainmentState.Right) {
