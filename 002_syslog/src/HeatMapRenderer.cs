@@ -24,7 +24,7 @@ public sealed class HeatMapRenderer : IDisposable
     /// <summary>
     /// Pixels per meter.
     /// </summary>
-    private double mpp = 1d;
+    private double pixelsPerMeter = 1d;
 
     /// <summary>
     /// Radius of influence of a point in pixels.
@@ -171,8 +171,8 @@ public sealed class HeatMapRenderer : IDisposable
         TileMath.LatLonToTile (startLatitude, startLongitude, this.mapRadius, out this.lonRadius, out this.latRadius);
         this.mapCenterPixel = new PointF (this.mapWidthPx / 2f, this.mapHeightPx / 2f);
         // GroundResolution gives meters per pixel, so its inverse is pixels per meter. For
-        // example, 2 m/px gives mpp 0.5, and a Power of 25 m then becomes a 12 px radius.
-        this.mpp = 1d / TileMath.GroundResolution (startLatitude, mapRadius);
+        // example, 2 m/px gives pixelsPerMeter 0.5, and a Power of 25 m then becomes a 12 px radius.
+        this.pixelsPerMeter = 1d / TileMath.GroundResolution (startLatitude, mapRadius);
     }
 
     /// <summary>
@@ -187,7 +187,7 @@ public sealed class HeatMapRenderer : IDisposable
     {
         // Radius of influence of a point in pixels
         if (opt.Power > 0)
-            this.mapRadiusPx = (int)(this.mpp * opt.Power);
+            this.mapRadiusPx = (int)(this.pixelsPerMeter * opt.Power);
         else
             this.mapRadiusPx = 10000; // Default threshold value
         var mapRect = new Rectangle (0, 0, this.mapWidthPx, this.mapHeightPx);
