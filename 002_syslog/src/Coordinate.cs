@@ -1,28 +1,25 @@
 public struct Coordinate
 {
-	private readonly double coordX;
+	private readonly double latitude;
 
-	private readonly double coordY;
+	private readonly double longitude;
 
 	public static readonly Coordinate Zero = new Coordinate(0.0, 0.0);
 
-	/// <summary>
-	/// Latitude is stored as X and longitude as Y.
-	/// </summary>
 	public Coordinate(double latitude, double longitude)
 	{
-		coordX = latitude;
-		coordY = longitude;
+		this.latitude = latitude;
+		this.longitude = longitude;
 	}
 
-	public double GetCoordX()
+	public double GetLatitude()
 	{
-		return coordX;
+		return latitude;
 	}
 
-	public double GetCoordY()
+	public double GetLongitude()
 	{
-		return coordY;
+		return longitude;
 	}
 
 	/// <summary>
@@ -31,9 +28,9 @@ public struct Coordinate
 	/// </summary>
 	public bool IsZero()
 	{
-		if (GetCoordX() == 0.0)
+		if (GetLatitude() == 0.0)
 		{
-			return GetCoordY() == 0.0;
+			return GetLongitude() == 0.0;
 		}
 		return false;
 	}
@@ -44,6 +41,6 @@ public struct Coordinate
 		{
 			return "(Not Set)";
 		}
-		return $"{GetCoordX()}, {GetCoordY()}";
+		return $"{GetLatitude()}, {GetLongitude()}";
 	}
 }

@@ -2739,7 +2739,7 @@ public sealed class MainForm5 : Form
     {
         if (heatMapRenderer != null)
         {
-            heatMapRenderer.SetMapContext(this.tileMap.Center().GetCoordX(), this.tileMap.Center().GetCoordY(), this.tileMap.Zoom(), this.tileMap.Width, this.tileMap.Height);
+            heatMapRenderer.SetMapContext(this.tileMap.Center().GetLatitude(), this.tileMap.Center().GetLongitude(), this.tileMap.Zoom(), this.tileMap.Width, this.tileMap.Height);
         }
 
         this.zoomTrackBar.Value = (int)(this.tileMap.Zoom() * 100);

@@ -11,7 +11,7 @@ internal static class TileMath2
     public static Point CoordinateToPixel(TileGrid grid, Coordinate coordinate, double zoom, double scale)
     {
         double tileX, tileY;
-        TileMath.LatLonToTile(coordinate.GetCoordX(), coordinate.GetCoordY(), Level(zoom), out tileX, out tileY);
+        TileMath.LatLonToTile(coordinate.GetLatitude(), coordinate.GetLongitude(), Level(zoom), out tileX, out tileY);
         return new Point((int)Math.Round(tileX * grid.GetTileSize()), (int)Math.Round(tileY * grid.GetTileSize()));
     }
 
