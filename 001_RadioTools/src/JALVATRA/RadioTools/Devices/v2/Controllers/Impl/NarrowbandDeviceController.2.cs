@@ -20,7 +20,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
         /// Reads the route table from the device.
         /// </summary>
         /// <returns>The result of the read operation/</returns>
-        private IEnumerable<ReadMetricResult> CreateCompositeReader()
+        private IEnumerable<ReadMetricResult> ReadMacRouteTable()
         {
             // Route actions
             int index = 0;

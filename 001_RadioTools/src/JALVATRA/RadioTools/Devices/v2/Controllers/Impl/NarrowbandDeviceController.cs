@@ -236,7 +236,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             // returned.
             if (request.Metric == NarrowbandDevice.Metrics.Performance.MACRoutes && Device.MetricValues.GetMetricValue(NarrowbandDevice.Metrics.Configuration.SDRadioMode) == "No")
             {
-                return CreateCompositeReader();
+                return ReadMacRouteTable();
             }
 
             return new ReadMetricResult[] { };
