@@ -23,7 +23,7 @@ internal sealed partial class FreeWaveSerialDeviceView
         /// <summary>
         /// The page with the unit's SNMP settings, beside which the discovery button stands.
         /// </summary>
-        public bool brw(DevicePage page)
+        public bool IsSnmpPage(DevicePage page)
         {
             return page.Name == "SNMP";
         }
@@ -31,7 +31,7 @@ internal sealed partial class FreeWaveSerialDeviceView
         /// <summary>
         /// The page that gets the discovery panel.
         /// </summary>
-        public bool brx(DevicePage page)
+        public bool IsDiscoveryPage(DevicePage page)
         {
             return page.Name == "Discovery";
         }
@@ -39,17 +39,17 @@ internal sealed partial class FreeWaveSerialDeviceView
         /// <summary>
         /// The discovery panel's page lays out again when the panel is shown or hidden.
         /// </summary>
-        public void brw(object sender, EventArgs e)
+        public void OnPanelVisibleChanged(object sender, EventArgs e)
         {
             ((Control)sender).Parent?.PerformLayout();
         }
 
-        public bool brw(DeviceMetric metric)
+        public bool IsMasterMetric(DeviceMetric metric)
         {
             return IsForRole(GenericDevice.GetMetricMetadata(metric)?.GroupName, true);
         }
 
-        public bool brx(DeviceMetric metric)
+        public bool IsRemoteMetric(DeviceMetric metric)
         {
             return IsForRole(GenericDevice.GetMetricMetadata(metric)?.GroupName, false);
         }
@@ -60,7 +60,7 @@ internal sealed partial class FreeWaveSerialDeviceView
         /// <summary>
         /// A view named for the other role is left out.
         /// </summary>
-        public bool brz(DeviceView view)
+        public bool IsForOwnRole(DeviceView view)
         {
             return IsForRole(view.Title, IsMaster2);
         }
@@ -68,7 +68,7 @@ internal sealed partial class FreeWaveSerialDeviceView
 
     private sealed partial class DiscoveryPanelState
     {
-        public void bsd(object sender, EventArgs e)
+        public void OnDiscoveryClick(object sender, EventArgs e)
         {
             Owner.RequestDiscovery();
         }
@@ -79,7 +79,7 @@ internal sealed partial class FreeWaveSerialDeviceView
         /// <summary>
         /// The units the discovery found.
         /// </summary>
-        public object bsf()
+        public object GetDevices()
         {
             return Devices;
         }

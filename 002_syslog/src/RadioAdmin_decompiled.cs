@@ -138,19 +138,19 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 		filterState.IsMaster2 = ((GenericDevice)GetDevice()).IsMaster();
 		// The master flag is read once, when the filter is built, and the filter captures it.
 		// Every view in this pass is judged against the same value.
-		return views.Where(new Func<DeviceView, bool>(filterState.brz));
+		return views.Where(new Func<DeviceView, bool>(filterState.IsForOwnRole));
 	}
 	protected override IList<Control> BuildControls()
 	{
 		IList<Control> list = base.BuildControls();
 		// The filter delegates are created on first use and kept in static fields, so later builds
 		// reuse the same instances.
-		DevicePage snmpPage = list.OfType<DevicePage>().FirstOrDefault(DelegateCache.IsSnmpPanelFilter ?? (DelegateCache.IsSnmpPanelFilter = new Func<DevicePage, bool>(DelegateCache.Instance.brw)));
+		DevicePage snmpPage = list.OfType<DevicePage>().FirstOrDefault(DelegateCache.IsSnmpPanelFilter ?? (DelegateCache.IsSnmpPanelFilter = new Func<DevicePage, bool>(DelegateCache.Instance.IsSnmpPage)));
 		if (snmpPage != null)
 		{
 			GetPageBuilder().AddMetricButton(snmpPage, ((DynamicSnmpDevice)GetDevice()).LookupMetric(StringTable.bpv(-2109220738)), StringTable.bpv(-2109220776), 122, new Action(RequestDiscovery), true);
 		}
-		DevicePage panelPage = list.OfType<DevicePage>().FirstOrDefault(DelegateCache.IsPanelFilter ?? (DelegateCache.IsPanelFilter = new Func<DevicePage, bool>(DelegateCache.Instance.brx)));
+		DevicePage panelPage = list.OfType<DevicePage>().FirstOrDefault(DelegateCache.IsPanelFilter ?? (DelegateCache.IsPanelFilter = new Func<DevicePage, bool>(DelegateCache.Instance.IsDiscoveryPage)));
 		if (panelPage != null)
 		{
 			DiscoveryPanelState panelState = new DiscoveryPanelState();
@@ -158,12 +158,12 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 			panelState.Panel = new DevicePanel();
 			panelState.Panel.Top = 0;
 			panelState.Panel.Left = 0;
-			((Control)panelState.Panel.discoveryButton).Click += new EventHandler(panelState.bsd);
+			((Control)panelState.Panel.discoveryButton).Click += new EventHandler(panelState.OnDiscoveryClick);
 			IMetricContainer container = new IMetricContainer(panelPage);
 			container.Height = 300;
 			// The handler is also shared through a static field, so every container built here is
 			// hooked to the same delegate instance.
-			container.VisibleChanged += DelegateCache.PanelVisibleChangedHandler ?? (DelegateCache.PanelVisibleChangedHandler = new EventHandler(DelegateCache.Instance.brw));
+			container.VisibleChanged += DelegateCache.PanelVisibleChangedHandler ?? (DelegateCache.PanelVisibleChangedHandler = new EventHandler(DelegateCache.Instance.OnPanelVisibleChanged));
 			container.Controls.Add(panelState.Panel);
 			panelPage.AddColumnPanel(container, 312, 1, StringTable.bpv(-2109220825), ConnectionOptions.Default);
 		}
@@ -176,9 +176,9 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 		{
 			// Master and remote units see different metric subsets, chosen by the device's current
 			// role each time metrics are requested.
-			return result.Where(DelegateCache.IsMasterMetricFilter ?? (DelegateCache.IsMasterMetricFilter = new Func<DeviceMetric, bool>(DelegateCache.Instance.brw)));
+			return result.Where(DelegateCache.IsMasterMetricFilter ?? (DelegateCache.IsMasterMetricFilter = new Func<DeviceMetric, bool>(DelegateCache.Instance.IsMasterMetric)));
 		}
-		return result.Where(DelegateCache.IsSlaveMetricFilter ?? (DelegateCache.IsSlaveMetricFilter = new Func<DeviceMetric, bool>(DelegateCache.Instance.brx)));
+		return result.Where(DelegateCache.IsSlaveMetricFilter ?? (DelegateCache.IsSlaveMetricFilter = new Func<DeviceMetric, bool>(DelegateCache.Instance.IsRemoteMetric)));
 	}
 	public override void Initialize(GenericDevice device)
 	{
@@ -271,7 +271,7 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 		// ToList runs the whole discovery before the action is requested, so the callback gets a
 		// finished list rather than a lazy query over the connection.
 		state.Devices = FreeWaveSerialHelper.Discovery(freeWaveSerialDynDeviceController.Connection, DeviceName).ToList();
-		RequestAction(StringTable.bpv(-2109395913), state.bsf);
+		RequestAction(StringTable.bpv(-2109395913), state.GetDevices);
 	}
 	private void RequestDiscovery()
 	{
