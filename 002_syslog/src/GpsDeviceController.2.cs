@@ -55,29 +55,29 @@ internal sealed partial class GpsDeviceController : DeviceController<SetupDevice
                 // Empty optional fields leave the value unset rather than zero.
                 if (!string.IsNullOrEmpty(fields[gpsTimeIndex]))
                 {
-                    sample.SetGpsTime(new DateTime?(DateTime.Parse(fields[gpsTimeIndex], CultureInfo.InvariantCulture)));
+                    sample.SetGpsTime(DateTime.Parse(fields[gpsTimeIndex], CultureInfo.InvariantCulture));
                 }
                 if (!string.IsNullOrEmpty(fields[longitudeIndex]))
                 {
                     // Invariant culture, so "12.5" reads as twelve and a half on any system
                     // locale.
-                    sample.SetLongitude(new double?(double.Parse(fields[longitudeIndex], CultureInfo.InvariantCulture)));
+                    sample.SetLongitude(double.Parse(fields[longitudeIndex], CultureInfo.InvariantCulture));
                 }
                 if (!string.IsNullOrEmpty(fields[latitudeIndex]))
                 {
-                    sample.SetLatitude(new double?(double.Parse(fields[latitudeIndex], CultureInfo.InvariantCulture)));
+                    sample.SetLatitude(double.Parse(fields[latitudeIndex], CultureInfo.InvariantCulture));
                 }
                 if (!string.IsNullOrEmpty(fields[altitudeIndex]))
                 {
-                    sample.SetAltitude(new double?(double.Parse(fields[altitudeIndex], CultureInfo.InvariantCulture)));
+                    sample.SetAltitude(double.Parse(fields[altitudeIndex], CultureInfo.InvariantCulture));
                 }
                 if (!string.IsNullOrEmpty(fields[speedIndex]))
                 {
-                    sample.SetSpeed(new double?(double.Parse(fields[speedIndex], CultureInfo.InvariantCulture)));
+                    sample.SetSpeed(double.Parse(fields[speedIndex], CultureInfo.InvariantCulture));
                 }
                 if (!string.IsNullOrEmpty(fields[rxPowerIndex]))
                 {
-                    sample.SetRxPower(new double?(double.Parse(fields[rxPowerIndex], CultureInfo.InvariantCulture)));
+                    sample.SetRxPower(double.Parse(fields[rxPowerIndex], CultureInfo.InvariantCulture));
                 }
                 yield return sample;
             }
