@@ -51,7 +51,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                                 div != 0)
                             {
                                 // Divide and round
-                                var final = Math.Round(Convert.ToDecimal(val) / Convert.ToDecimal(div), 3);
+                                var final = Math.Round(val / div, 3);
                                 // The value is rounded to three decimals and written with the
                                 // invariant culture so it always uses a dot separator.
                                 result.Value = final.ToString(CultureInfo.InvariantCulture);
