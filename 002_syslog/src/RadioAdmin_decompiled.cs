@@ -27,7 +27,7 @@ internal sealed class IpAddressEditor : ValueEditorBase
 	{
 		// A null Text is treated as empty, then one fixed sequence is removed so that only the
 		// remaining text is returned and validated.
-		return (((Control)ipMaskedEditBox).Text ?? string.Empty).Replace(StringTable.bpv(-2109348358), string.Empty);
+		return (ipMaskedEditBox.Text ?? string.Empty).Replace(StringTable.bpv(-2109348358), string.Empty);
 	}
 	public void SetAddress(string value)
 	{
@@ -65,14 +65,14 @@ internal sealed class IpAddressEditor : ValueEditorBase
 		ipMaskedEditBox = new RadMaskedEditBox();
 		((ISupportInitialize)ipMaskedEditBox).BeginInit();
 		base.SuspendLayout();
-		((Control)ipMaskedEditBox).Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-		((Control)ipMaskedEditBox).Location = new Point(16, 3);
+		ipMaskedEditBox.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+		ipMaskedEditBox.Location = new Point(16, 3);
 		ipMaskedEditBox.MaskType = MaskType.IP;
 		ipMaskedEditBox.Name = StringTable.bpv(-2109371037);
-		((Control)ipMaskedEditBox).Size = new Size(211, 20);
-		((Control)ipMaskedEditBox).TabIndex = 6;
-		((Control)ipMaskedEditBox).TabStop = false;
-		((Control)ipMaskedEditBox).Text = StringTable.bpv(-2109379522);
+		ipMaskedEditBox.Size = new Size(211, 20);
+		ipMaskedEditBox.TabIndex = 6;
+		ipMaskedEditBox.TabStop = false;
+		ipMaskedEditBox.Text = StringTable.bpv(-2109379522);
 		ipMaskedEditBox.TextMaskFormat = MaskFormat.IncludeLiterals;
 		base.AutoScaleDimensions = new SizeF(6f, 13f);
 		base.AutoScaleMode = AutoScaleMode.Font;
@@ -135,7 +135,7 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 	protected override IEnumerable<DeviceView> GetViewsToRender(List<DeviceView> views)
 	{
 		DeviceFilterState filterState = new DeviceFilterState();
-		filterState.IsMaster2 = ((GenericDevice)GetDevice()).IsMaster();
+		filterState.IsMaster2 = GetDevice().IsMaster();
 		// The master flag is read once, when the filter is built, and the filter captures it.
 		// Every view in this pass is judged against the same value.
 		return views.Where(new Func<DeviceView, bool>(filterState.IsForOwnRole));
@@ -148,7 +148,7 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 		DevicePage snmpPage = list.OfType<DevicePage>().FirstOrDefault(DelegateCache.IsSnmpPanelFilter ?? (DelegateCache.IsSnmpPanelFilter = new Func<DevicePage, bool>(DelegateCache.Instance.IsSnmpPage)));
 		if (snmpPage != null)
 		{
-			GetPageBuilder().AddMetricButton(snmpPage, ((DynamicSnmpDevice)GetDevice()).LookupMetric(StringTable.bpv(-2109220738)), StringTable.bpv(-2109220776), 122, new Action(RequestDiscovery), true);
+			GetPageBuilder().AddMetricButton(snmpPage, GetDevice().LookupMetric(StringTable.bpv(-2109220738)), StringTable.bpv(-2109220776), 122, new Action(RequestDiscovery), true);
 		}
 		DevicePage panelPage = list.OfType<DevicePage>().FirstOrDefault(DelegateCache.IsPanelFilter ?? (DelegateCache.IsPanelFilter = new Func<DevicePage, bool>(DelegateCache.Instance.IsDiscoveryPage)));
 		if (panelPage != null)
@@ -158,7 +158,7 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 			panelState.Panel = new DevicePanel();
 			panelState.Panel.Top = 0;
 			panelState.Panel.Left = 0;
-			((Control)panelState.Panel.discoveryButton).Click += new EventHandler(panelState.OnDiscoveryClick);
+			panelState.Panel.discoveryButton.Click += new EventHandler(panelState.OnDiscoveryClick);
 			IMetricContainer container = new IMetricContainer(panelPage);
 			container.Height = 300;
 			// The handler is also shared through a static field, so every container built here is
@@ -172,7 +172,7 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 	protected override IEnumerable<DeviceMetric> GetPollMetrics(NavigationState navigation)
 	{
 		IEnumerable<DeviceMetric> result = base.GetPollMetrics(navigation);
-		if (((GenericDevice)GetDevice()).IsMaster())
+		if (GetDevice().IsMaster())
 		{
 			// Master and remote units see different metric subsets, chosen by the device's current
 			// role each time metrics are requested.
@@ -183,7 +183,7 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 	public override void Initialize(GenericDevice device)
 	{
 		base.Initialize(device);
-		if (((GenericDevice)GetDevice()).IsRemote())
+		if (GetDevice().IsRemote())
 		{
 			GenericDevice genericDevice = GetDevice();
 			// Follows ParentId links upward, one storage load per level, until a device that is
@@ -220,7 +220,7 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 	{
 		// A remote unit is reached through an interface of its master, so an interface number of
 		// -1 is rejected before any metric is validated.
-		if (((GenericDevice)GetDevice()).IsRemote() && GetDevice().GetInterfaceNumber() == -1)
+		if (GetDevice().IsRemote() && GetDevice().GetInterfaceNumber() == -1)
 		{
 			throw new Exception(StringTable.bpv(-2109220614));
 		}
@@ -231,7 +231,7 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 		try
 		{
 			Controller.PrepareExecution();
-			((FreeWaveSerialDynDeviceController)(object)Controller).Sleep((int)value);
+			((FreeWaveSerialDynDeviceController)Controller).Sleep((int)value);
 			MessageBox.Show(StringTable.bpv(-2109221014), StringTable.bpv(-2109220862), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 		catch (Exception ex)
@@ -267,7 +267,7 @@ internal sealed partial class FreeWaveSerialDeviceView : DeviceViewBuilder<FreeW
 	private void RunDiscovery()
 	{
 		DiscoveryState state = new DiscoveryState();
-		FreeWaveSerialDynDeviceController freeWaveSerialDynDeviceController = (FreeWaveSerialDynDeviceController)(object)Controller;
+		FreeWaveSerialDynDeviceController freeWaveSerialDynDeviceController = (FreeWaveSerialDynDeviceController)Controller;
 		// ToList runs the whole discovery before the action is requested, so the callback gets a
 		// finished list rather than a lazy query over the connection.
 		state.Devices = FreeWaveSerialHelper.Discovery(freeWaveSerialDynDeviceController.Connection, DeviceName).ToList();
