@@ -190,7 +190,7 @@ internal sealed partial class DeviceSettingsForm : Form
         // custom setting off.
         properties.SetIpAddress(DataValidation.IsValidIP(this._ipAddress.Text) ? this._ipAddress.Text : string.Empty);
         // The spin editor value is a decimal; the cast truncates any fraction toward zero.
-        properties.SetRetryCount(((int)this._retryCount.Value));
+        properties.SetRetryCount((int)this._retryCount.Value);
         properties.SetTimeout((int)this._timeoutCount.Value);
         return properties;
     }
