@@ -7,6 +7,7 @@ using IoPath = System.IO.Path;
 using Objects = JALVATRA.RadioTools.Devices.v2.Objects;
 using JALVATRA.RadioTools.Devices.v2.Objects.Narrowband;
 using JALVATRA.RadioTools.Common;
+using JALVATRA.RadioTools.Core.DLink;
 using NLog;
 
 namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
@@ -38,7 +39,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
                 // Register 2502 is written with the route index first and then read back, so the
                 // read returns the entry for that index; a failed write ends the table.
-                if (!activeConnection.Put(2502, ConvertValueToHex(index.ToString(), NarrowbandValueType.Int16)))
+                if (!activeConnection.Put(DLinkRegisters.SDMACRoute, ConvertValueToHex(index.ToString(), NarrowbandValueType.Int16)))
                 {
                     DeviceController.__logger.Warn("Writing the route index of the narrowband unit failed.");
                     yield break;
@@ -50,7 +51,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
                 }
 
                 // Read the unit address and path code
-                var data = ReadRegister(2502);
+                var data = ReadRegister(DLinkRegisters.SDMACRoute);
                 // An empty or null read marks the end of the table, and all rows read so far stay
                 // yielded.
                 if (string.IsNullOrEmpty(data))
