@@ -187,14 +187,14 @@ namespace JALVATRA.RadioTools.Devices
                 try
                 {
                     // Write the first 14 chars of value to register 352
-                    device.Put(352, id + "0" + Hex.ConvertStringToHex(value.Substring(0, Math.Min(nameLength, value.Length))));
+                    device.Put(DLinkRegisters.OwnerInfo, id + "0" + Hex.ConvertStringToHex(value.Substring(0, Math.Min(nameLength, value.Length))));
 
                     // Write up to 14 following chars of value to register 352
                     if (value.Length > nameLength)
                     {
                         // The offset of the second chunk is 14, written as two hex digits "0E";
                         // e.g. a 20-character value sends characters 14 to 19 after id + "0E".
-                        device.Put(352, id + nameLength.ToString("X2") + Hex.ConvertStringToHex(value.Substring(nameLength, Math.Min(nameLength, value.Length - nameLength))));
+                        device.Put(DLinkRegisters.OwnerInfo, id + nameLength.ToString("X2") + Hex.ConvertStringToHex(value.Substring(nameLength, Math.Min(nameLength, value.Length - nameLength))));
                     }
                     break;
                 }
@@ -223,10 +223,10 @@ namespace JALVATRA.RadioTools.Devices
                     List<DLinkMessage> result = new List<DLinkMessage>();
 
                     // Read Friendly Name 1st part
-                    if (!dlink.Put(352, "45"))
+                    if (!dlink.Put(DLinkRegisters.OwnerInfo, "45"))
                         throw new Exception("Failed to put 352");
 
-                    DLinkMessage message = dlink.Get(352);
+                    DLinkMessage message = dlink.Get(DLinkRegisters.OwnerInfo);
                     // Any reply other than a success aborts the read and, not being a timeout,
                     // is not retried.
                     if (message.MessageType != DLinkMessage.TYPE_SUCCESS)
@@ -234,28 +234,28 @@ namespace JALVATRA.RadioTools.Devices
                     result.Add(message);
 
                     // Read Friendly Name 2nd part
-                    if (!dlink.Put(352, "-7"))
+                    if (!dlink.Put(DLinkRegisters.OwnerInfo, "-7"))
                         throw new Exception("Failed to put 352");
 
-                    message = dlink.Get(352);
+                    message = dlink.Get(DLinkRegisters.OwnerInfo);
                     if (message.MessageType != DLinkMessage.TYPE_SUCCESS)
                         throw new Exception("Unexpected response!");
                     result.Add(message);
 
                     // Read message 1st part
-                    if (!dlink.Put(352, "46"))
+                    if (!dlink.Put(DLinkRegisters.OwnerInfo, "46"))
                         throw new Exception("Failed to put 352");
 
-                    message = dlink.Get(352);
+                    message = dlink.Get(DLinkRegisters.OwnerInfo);
                     if (message.MessageType != DLinkMessage.TYPE_SUCCESS)
                         throw new Exception("Unexpected response!");
                     result.Add(message);
 
                     // Read message 2nd part
-                    if (!dlink.Put(352, "-8"))
+                    if (!dlink.Put(DLinkRegisters.OwnerInfo, "-8"))
                         throw new Exception("Failed to put 352");
 
-                    message = dlink.Get(352);
+                    message = dlink.Get(DLinkRegisters.OwnerInfo);
                     if (message.MessageType != DLinkMessage.TYPE_SUCCESS)
                         throw new Exception("Unexpected response!");
                     result.Add(message);
