@@ -222,7 +222,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             DlinkMetric dlinkMetric = metric as DlinkMetric;
             if (dlinkMetric != null)
             {
-                if (Device.IsTransNETModel() && dlinkMetric.RegisterNumber == 97)
+                if (Device.IsTransNETModel() && dlinkMetric.RegisterNumber == DLinkRegisters.Voltage)
                     return new ScaledDecimalMapper();
                 if (Device.IsSDModel() && dlinkMetric == NarrowbandDevice.Metrics.Configuration.RadioMode)
                     return new ThreeEntryCodeMapper();
@@ -295,11 +295,11 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
             int registerNumber = dlinkMetric.RegisterNumber;
             // for Register 97, TransNET uses V1.3 register (1296) for V1.4 (TCP Port).
-            if (Device.IsTransNETModel() && registerNumber == 97) registerNumber = 1296;
+            if (Device.IsTransNETModel() && registerNumber == DLinkRegisters.Voltage) registerNumber = DLinkRegisters.Voltage_TransNETs;
             if (Device.IsSDModel() && dlinkMetric == NarrowbandDevice.Metrics.Configuration.RadioMode) registerNumber = 2496;
             // Owner name and message each span two chunks; the second is read only when the first
             // is full at 16 characters.
-            if (registerNumber == 352)
+            if (registerNumber == DLinkRegisters.OwnerInfo)
             {
                 var ownerInfo = NarrowbandHelper.ReadOwnerInfo(activeConnection, retryCount);
                 string ownerNameStart = Hex.ConvertToString(ownerInfo[0].HexData);
