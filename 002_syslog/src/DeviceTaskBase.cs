@@ -191,8 +191,8 @@ internal abstract partial class DeviceTaskBase : FieldExtractorBase
             }
             try
             {
-                Log.Trace($"Connecting to [{CurrentSettings().GetHost()}] using [ssh] and port [{22}], Username [{CurrentSettings().GetCommunity()}]");
-                SshClient client = new SshClient(SshConnectionBuilder.Build(CurrentSettings().GetHost(), 22, CurrentSettings().GetCommunity(), CurrentSettings().GetUserName()));
+                Log.Trace($"Connecting to [{CurrentSettings().GetHost()}] using [ssh] and port [{SshConnectionBuilder.SshPort}], Username [{CurrentSettings().GetCommunity()}]");
+                SshClient client = new SshClient(SshConnectionBuilder.Build(CurrentSettings().GetHost(), SshConnectionBuilder.SshPort, CurrentSettings().GetCommunity(), CurrentSettings().GetUserName()));
                 client.ConnectionInfo.Timeout = System.TimeSpan.FromSeconds(CurrentSettings().GetTimeout());
                 client.Connect();
                 return client;
