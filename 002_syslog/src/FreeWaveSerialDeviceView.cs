@@ -4,7 +4,7 @@ using JALVATRA.RadioTools.Devices.v2;
 using JALVATRA.RadioTools.Devices.v2.Views;
 
 /// <summary>
-/// The FreeWave serial radio's view (RadioAdmin_decompiled.cs holds the rest): a master and a
+/// The FreeWave serial radio's view (FreeWaveSerialDeviceView.Views.cs holds the rest): a master and a
 /// remote unit see the views and metrics of their role, and a master's discovery page starts the
 /// discovery of its remotes.
 /// </summary>
