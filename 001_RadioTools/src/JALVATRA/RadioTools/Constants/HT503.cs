@@ -2,7 +2,7 @@
 namespace JALVATRA.RadioTools.Constants
 {
     /// <summary>
-    /// Labels of the HT503 setting mappers (HT503SSHClient.cs).
+    /// Labels of the HT503 setting mappers (HT503ValueMappers.cs).
     /// </summary>
     public static class HT503
     {

@@ -2,7 +2,7 @@
 namespace JALVATRA.RadioTools.Constants
 {
     /// <summary>
-    /// Labels of operating modes shared by the serial and I/O mappers (HT503SSHClient.cs).
+    /// Labels of operating modes shared by the serial and I/O mappers (HT503ValueMappers.cs).
     /// </summary>
     public static class Standard
     {

@@ -2,7 +2,7 @@
 namespace JALVATRA.RadioTools.Constants
 {
     /// <summary>
-    /// Labels of table layouts (HT503SSHClient.cs).
+    /// Labels of table layouts (HT503ValueMappers.cs).
     /// </summary>
     public static class Tables
     {
