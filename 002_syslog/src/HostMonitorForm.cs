@@ -53,7 +53,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 		prefixComboBox.Visible = false;
 		// The prefix is preselected here so that subnet mode has a value, and StartOrStop checks
 		// again for null.
-		prefixComboBox.SelectedItem = (object)StringTable.bpv(-2109380187);
+		prefixComboBox.SelectedItem = StringTable.bpv(-2109380187);
 		monitor = new PingMonitor((int)threadCountUpDown.Value, (int)retryCountUpDown.Value, continuousCheckBox.Checked, (int)timeoutUpDown.Value, (int)ttlUpDown.Value, dontFragmentCheckBox.Checked, (int)packetSizeUpDown.Value);
 
 		monitor.AddHostFoundHandler(new PingMonitor.HostFoundHandler(OnHostFound));
@@ -95,7 +95,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 		// highlighted as a new item.
 		bool isKnown = keepMissingCheckBox.Checked && previousHosts.Any(known => known.Equals(host));
 		System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem();
-		item.Tag = (object)host;
+		item.Tag = host;
 		item.BackColor = isKnown ? System.Drawing.Color.White : System.Drawing.Color.GreenYellow;
 		item.SubItems.Add(host.GetAddress().ToString());
 		item.SubItems.Add(string.Empty);
@@ -120,7 +120,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 		// in Tag, and the tick handler unhooks itself after the single tick.
 		System.Windows.Forms.Timer highlightTimer = new System.Windows.Forms.Timer()
 		{
-			Tag = (object)item,
+			Tag = item,
 			Interval = 2000
 		};
 		highlightTimer.Tick += new System.EventHandler(OnHighlightTimerTick);
@@ -181,7 +181,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 					// OnRemoveTimerTick.
 					System.Windows.Forms.Timer removeTimer = new System.Windows.Forms.Timer()
 					{
-						Tag = (object)item,
+						Tag = item,
 						Interval = 2000
 					};
 					removeTimer.Tick += new System.EventHandler(OnRemoveTimerTick);
@@ -248,7 +248,7 @@ public sealed class HostMonitorForm : System.Windows.Forms.Form
 			foreach (PingTarget missing in previousHosts.Where(IsMissing).ToList())
 			{
 				System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem();
-				item.Tag = (object)missing;
+				item.Tag = missing;
 				item.BackColor = System.Drawing.Color.LightGray;
 				item.SubItems.Add(missing.GetAddress().ToString());
 				item.SubItems.Add(string.Empty);
