@@ -49,7 +49,7 @@ static class Logger2
     public static void WriteLogEntry(bool blnTime, string sMessage, object[] vParams)
     {
         string logMessage = "";
-        // When UseLog is false, entries go to RegisterFormatter.ValueCache[0] only, and only if
+        // When UseLog is false, entries go to RegisterFormatter.LogTextBySource[0] only, and only if
         // key 0 already exists, so nothing is recorded before that key is added.
         if (!ModbusPollerResponder.Config.Instance.UseLog)
         {
@@ -58,7 +58,7 @@ static class Logger2
             // a dot.
             if (blnTime) logMessage = "[" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff") + "] " + sMessage + "\r\n";
             else logMessage = sMessage;                
-            if (RegisterFormatter.ValueCache.ContainsKey(0)) RegisterFormatter.ValueCache[0] = string.Format("{0}{1}", RegisterFormatter.ValueCache[0], logMessage); 
+            if (RegisterFormatter.LogTextBySource.ContainsKey(0)) RegisterFormatter.LogTextBySource[0] = string.Format("{0}{1}", RegisterFormatter.LogTextBySource[0], logMessage); 
             return;
         }
         // One lock on the type keeps concurrent writers from interleaving lines or racing on file

@@ -51,10 +51,10 @@ public sealed class MainForm3 : Form
 			rtu.IsActive
 		});
 		this.logSourceListBox.Items.Add(rtu);
-		bool flag = !RegisterFormatter.ValueCache.ContainsKey(rtu);
+		bool flag = !RegisterFormatter.LogTextBySource.ContainsKey(rtu);
 		if (flag)
 		{
-			RegisterFormatter.ValueCache.Add(rtu, string.Empty);
+			RegisterFormatter.LogTextBySource.Add(rtu, string.Empty);
 		}
 	}
 
@@ -71,10 +71,10 @@ public sealed class MainForm3 : Form
 			responder.IsActive
 		});
 		this.logSourceListBox.Items.Add(responder);
-		bool flag = !RegisterFormatter.ValueCache.ContainsKey(responder);
+		bool flag = !RegisterFormatter.LogTextBySource.ContainsKey(responder);
 		if (flag)
 		{
-			RegisterFormatter.ValueCache.Add(responder, string.Empty);
+			RegisterFormatter.LogTextBySource.Add(responder, string.Empty);
 		}
 	}
 
@@ -203,10 +203,10 @@ public sealed class MainForm3 : Form
 				RTU rTU = this.rtuGrid.CurrentRow.Cells[0].Value as RTU;
 				this.rtuGrid.Rows.Remove(this.rtuGrid.CurrentRow);
 				this.logSourceListBox.Items.Remove(rTU);
-				bool flag3 = RegisterFormatter.ValueCache.ContainsKey(rTU);
+				bool flag3 = RegisterFormatter.LogTextBySource.ContainsKey(rTU);
 				if (flag3)
 				{
-					RegisterFormatter.ValueCache.Remove(rTU);
+					RegisterFormatter.LogTextBySource.Remove(rTU);
 				}
 				this.UpdateButtons();
 				this.rtuGrid.Refresh();
@@ -224,10 +224,10 @@ public sealed class MainForm3 : Form
 				Responder responder = this.responderGrid.CurrentRow.Cells[0].Value as Responder;
 				this.responderGrid.Rows.Remove(this.responderGrid.CurrentRow);
 				this.logSourceListBox.Items.Remove(responder);
-				bool flag5 = RegisterFormatter.ValueCache.ContainsKey(responder);
+				bool flag5 = RegisterFormatter.LogTextBySource.ContainsKey(responder);
 				if (flag5)
 				{
-					RegisterFormatter.ValueCache.Remove(responder);
+					RegisterFormatter.LogTextBySource.Remove(responder);
 				}
 				this.UpdateButtons();
 				this.responderGrid.Refresh();
@@ -547,21 +547,21 @@ public sealed class MainForm3 : Form
 		{
 			// The live tail runs only for a per-device source (index above 0) while file logging
 			// is on. The general log reaches the box through AppendLog and WndProc instead.
-			bool flag = Config.Instance.UseLog && RegisterFormatter.SharedLock != null && this.logSourceListBox.SelectedIndex > 0;
+			bool flag = Config.Instance.UseLog && RegisterFormatter.SelectedLogSource != null && this.logSourceListBox.SelectedIndex > 0;
 			if (flag)
 			{
 				string text = string.Empty;
-				bool flag2 = RegisterFormatter.SharedLock is RTULogger;
+				bool flag2 = RegisterFormatter.SelectedLogSource is RTULogger;
 				if (flag2)
 				{
-					text = (RegisterFormatter.SharedLock as RTULogger).GetFileName();
+					text = (RegisterFormatter.SelectedLogSource as RTULogger).GetFileName();
 				}
 				else
 				{
-					bool flag3 = RegisterFormatter.SharedLock is ResponderLogger;
+					bool flag3 = RegisterFormatter.SelectedLogSource is ResponderLogger;
 					if (flag3)
 					{
-						text = (RegisterFormatter.SharedLock as ResponderLogger).GetFileName();
+						text = (RegisterFormatter.SelectedLogSource as ResponderLogger).GetFileName();
 					}
 				}
 				bool flag4 = text != string.Empty;
@@ -752,18 +752,18 @@ public sealed class MainForm3 : Form
 		object selectedItem = this.logSourceListBox.SelectedItem;
 		this.logSourceListBox.Items.Clear();
 		this.logSourceListBox.Items.Add(StringTable.GetString(-2109350844));
-		// ValueCache key 0 is the general log's text. It survives the reset while every per-device
+		// LogTextBySource key 0 is the general log's text. It survives the reset while every per-device
 		// entry is dropped. Each device is keyed by its own config object.
-		bool flag = RegisterFormatter.ValueCache.ContainsKey(0);
+		bool flag = RegisterFormatter.LogTextBySource.ContainsKey(0);
 		if (flag)
 		{
-			object value = RegisterFormatter.ValueCache[0];
-			RegisterFormatter.ValueCache.Clear();
-			RegisterFormatter.ValueCache.Add(0, value);
+			object value = RegisterFormatter.LogTextBySource[0];
+			RegisterFormatter.LogTextBySource.Clear();
+			RegisterFormatter.LogTextBySource.Add(0, value);
 		}
 		else
 		{
-			RegisterFormatter.ValueCache.Add(0, string.Empty);
+			RegisterFormatter.LogTextBySource.Add(0, string.Empty);
 		}
 		// Selection is restored by reference. After a reload the device objects are new, so only
 		// the general entry can match, and the fallback selects index 0.
@@ -787,12 +787,12 @@ public sealed class MainForm3 : Form
 	{
 		try
 		{
-			// SharedLock tracks the selected source object. The refresh tick reads it to pick
+			// SelectedLogSource tracks the selected source object. The refresh tick reads it to pick
 			// which file to tail, so it must change together with the selection.
-			bool flag = RegisterFormatter.SharedLock == this.logSourceListBox.SelectedItem;
+			bool flag = RegisterFormatter.SelectedLogSource == this.logSourceListBox.SelectedItem;
 			if (!flag)
 			{
-				RegisterFormatter.SharedLock = this.logSourceListBox.SelectedItem;
+				RegisterFormatter.SelectedLogSource = this.logSourceListBox.SelectedItem;
 				bool useLog = Config.Instance.UseLog;
 				if (useLog)
 				{
@@ -836,14 +836,14 @@ public sealed class MainForm3 : Form
 					bool flag6 = this.logSourceListBox.SelectedIndex == 0;
 					if (flag6)
 					{
-						this.logTextBox.Text = RegisterFormatter.ValueCache[0].ToString();
+						this.logTextBox.Text = RegisterFormatter.LogTextBySource[0].ToString();
 					}
 					else
 					{
 						// Without file logging, the text comes from the in-memory cache entry of
 						// the selected device. AddRtu and AddResponder create that entry, so every
 						// listed source has one.
-						this.logTextBox.Text = RegisterFormatter.ValueCache[RegisterFormatter.SharedLock].ToString();
+						this.logTextBox.Text = RegisterFormatter.LogTextBySource[RegisterFormatter.SelectedLogSource].ToString();
 					}
 					this.logTextBox.SelectionStart = this.logTextBox.TextLength;
 					this.logTextBox.ScrollToCaret();
@@ -925,17 +925,17 @@ public sealed class MainForm3 : Form
 			this.Log(StringTable.GetString(-2109351152), new object[0]);
 			// The cache is rebuilt in list order: index 0 maps to key 0, and every other entry is
 			// keyed by its list item, each starting empty.
-			RegisterFormatter.ValueCache.Clear();
+			RegisterFormatter.LogTextBySource.Clear();
 			for (int i = 0; i < this.logSourceListBox.Items.Count; i++)
 			{
 				bool flag2 = i == 0;
 				if (flag2)
 				{
-					RegisterFormatter.ValueCache.Add(0, string.Empty);
+					RegisterFormatter.LogTextBySource.Add(0, string.Empty);
 				}
 				else
 				{
-					RegisterFormatter.ValueCache.Add(this.logSourceListBox.Items[i], string.Empty);
+					RegisterFormatter.LogTextBySource.Add(this.logSourceListBox.Items[i], string.Empty);
 				}
 			}
 			this.logTextBox.Clear();

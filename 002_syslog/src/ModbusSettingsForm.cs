@@ -126,9 +126,9 @@ public sealed class ModbusSettingsForm : Form
         // before the loop below fills them.
         Reg(true);
 
-        // The grids have exactly DefaultTimeout rows, built by Reg, so the same bound is used to
+        // The grids have exactly RegisterCount rows, built by Reg, so the same bound is used to
         // index rows and arrays.
-        for (int j = 0; j < RegisterFormatter.DefaultTimeout; j++)
+        for (int j = 0; j < RegisterFormatter.RegisterCount; j++)
         {
             coilsGrid.Rows[j].Cells[1].Value = modbusResponder.Coils[j];
             discreteGrid.Rows[j].Cells[1].Value = modbusResponder.Disctete[j];
@@ -163,7 +163,7 @@ public sealed class ModbusSettingsForm : Form
     {
         try
         {
-            for (int j = 0; j < RegisterFormatter.DefaultTimeout; j++)
+            for (int j = 0; j < RegisterFormatter.RegisterCount; j++)
             {
                 UInt16.Parse(holdingGrid.Rows[j].Cells[1].Value.ToString());
                 UInt16.Parse(inputGrid.Rows[j].Cells[1].Value.ToString());
@@ -193,7 +193,7 @@ public sealed class ModbusSettingsForm : Form
         modbusResponder.IsActive = activeCheckBox.Checked;
         modbusResponder.RegTab = registersTabControl.SelectedIndex;
 
-        for (int j = 0; j < RegisterFormatter.DefaultTimeout; j++)
+        for (int j = 0; j < RegisterFormatter.RegisterCount; j++)
         {
             modbusResponder.Coils[j] = (bool)coilsGrid.Rows[j].Cells[1].Value;
             modbusResponder.Disctete[j] = (bool)discreteGrid.Rows[j].Cells[1].Value;
@@ -226,7 +226,7 @@ public sealed class ModbusSettingsForm : Form
     }
 
     /// <summary>
-    /// Rebuilds all four grids with one row per address, 0 to DefaultTimeout minus 1. When isChange
+    /// Rebuilds all four grids with one row per address, 0 to RegisterCount minus 1. When isChange
     /// is false it also zeroes the device's arrays.
     /// </summary>
     private void Reg(bool isChange)
@@ -235,7 +235,7 @@ public sealed class ModbusSettingsForm : Form
         discreteGrid.Rows.Clear();
         holdingGrid.Rows.Clear();
         inputGrid.Rows.Clear();
-        for (int i = 0; i < RegisterFormatter.DefaultTimeout; i++)
+        for (int i = 0; i < RegisterFormatter.RegisterCount; i++)
         {
             if (isChange == false)
             {

@@ -4,10 +4,10 @@ using System.Collections;
 
 public static class RegisterFormatter
 {
-    public static int DefaultTimeout = 2000;
+    public static int RegisterCount = 2000;
     public static IntPtr NullHandle = IntPtr.Zero;
-    public static object SharedLock = null;
-    public static Hashtable ValueCache = new Hashtable();
+    public static object SelectedLogSource = null;
+    public static Hashtable LogTextBySource = new Hashtable();
 
     /// <summary>
     /// Coils and discrete inputs map to one of two fixed strings. Holding and input registers map

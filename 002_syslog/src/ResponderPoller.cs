@@ -255,7 +255,7 @@ internal sealed class ResponderPoller
         }
         int start = (frame[offset + 1] << 8) | frame[offset + 2];
         int count = (frame[offset + 3] << 8) | frame[offset + 4];
-        if (count < 1 || count > 125 || start + count > RegisterFormatter.DefaultTimeout)
+        if (count < 1 || count > 125 || start + count > RegisterFormatter.RegisterCount)
         {
             config.ErrCnt++;
             return new byte[] { (byte)(function | 0x80), 2 };

@@ -276,7 +276,7 @@ namespace ModbusPollerResponder {
     
     /// <summary>
     /// Log sink for one RTU. With UseLog off, text goes to Logger2 or to the
-    /// RegisterFormatter.ValueCache entry; with it on, it goes to a file under LogDir.
+    /// RegisterFormatter.LogTextBySource entry; with it on, it goes to a file under LogDir.
     /// </summary>
     public class RTULogger {
         private RTU rtu;
@@ -320,15 +320,15 @@ namespace ModbusPollerResponder {
                 else {
                     tdMessage = message;
                 }
-                // The cast makes == a reference check, so only the SharedLock object itself is
+                // The cast makes == a reference check, so only the selected log source itself is
                 // sent to Logger2.
-                if (((object)this.rtu == RegisterFormatter.SharedLock)) {
+                if (((object)this.rtu == RegisterFormatter.SelectedLogSource)) {
                     Logger2.SendStringMessage(tdMessage, RegisterFormatter.NullHandle);
                     return;
                 }
                 // An RTU without a cache entry gets no screen output, and the message is dropped.
-                if (RegisterFormatter.ValueCache.ContainsKey(this.rtu)) {
-                    RegisterFormatter.ValueCache[this.rtu] = string.Format("{0}{1}", RegisterFormatter.ValueCache[this.rtu], tdMessage);
+                if (RegisterFormatter.LogTextBySource.ContainsKey(this.rtu)) {
+                    RegisterFormatter.LogTextBySource[this.rtu] = string.Format("{0}{1}", RegisterFormatter.LogTextBySource[this.rtu], tdMessage);
                 }
                 return;
             }
@@ -387,16 +387,16 @@ namespace ModbusPollerResponder {
         public int ErrCnt = 0;
         
         /// <summary>
-        /// All four tables start with length RegisterFormatter.DefaultTimeout. After loading from
+        /// All four tables start with length RegisterFormatter.RegisterCount. After loading from
         /// XML, each holds as many items as the file lists.
         /// </summary>
-        public bool[] Coils = new bool[RegisterFormatter.DefaultTimeout];
+        public bool[] Coils = new bool[RegisterFormatter.RegisterCount];
         
-        public bool[] Disctete = new bool[RegisterFormatter.DefaultTimeout];
+        public bool[] Disctete = new bool[RegisterFormatter.RegisterCount];
         
-        public ushort[] Holding = new ushort[RegisterFormatter.DefaultTimeout];
+        public ushort[] Holding = new ushort[RegisterFormatter.RegisterCount];
         
-        public ushort[] Input = new ushort[RegisterFormatter.DefaultTimeout];
+        public ushort[] Input = new ushort[RegisterFormatter.RegisterCount];
         
         public int RegTab = 2;
         
@@ -499,12 +499,12 @@ namespace ModbusPollerResponder {
                 if ((this.responder == null)) {
                     return;
                 }
-                if (((object)this.responder == RegisterFormatter.SharedLock)) {
+                if (((object)this.responder == RegisterFormatter.SelectedLogSource)) {
                     Logger2.SendStringMessage(tdMessage, RegisterFormatter.NullHandle);
                     return;
                 }
-                if (RegisterFormatter.ValueCache.ContainsKey(this.responder)) {
-                    RegisterFormatter.ValueCache[this.responder] = string.Format("{0}{1}", RegisterFormatter.ValueCache[this.responder], tdMessage);
+                if (RegisterFormatter.LogTextBySource.ContainsKey(this.responder)) {
+                    RegisterFormatter.LogTextBySource[this.responder] = string.Format("{0}{1}", RegisterFormatter.LogTextBySource[this.responder], tdMessage);
                 }
                 return;
             }
