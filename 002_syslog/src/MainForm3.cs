@@ -51,8 +51,7 @@ public sealed class MainForm3 : Form
 			rtu.IsActive
 		});
 		this.logSourceListBox.Items.Add(rtu);
-		bool flag = !RegisterFormatter.LogTextBySource.ContainsKey(rtu);
-		if (flag)
+		if (!RegisterFormatter.LogTextBySource.ContainsKey(rtu))
 		{
 			RegisterFormatter.LogTextBySource.Add(rtu, string.Empty);
 		}
@@ -71,8 +70,7 @@ public sealed class MainForm3 : Form
 			responder.IsActive
 		});
 		this.logSourceListBox.Items.Add(responder);
-		bool flag = !RegisterFormatter.LogTextBySource.ContainsKey(responder);
-		if (flag)
+		if (!RegisterFormatter.LogTextBySource.ContainsKey(responder))
 		{
 			RegisterFormatter.LogTextBySource.Add(responder, string.Empty);
 		}
@@ -80,15 +78,13 @@ public sealed class MainForm3 : Form
 
 	private void AddButton_Click(object sender, EventArgs e)
 	{
-		bool flag = this.tabControl.SelectedTab == this.rtuTabPage;
-		if (flag)
+		if (this.tabControl.SelectedTab == this.rtuTabPage)
 		{
 			// The count plus one is passed as the number for the new entry, so the first entry
 			// gets 1.
 			using (RtuSettingsDialog rtuSettingsDialog = new RtuSettingsDialog(this.rtuGrid.Rows.Count + 1))
 			{
-				bool flag2 = rtuSettingsDialog.ShowDialog() == DialogResult.OK;
-				if (flag2)
+				if (rtuSettingsDialog.ShowDialog() == DialogResult.OK)
 				{
 					this.AddRtu(rtuSettingsDialog.Config);
 					this.Log(StringTable.GetString(-2109349935), new object[]
@@ -100,13 +96,11 @@ public sealed class MainForm3 : Form
 				return;
 			}
 		}
-		bool flag3 = this.tabControl.SelectedTab == this.responderTabPage;
-		if (flag3)
+		if (this.tabControl.SelectedTab == this.responderTabPage)
 		{
 			using (ModbusSettingsForm modbusSettingsForm = new ModbusSettingsForm(this.responderGrid.Rows.Count + 1))
 			{
-				bool flag2 = modbusSettingsForm.ShowDialog() == DialogResult.OK;
-				if (flag2)
+				if (modbusSettingsForm.ShowDialog() == DialogResult.OK)
 				{
 					this.AddResponder(modbusSettingsForm.modbusResponder);
 					this.Log(StringTable.GetString(-2109349940), new object[]
@@ -124,21 +118,18 @@ public sealed class MainForm3 : Form
 		bool flag = this.tabControl.SelectedTab == this.rtuTabPage;
 		if (flag)
 		{
-			bool flag2 = this.rtuGrid.CurrentRow == null;
-			if (!flag2)
+			if (this.rtuGrid.CurrentRow != null)
 			{
 				RTU rtu = (RTU)this.rtuGrid.CurrentRow.Cells[0].Value;
 				using (RtuSettingsDialog rtuSettingsDialog = new RtuSettingsDialog(ref rtu))
 				{
 					// A DataGridView sender means the edit came from a double-click. That path is
 					// reachable while polling, so the connection settings are locked then.
-					bool flag3 = sender is DataGridView && this.stopButton.Enabled;
-					if (flag3)
+					if (sender is DataGridView && this.stopButton.Enabled)
 					{
 						rtuSettingsDialog.DisableConnectionSettings();
 					}
-					bool flag4 = rtuSettingsDialog.ShowDialog() == DialogResult.OK;
-					if (flag4)
+					if (rtuSettingsDialog.ShowDialog() == DialogResult.OK)
 					{
 						// The RTU grid layout is: cell 0 holds the config object, 1 the command, 2
 						// the value, 3 to 6 the sent, received, timeout and error counters, and 7
@@ -157,22 +148,18 @@ public sealed class MainForm3 : Form
 				}
 			}
 		}
-		bool flag5 = this.tabControl.SelectedTab == this.responderTabPage;
-		if (flag5)
+		if (this.tabControl.SelectedTab == this.responderTabPage)
 		{
-			bool flag6 = this.responderGrid.CurrentRow == null;
-			if (!flag6)
+			if (this.responderGrid.CurrentRow != null)
 			{
 				Responder responder = (Responder)this.responderGrid.CurrentRow.Cells[0].Value;
 				using (ModbusSettingsForm modbusSettingsForm = new ModbusSettingsForm(ref responder))
 				{
-					bool flag7 = this.stopButton.Enabled;
-					if (flag7)
+					if (this.stopButton.Enabled)
 					{
 						modbusSettingsForm.LockConnectionGroup();
 					}
-					bool flag8 = modbusSettingsForm.ShowDialog() == DialogResult.OK;
-					if (flag8)
+					if (modbusSettingsForm.ShowDialog() == DialogResult.OK)
 					{
 						this.responderGrid.CurrentRow.Cells[0].Value = modbusSettingsForm.modbusResponder;
 						// The responder grid layout is: cell 0 holds the config, 1 is a hidden
@@ -194,17 +181,14 @@ public sealed class MainForm3 : Form
 
 	private void DeleteButton_Click(object sender, EventArgs e)
 	{
-		bool flag = this.tabControl.SelectedTab == this.rtuTabPage;
-		if (flag)
+		if (this.tabControl.SelectedTab == this.rtuTabPage)
 		{
-			bool flag2 = this.rtuGrid.CurrentRow != null && MessageBox.Show(this, StringTable.GetString(-2109350299), StringTable.GetString(-2109350214), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-			if (flag2)
+			if (this.rtuGrid.CurrentRow != null && MessageBox.Show(this, StringTable.GetString(-2109350299), StringTable.GetString(-2109350214), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				RTU rTU = this.rtuGrid.CurrentRow.Cells[0].Value as RTU;
 				this.rtuGrid.Rows.Remove(this.rtuGrid.CurrentRow);
 				this.logSourceListBox.Items.Remove(rTU);
-				bool flag3 = RegisterFormatter.LogTextBySource.ContainsKey(rTU);
-				if (flag3)
+				if (RegisterFormatter.LogTextBySource.ContainsKey(rTU))
 				{
 					RegisterFormatter.LogTextBySource.Remove(rTU);
 				}
@@ -218,14 +202,12 @@ public sealed class MainForm3 : Form
 		}
 		else
 		{
-			bool flag4 = this.tabControl.SelectedTab == this.responderTabPage && this.responderGrid.CurrentRow != null && MessageBox.Show(this, StringTable.GetString(-2109350272), StringTable.GetString(-2109350214), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-			if (flag4)
+			if (this.tabControl.SelectedTab == this.responderTabPage && this.responderGrid.CurrentRow != null && MessageBox.Show(this, StringTable.GetString(-2109350272), StringTable.GetString(-2109350214), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				Responder responder = this.responderGrid.CurrentRow.Cells[0].Value as Responder;
 				this.responderGrid.Rows.Remove(this.responderGrid.CurrentRow);
 				this.logSourceListBox.Items.Remove(responder);
-				bool flag5 = RegisterFormatter.LogTextBySource.ContainsKey(responder);
-				if (flag5)
+				if (RegisterFormatter.LogTextBySource.ContainsKey(responder))
 				{
 					RegisterFormatter.LogTextBySource.Remove(responder);
 				}
@@ -247,8 +229,7 @@ public sealed class MainForm3 : Form
 		this.resetCountersButton.Enabled = this.startButton.Enabled;
 		bool flag = this.tabControl.SelectedTab == this.rtuTabPage || this.tabControl.SelectedTab == this.responderTabPage;
 		this.addButton.Enabled = (this.startButton.Enabled & flag);
-		bool flag2 = this.tabControl.SelectedTab == this.rtuTabPage;
-		if (flag2)
+		if (this.tabControl.SelectedTab == this.rtuTabPage)
 		{
 			// RTU edit and delete need addButton enabled, which means not polling, and at least
 			// one row.
@@ -257,8 +238,7 @@ public sealed class MainForm3 : Form
 		}
 		else
 		{
-			bool flag3 = this.tabControl.SelectedTab == this.responderTabPage;
-			if (flag3)
+			if (this.tabControl.SelectedTab == this.responderTabPage)
 			{
 				// Responder edit depends only on having rows, so it stays enabled while polling.
 				// Delete still requires polling to be stopped.
@@ -278,11 +258,9 @@ public sealed class MainForm3 : Form
 		// The backup is the config path plus a suffix. It is replaced on each save, so it always
 		// holds the file as it was just before the latest save.
 		string text = modbusToolConfigFileName + StringTable.GetString(-2109354177);
-		bool flag = File.Exists(modbusToolConfigFileName);
-		if (flag)
+		if (File.Exists(modbusToolConfigFileName))
 		{
-			bool flag2 = File.Exists(text);
-			if (flag2)
+			if (File.Exists(text))
 			{
 				File.Delete(text);
 			}
@@ -321,8 +299,7 @@ public sealed class MainForm3 : Form
 	private void LoadConfigButton_Click(object sender, EventArgs e)
 	{
 		string modbusToolConfigFileName = SettingsManager.GetModbusToolConfigFileName();
-		bool flag = File.Exists(modbusToolConfigFileName);
-		if (flag)
+		if (File.Exists(modbusToolConfigFileName))
 		{
 			ConfigPollRespond.FilePath = modbusToolConfigFileName;
 			// The lists are cleared before Reload, so an empty or unreadable file leaves empty
@@ -354,12 +331,10 @@ public sealed class MainForm3 : Form
 
 	private void AppendLog(string message, bool writeToFile)
 	{
-		bool flag = message.Length <= 0;
-		if (!flag)
+		if (message.Length > 0)
 		{
 			string text = message;
-			bool flag2 = writeToFile;
-			if (flag2)
+			if (writeToFile)
 			{
 				// Only the file-log form gets the timestamp and line ending. The plain message is
 				// shown as is.
@@ -369,8 +344,7 @@ public sealed class MainForm3 : Form
 			// A message written to the file log shows in the box only while the general source
 			// (index 0) is selected. Otherwise it would mix into a device log. Messages with
 			// writeToFile false always show.
-			bool flag3 = !writeToFile || (writeToFile && this.logSourceListBox.SelectedIndex == 0);
-			if (flag3)
+			if (!writeToFile || (writeToFile && this.logSourceListBox.SelectedIndex == 0))
 			{
 				this.logTextBox.AppendText(text);
 				this.logTextBox.Refresh();
@@ -483,8 +457,7 @@ public sealed class MainForm3 : Form
 	{
 		try
 		{
-			bool flag = this.tabControl.SelectedTab == this.rtuTabPage;
-			if (flag)
+			if (this.tabControl.SelectedTab == this.rtuTabPage)
 			{
 				foreach (object obj in this.rtuGrid.Rows)
 				{
@@ -492,8 +465,7 @@ public sealed class MainForm3 : Form
 					RTU rTU = (RTU)dataGridViewRow.Cells[0].Value;
 					// While polling, only rows with a running poller are updated, matched by
 					// config reference. When stopped, every row is updated.
-					bool flag2 = RtuPoller.Pollers.Find((RtuPoller x) => x.config == rTU) != null || this.startButton.Enabled;
-					if (flag2)
+					if (RtuPoller.Pollers.Find((RtuPoller x) => x.config == rTU) != null || this.startButton.Enabled)
 					{
 						this.rtuGrid.Rows[dataGridViewRow.Index].Cells[2].Value = RegisterFormatter.FormatRegisterValue(rTU.Func, rTU.val, rTU.valType);
 						this.rtuGrid.Rows[dataGridViewRow.Index].Cells[3].Value = rTU.SentCnt;
@@ -506,15 +478,13 @@ public sealed class MainForm3 : Form
 			}
 			else
 			{
-				bool flag3 = this.tabControl.SelectedTab == this.responderTabPage;
-				if (flag3)
+				if (this.tabControl.SelectedTab == this.responderTabPage)
 				{
 					foreach (object obj2 in this.responderGrid.Rows)
 					{
 						DataGridViewRow dataGridViewRow2 = (DataGridViewRow)obj2;
 						Responder responder = (Responder)dataGridViewRow2.Cells[0].Value;
-						bool flag4 = ResponderPoller.Pollers.Find((ResponderPoller x) => x.config == responder) != null || this.startButton.Enabled;
-						if (flag4)
+						if (ResponderPoller.Pollers.Find((ResponderPoller x) => x.config == responder) != null || this.startButton.Enabled)
 						{
 							this.responderGrid.Rows[dataGridViewRow2.Index].Cells[2].Value = responder.ReceiveCnt;
 							this.responderGrid.Rows[dataGridViewRow2.Index].Cells[3].Value = responder.SentCnt;
@@ -547,25 +517,21 @@ public sealed class MainForm3 : Form
 		{
 			// The live tail runs only for a per-device source (index above 0) while file logging
 			// is on. The general log reaches the box through AppendLog and WndProc instead.
-			bool flag = Config.Instance.UseLog && RegisterFormatter.SelectedLogSource != null && this.logSourceListBox.SelectedIndex > 0;
-			if (flag)
+			if (Config.Instance.UseLog && RegisterFormatter.SelectedLogSource != null && this.logSourceListBox.SelectedIndex > 0)
 			{
 				string text = string.Empty;
-				bool flag2 = RegisterFormatter.SelectedLogSource is RTULogger;
-				if (flag2)
+				if (RegisterFormatter.SelectedLogSource is RTULogger)
 				{
 					text = (RegisterFormatter.SelectedLogSource as RTULogger).GetFileName();
 				}
 				else
 				{
-					bool flag3 = RegisterFormatter.SelectedLogSource is ResponderLogger;
-					if (flag3)
+					if (RegisterFormatter.SelectedLogSource is ResponderLogger)
 					{
 						text = (RegisterFormatter.SelectedLogSource as ResponderLogger).GetFileName();
 					}
 				}
-				bool flag4 = text != string.Empty;
-				if (flag4)
+				if (text != string.Empty)
 				{
 					byte[] array = new byte[32000];
 					int num = 0;
@@ -581,14 +547,12 @@ public sealed class MainForm3 : Form
 					}
 					finally
 					{
-						bool flag5 = fileStream != null;
-						if (flag5)
+						if (fileStream != null)
 						{
 							fileStream.Dispose();
 						}
 					}
-					bool flag6 = num > 0;
-					if (flag6)
+					if (num > 0)
 					{
 						// Bytes are decoded as ASCII, so a file offset and a character count stay
 						// equal. This keeps the Position-equals-TextLength rule in place.
@@ -607,8 +571,7 @@ public sealed class MainForm3 : Form
 					// reportedPollers holds configs already warned about, so each stopped poller
 					// raises one message box per polling run. StartButton_Click clears it, so a
 					// new run can warn again.
-					bool flag7 = poller.IsStopRequested() && !this.reportedPollers.Any((RtuPoller y) => y.config == poller.config);
-					if (flag7)
+					if (poller.IsStopRequested() && !this.reportedPollers.Any((RtuPoller y) => y.config == poller.config))
 					{
 						this.reportedPollers.Add(poller);
 						MessageBoxHelper.ShowMessage(string.Format(StringTable.GetString(-2109350869), poller.config.ToString(), poller.GetStatus()), StringTable.GetString(-2109350902));
@@ -622,8 +585,7 @@ public sealed class MainForm3 : Form
 		// Grids refresh even when the log or warning step throws, because that block swallows its
 		// exceptions.
 		this.RefreshGrids();
-		bool flag8 = this.isPolling;
-		if (flag8)
+		if (this.isPolling)
 		{
 			this.refreshTimer.Start();
 		}
@@ -646,13 +608,11 @@ public sealed class MainForm3 : Form
 		Config.Reload();
 		// A stored size below 30 high or 50 wide is ignored, as is any negative coordinate, so the
 		// form keeps its designer size and place.
-		bool flag = Config.Instance.wSize.Height >= 30 && Config.Instance.wSize.Width >= 50;
-		if (flag)
+		if (Config.Instance.wSize.Height >= 30 && Config.Instance.wSize.Width >= 50)
 		{
 			base.Size = Config.Instance.wSize;
 		}
-		bool flag2 = Config.Instance.wPoint.X >= 0 && Config.Instance.wPoint.Y >= 0;
-		if (flag2)
+		if (Config.Instance.wPoint.X >= 0 && Config.Instance.wPoint.Y >= 0)
 		{
 			base.Location = Config.Instance.wPoint;
 		}
@@ -674,12 +634,10 @@ public sealed class MainForm3 : Form
 		{
 			// Messages posted with Logger2.StringMessageId carry a BSTR pointer in WParam. A zero
 			// WParam is ignored, and the text is shown without being written to the file again.
-			bool flag = m.Msg == Logger2.StringMessageId;
-			if (flag)
+			if (m.Msg == Logger2.StringMessageId)
 			{
 				IntPtr wParam = m.WParam;
-				bool flag2 = wParam != IntPtr.Zero;
-				if (flag2)
+				if (wParam != IntPtr.Zero)
 				{
 					this.AppendLog(Marshal.PtrToStringBSTR(wParam), false);
 				}
@@ -754,8 +712,7 @@ public sealed class MainForm3 : Form
 		this.logSourceListBox.Items.Add(StringTable.GetString(-2109350844));
 		// LogTextBySource key 0 is the general log's text. It survives the reset while every per-device
 		// entry is dropped. Each device is keyed by its own config object.
-		bool flag = RegisterFormatter.LogTextBySource.ContainsKey(0);
-		if (flag)
+		if (RegisterFormatter.LogTextBySource.ContainsKey(0))
 		{
 			object value = RegisterFormatter.LogTextBySource[0];
 			RegisterFormatter.LogTextBySource.Clear();
@@ -769,15 +726,13 @@ public sealed class MainForm3 : Form
 		// the general entry can match, and the fallback selects index 0.
 		foreach (object obj in this.logSourceListBox.Items)
 		{
-			bool flag2 = obj == selectedItem;
-			if (flag2)
+			if (obj == selectedItem)
 			{
 				this.logSourceListBox.SelectedItem = obj;
 				break;
 			}
 		}
-		bool flag3 = this.logSourceListBox.SelectedIndex < 0 && this.logSourceListBox.Items.Count > 0;
-		if (flag3)
+		if (this.logSourceListBox.SelectedIndex < 0 && this.logSourceListBox.Items.Count > 0)
 		{
 			this.logSourceListBox.SelectedIndex = 0;
 		}
@@ -789,30 +744,26 @@ public sealed class MainForm3 : Form
 		{
 			// SelectedLogSource tracks the selected source object. The refresh tick reads it to pick
 			// which file to tail, so it must change together with the selection.
-			bool flag = RegisterFormatter.SelectedLogSource == this.logSourceListBox.SelectedItem;
-			if (!flag)
+			if (RegisterFormatter.SelectedLogSource != this.logSourceListBox.SelectedItem)
 			{
 				RegisterFormatter.SelectedLogSource = this.logSourceListBox.SelectedItem;
 				bool useLog = Config.Instance.UseLog;
 				if (useLog)
 				{
 					string text = string.Empty;
-					bool flag2 = this.logSourceListBox.SelectedIndex == 0;
-					if (flag2)
+					if (this.logSourceListBox.SelectedIndex == 0)
 					{
 						text = Logger2.GetLogFilePath();
 					}
 					else
 					{
-						bool flag3 = this.logSourceListBox.SelectedItem is RTULogger;
-						if (flag3)
+						if (this.logSourceListBox.SelectedItem is RTULogger)
 						{
 							text = (this.logSourceListBox.SelectedItem as RTULogger).GetFileName();
 						}
 						else
 						{
-							bool flag4 = this.logSourceListBox.SelectedItem is ResponderLogger;
-							if (flag4)
+							if (this.logSourceListBox.SelectedItem is ResponderLogger)
 							{
 								text = (this.logSourceListBox.SelectedItem as ResponderLogger).GetFileName();
 							}
@@ -820,8 +771,7 @@ public sealed class MainForm3 : Form
 					}
 					// With file logging on, the whole file replaces the box. This makes TextLength
 					// equal the file offset that the tick expects.
-					bool flag5 = text != string.Empty && File.Exists(text);
-					if (flag5)
+					if (text != string.Empty && File.Exists(text))
 					{
 						string text2 = File.ReadAllText(text);
 						this.logTextBox.Clear();
@@ -833,8 +783,7 @@ public sealed class MainForm3 : Form
 				else
 				{
 					this.logTextBox.Clear();
-					bool flag6 = this.logSourceListBox.SelectedIndex == 0;
-					if (flag6)
+					if (this.logSourceListBox.SelectedIndex == 0)
 					{
 						this.logTextBox.Text = RegisterFormatter.LogTextBySource[0].ToString();
 					}
@@ -859,8 +808,7 @@ public sealed class MainForm3 : Form
 	{
 		// The double-click forwards to edit only when the clicked row is the current row and edit
 		// is enabled, so clicks on the header or other rows do nothing.
-		bool flag = this.rtuGrid.CurrentRow != null && this.rtuGrid.CurrentRow.Index == e.RowIndex && this.editButton.Enabled;
-		if (flag)
+		if (this.rtuGrid.CurrentRow != null && this.rtuGrid.CurrentRow.Index == e.RowIndex && this.editButton.Enabled)
 		{
 			this.EditButton_Click(sender, null);
 		}
@@ -868,8 +816,7 @@ public sealed class MainForm3 : Form
 
 	private void ResponderGrid_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
 	{
-		bool flag = this.responderGrid.CurrentRow != null && this.responderGrid.CurrentRow.Index == e.RowIndex && this.editButton.Enabled;
-		if (flag)
+		if (this.responderGrid.CurrentRow != null && this.responderGrid.CurrentRow.Index == e.RowIndex && this.editButton.Enabled)
 		{
 			this.EditButton_Click(sender, null);
 		}
@@ -893,8 +840,7 @@ public sealed class MainForm3 : Form
 				saveFileDialog.Filter = StringTable.GetString(-2109350743);
 				saveFileDialog.DefaultExt = StringTable.GetString(-2109350036);
 				saveFileDialog.InitialDirectory = Path.GetDirectoryName(Application.ExecutablePath);
-				bool flag = saveFileDialog.ShowDialog() == DialogResult.OK;
-				if (flag)
+				if (saveFileDialog.ShowDialog() == DialogResult.OK)
 				{
 					File.WriteAllText(saveFileDialog.FileName, this.logTextBox.Text);
 					this.Log(StringTable.GetString(-2109350756), new object[]
@@ -919,8 +865,7 @@ public sealed class MainForm3 : Form
 
 	private void ClearLogButton_Click(object sender, EventArgs e)
 	{
-		bool flag = MessageBox.Show(this, StringTable.GetString(-2109350716), StringTable.GetString(-2109350214), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-		if (flag)
+		if (MessageBox.Show(this, StringTable.GetString(-2109350716), StringTable.GetString(-2109350214), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			this.Log(StringTable.GetString(-2109351152), new object[0]);
 			// The cache is rebuilt in list order: index 0 maps to key 0, and every other entry is
@@ -928,8 +873,7 @@ public sealed class MainForm3 : Form
 			RegisterFormatter.LogTextBySource.Clear();
 			for (int i = 0; i < this.logSourceListBox.Items.Count; i++)
 			{
-				bool flag2 = i == 0;
-				if (flag2)
+				if (i == 0)
 				{
 					RegisterFormatter.LogTextBySource.Add(0, string.Empty);
 				}
@@ -962,8 +906,7 @@ public sealed class MainForm3 : Form
 
 	protected override void Dispose(bool disposing)
 	{
-		bool flag = disposing && this.components != null;
-		if (flag)
+		if (disposing && this.components != null)
 		{
 			this.components.Dispose();
 		}
