@@ -307,9 +307,6 @@ public sealed partial class CsvImportForm : Form
             sPriorTailNumber = sNextTailNumber;
             sPriorIPaddress = sNextIPaddress;
         }
-        sw.Close();
-
-        btnRunJob.Enabled = true;
         }
         finally
         {
