@@ -66,9 +66,15 @@ namespace RadioTools.Tests
         [Fact]
         public void WrongCommunityTimesOutAndWrongPasswordIsReported()
         {
-            var snmp = snmpd.V2c("wrong");
-            snmp.Timeout = 500;
+            // A radio that answered a Get or a GetNext still reports a later timeout.
+            var snmp = snmpd.V2c("private");
+            var next = snmpd.V2c("private");
+            Assert.NotNull(snmp.Get("1.3.6.1.2.1.1.5.0"));
+            Assert.NotNull(next.GetNext(SystemGroup));
+            snmp.ReadCommunity = next.ReadCommunity = "wrong";
+            snmp.Timeout = next.Timeout = 500;
             Assert.Throws<System.TimeoutException>(() => snmp.Get("1.3.6.1.2.1.1.5.0"));
+            Assert.Throws<System.TimeoutException>(() => next.GetNext(SystemGroup));
 
             var v3 = snmpd.V3("md5desUser", AuthenticationDigests.MD5, "not the password", PrivacyProtocols.DES, "md5desPrivPass");
             var error = Assert.ThrowsAny<Exception>(() => v3.Get("1.3.6.1.2.1.1.5.0"));

@@ -756,7 +756,7 @@ namespace JALVATRA.RadioTools.Devices
             {
                 return null;
             }
-            if (list.First().Data != null)
+            if (list.First().Data == null)
                 _incompatibleDevice = true;
             return list.First().Data;
         }
@@ -774,7 +774,7 @@ namespace JALVATRA.RadioTools.Devices
             {
                 return null;
             }
-            if (list.First().Data != null)
+            if (list.First().Data == null)
                 _incompatibleDevice = true;
             // The trailing "." stops false prefix matches. For example, with oid "1.3.6.1.2" a
             // returned "1.3.6.1.20.1" is rejected, while "1.3.6.1.2.1" is accepted. Leading and
