@@ -68,11 +68,6 @@ namespace JALVATRA.RadioTools.Devices
 					}
 
 					value = null;
-
-					// With excludeNoChannel set, the first matching status ends the enumeration,
-					// so at most one value is yielded.
-					if (result.Groups[cb.qz(95302436)].Value == cb.qz(95302455) && excludeNoChannel)
-						break;
 				}
 			}
 		}
