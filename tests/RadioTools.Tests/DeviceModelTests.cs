@@ -40,5 +40,18 @@ namespace RadioTools.Tests
             Assert.Equal("first", device.MetricValues[name]["display" + GenericDevice.MODIFIER_PREVIOUS]);
             Assert.Equal(2, events.Count);
         }
+
+        [Fact]
+        public void EachValueOfAPageKeepsItsOwnColumnInTheSavedLine()
+        {
+            var device = new iNETDevice();
+            device.SetValue(iNETDevice.Metrics.Performance.Eth0_In, "1200");
+            device.SetValue(iNETDevice.Metrics.Performance.RemotesCountMax, "8");
+
+            var serializer = device.CreateDataSerializer();
+            var read = serializer.Deserialize(serializer.Serialize(device.MetricValues));
+            Assert.Equal("1200", read[iNETDevice.Metrics.Performance.Eth0_In]["display"]);
+            Assert.Equal("8", read[iNETDevice.Metrics.Performance.RemotesCountMax]["display"]);
+        }
     }
 }

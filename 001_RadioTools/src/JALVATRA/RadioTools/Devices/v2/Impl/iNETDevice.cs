@@ -194,10 +194,6 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 public static readonly SnmpMetric RemoteDataRate = new SnmpMetric(".1.3.6.1.4.1.4130.2.1.1.16.0", ".1.3.6.1.4.1.4130.2.2.2.1.14.1");
             }
 
-            /// <summary>
-            /// Column numbers on this page are not unique: RemotesCount reuses 6 and
-            /// RemotesCountMax reuses 7, which Eth0_In also holds.
-            /// </summary>
             [MetricUISetup(UIPage.Performance)]
             public static class Performance
             {
@@ -272,7 +268,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 [MetricType(MetricValueType.Numeric)]
                 public static readonly SnmpMetric RemotesCount = new SnmpMetric(".1.3.6.1.4.1.4130.2.2.2.1.1.1", ".1.3.6.1.4.1.4130.2.1.1.17.1");
 
-                [BindDelimitedColumn(7)]
+                [BindDelimitedColumn(15)]
                 [MetricType(MetricValueType.Numeric)]
                 public static readonly SnmpMetric RemotesCountMax = new SnmpMetric(".1.3.6.1.4.1.4130.2.2.2.1.14.1", ".1.3.6.1.4.1.4130.2.1.1.12.1");
 
