@@ -21,7 +21,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Objects
         [MetricAttribute("2")]
         [MetricUISetup(DisplayName = "MAC Address")]
         [MetricType(MetricValueType.MACAddress)]
-        public static readonly SnmpMetric PhysAddress = new SnmpMetric(StringTable.ToOid(199359995), null);
+        public static readonly SnmpMetric PhysAddress = new SnmpMetric(StringTable.ToOid(199359995), null, Common.SnmpValueType.BinaryString);
         [MetricAttribute("3")]
         [MetricUISetup(DisplayName = "IP Address")]
         [MetricType(MetricValueType.IpAddress)]
