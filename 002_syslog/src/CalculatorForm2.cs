@@ -65,7 +65,8 @@ public sealed class CalculatorForm2 : System.Windows.Forms.Form
 
     /// <summary>
     /// The obstacle distance is checked before the path length, so when both are out of range only
-    /// the obstacle message is shown. Either failed check leaves the result boxes unchanged.
+    /// the obstacle message is shown; it is also shown for an obstacle beyond the end of the path.
+    /// Any failed check leaves the result boxes unchanged.
     /// </summary>
     private void CalculateButton_Click(object sender, System.EventArgs e)
     {
@@ -89,6 +90,12 @@ public sealed class CalculatorForm2 : System.Windows.Forms.Form
         if (pathLength < 0.1 || pathLength > 100)
         {
             System.Windows.Forms.MessageBox.Show(StringTable.bpv(-2109343483));
+            return;
+        }
+
+        if (obstacleCheck > pathLength)
+        {
+            System.Windows.Forms.MessageBox.Show(StringTable.bpv(-2109343434));
             return;
         }
 

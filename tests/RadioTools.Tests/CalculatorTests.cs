@@ -51,6 +51,11 @@ namespace RadioTools.Tests
                 Assert.Equal("92", Control<TextBox>(form, -2109343402).Text);
                 Assert.Equal("16.64", Control<TextBox>(form, -2109343419).Text);
                 Assert.Equal("5", Control<TextBox>(form, -2109343301).Text);
+
+                // An obstacle beyond the end of the path is refused with the obstacle message.
+                Control<NumericUpDown>(form, -2109343797).Value = 20m;
+                Assert.Equal(new[] { StringTable.bpv(-2109343434) }, FormDriver.Answer(() => Control<Button>(form, -2109342905).PerformClick()));
+                Assert.Equal("121", Control<TextBox>(form, -2109343546).Text);
             }
         }
 
