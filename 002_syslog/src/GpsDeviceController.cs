@@ -69,20 +69,17 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
     {
     }
 
-    /// <summary>
-    /// The returned message and result are inverted relative to file existence.
-    /// </summary>
     protected override bool InternalTestConnection(out string message)
     {
         if (!File.Exists(Device[SetupDevice.MetricDefinitions.SetupMetric]))
         {
-            message = Strings.Connected;
+            message = Strings.NotConnected;
             return false;
 
         }
         else
         {
-            message = Strings.NotConnected;
+            message = Strings.Connected;
             return true;
         }
 

@@ -181,6 +181,19 @@ namespace RadioTools.Tests
                 // The Hybrid layer's tiles are grey-blue; the tile shown while one loads is white.
                 Assert.True(WaitFor(() => Enumerable.Range(1, 25).Select(i => Field<Bitmap>(map, "_localBitmap").GetPixel(map.Width * (i % 5 + 1) / 6, map.Height * (i / 5 + 1) / 7))
                     .Count(c => Math.Abs(c.R - 214) < 12 && Math.Abs(c.G - 222) < 12 && Math.Abs(c.B - 232) < 12) > 15, 15000));
+
+                // The replay's controller tests its recording as connected, and as not connected once it is gone.
+                var setup = new SetupDevice();
+                setup.SetSetupValue(recording);
+                var replay = new GpsDeviceController(setup);
+                replay.Connect();
+                string message;
+                Assert.True(replay.TestConnection(out message));
+                Assert.Equal(RadioAdmin.Properties.Strings.Connected, message);
+                File.Delete(recording);
+                Assert.False(replay.TestConnection(out message));
+                Assert.Equal(RadioAdmin.Properties.Strings.NotConnected, message);
+                replay.Disconnect();
             }
         }
 
