@@ -514,7 +514,7 @@ public sealed class SyslogReceiver
 
 
         // should we forward the message to others
-        if (_forwardingList.ContainsKey(remoteIPEndPoint.Address.ToString()) && mReceiveSocket != null)
+        if (_forwardingList.ContainsKey(remoteIPEndPoint.Address.ToString()) && mReceiveSocket != null && mForwardSocket != null)
         {
             // yes, what IP address does it need to go to
             foreach (string ipAddress in _forwardingList[remoteIPEndPoint.Address.ToString()])
