@@ -309,8 +309,8 @@ namespace JALVATRA.RadioTools.Devices
             };
 
         /// <summary>
-        /// Table used by the "EE6", "HSV" and "EEU" decoders. Adding a code here changes the output
-        /// of all three at once.
+        /// Table used by the "HSV" and "EEU" decoders. Adding a code here changes the output of
+        /// both at once.
         /// </summary>
         private static readonly Dictionary<string, Dictionary<string, string>> ProductionLabels =
             new Dictionary<string, Dictionary<string, string>>
@@ -1042,7 +1042,7 @@ namespace JALVATRA.RadioTools.Devices
         /// <summary>
         /// Decoder for strings starting "EE6". The input must be exactly 21 characters and match
         /// the pattern from the string table. Each named group is then translated through
-        /// ProductionLabels. A code missing from the table becomes the fallback label rather than
+        /// FirmwareLabelsV1. A code missing from the table becomes the fallback label rather than
         /// an error.
         /// </summary>
         private static Dictionary<string, string> ParseProductionStringPrimary(string rawString)
@@ -1073,29 +1073,29 @@ namespace JALVATRA.RadioTools.Devices
             }
 
             // The output keys are the display names. Each value comes from the same-named section
-            // of ProductionLabels, keyed by the matched code.
+            // of FirmwareLabelsV1, keyed by the matched code.
             return new Dictionary<string, string>
             {
-                {StringTable.ToOid(199468489), LookupLabel(ProductionLabels, StringTable.ToOid(199460524), vMatch.Groups[StringTable.ToOid(199460524)].Value)},
-                {StringTable.ToOid(199468349), LookupLabel(ProductionLabels, StringTable.ToOid(199460482), vMatch.Groups[StringTable.ToOid(199460482)].Value)},
-                {StringTable.ToOid(199468334), LookupLabel(ProductionLabels, StringTable.ToOid(199460552), vMatch.Groups[StringTable.ToOid(199460552)].Value)},
-                {StringTable.ToOid(199468317), LookupLabel(ProductionLabels, StringTable.ToOid(199460395), vMatch.Groups[StringTable.ToOid(199460395)].Value)},
-                {StringTable.ToOid(199468304), LookupLabel(ProductionLabels, StringTable.ToOid(199460369), vMatch.Groups[StringTable.ToOid(199460369)].Value)},
-                {StringTable.ToOid(199468290), LookupLabel(ProductionLabels, StringTable.ToOid(199459250), vMatch.Groups[StringTable.ToOid(199459250)].Value)},
-                {StringTable.ToOid(199468403), LookupLabel(ProductionLabels, StringTable.ToOid(199459217), vMatch.Groups[StringTable.ToOid(199459217)].Value)},
-                {StringTable.ToOid(199468385), LookupLabel(ProductionLabels, StringTable.ToOid(199459305), vMatch.Groups[StringTable.ToOid(199459305)].Value)},
-                {StringTable.ToOid(199468375), LookupLabel(ProductionLabels, StringTable.ToOid(199459130), vMatch.Groups[StringTable.ToOid(199459130)].Value)},
-                {StringTable.ToOid(199468221), LookupLabel(ProductionLabels, StringTable.ToOid(199459177), vMatch.Groups[StringTable.ToOid(199459177)].Value)},
-                {StringTable.ToOid(199468203), LookupLabel(ProductionLabels, StringTable.ToOid(199459164), vMatch.Groups[StringTable.ToOid(199459164)].Value)},
-                {StringTable.ToOid(199468186), LookupLabel(ProductionLabels, StringTable.ToOid(199458854), vMatch.Groups[StringTable.ToOid(199458854)].Value)},
-                {StringTable.ToOid(199468169), LookupLabel(ProductionLabels, StringTable.ToOid(199458923), vMatch.Groups[StringTable.ToOid(199458923)].Value)},
-                {StringTable.ToOid(199468285), LookupLabel(ProductionLabels, StringTable.ToOid(199458902), vMatch.Groups[StringTable.ToOid(199458902)].Value)}
+                {StringTable.ToOid(199468489), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199460524), vMatch.Groups[StringTable.ToOid(199460524)].Value)},
+                {StringTable.ToOid(199468349), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199460482), vMatch.Groups[StringTable.ToOid(199460482)].Value)},
+                {StringTable.ToOid(199468334), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199460552), vMatch.Groups[StringTable.ToOid(199460552)].Value)},
+                {StringTable.ToOid(199468317), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199460395), vMatch.Groups[StringTable.ToOid(199460395)].Value)},
+                {StringTable.ToOid(199468304), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199460369), vMatch.Groups[StringTable.ToOid(199460369)].Value)},
+                {StringTable.ToOid(199468290), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199459250), vMatch.Groups[StringTable.ToOid(199459250)].Value)},
+                {StringTable.ToOid(199468403), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199459217), vMatch.Groups[StringTable.ToOid(199459217)].Value)},
+                {StringTable.ToOid(199468385), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199459305), vMatch.Groups[StringTable.ToOid(199459305)].Value)},
+                {StringTable.ToOid(199468375), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199459130), vMatch.Groups[StringTable.ToOid(199459130)].Value)},
+                {StringTable.ToOid(199468221), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199459177), vMatch.Groups[StringTable.ToOid(199459177)].Value)},
+                {StringTable.ToOid(199468203), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199459164), vMatch.Groups[StringTable.ToOid(199459164)].Value)},
+                {StringTable.ToOid(199468186), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199458854), vMatch.Groups[StringTable.ToOid(199458854)].Value)},
+                {StringTable.ToOid(199468169), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199458923), vMatch.Groups[StringTable.ToOid(199458923)].Value)},
+                {StringTable.ToOid(199468285), LookupLabel(FirmwareLabelsV1, StringTable.ToOid(199458902), vMatch.Groups[StringTable.ToOid(199458902)].Value)}
             };
         }
 
         /// <summary>
         /// Decoder for strings starting "HSV". It has the same length and pattern rules as the
-        /// "EE6" decoder, but it reads a different set of sections from ProductionLabels.
+        /// "EE6" decoder, but it reads its sections from ProductionLabels.
         /// </summary>
         private static Dictionary<string, string> ParseProductionStringSecondary(string rawString)
         {
