@@ -291,8 +291,8 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
             __logger.Info(("Verifying firmware transfer..."));
 
-            // There is no overall time limit: the loop ends only on DownloadComplete or on any
-            // state other than DownloadInProgress, which throws.
+            // There is no overall time limit: the loop ends only on DownloadComplete or
+            // UploadComplete, or on any state other than one in progress, which throws.
             while (true)
             {
                 Thread.Sleep(1000);
@@ -301,11 +301,11 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
 
                 var result = (TransferState)(this.Connection.Get(this.OIDs.sysgen.Actions.transferStatus) as Integer32).ToInt32();
 
-                if (result == TransferState.DownloadInProgress)
+                if (result == TransferState.DownloadInProgress || result == TransferState.UploadInProgress)
                 {
                     callback(progress, string.Format("Firmware download in progress ({0}%)...", progress));
                 }
-                else if (result == TransferState.DownloadComplete)
+                else if (result == TransferState.DownloadComplete || result == TransferState.UploadComplete)
                 {
                     break;
                 }
