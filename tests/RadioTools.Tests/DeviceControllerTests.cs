@@ -126,11 +126,24 @@ namespace RadioTools.Tests
         public void TestConnectionToAClosedPortFails()
         {
             string message;
-            var controller = DeviceController.Create(Connect(new FreeWaveSerialDevice(), Snmpd.FreeUdpPort()));
+            var device = Connect(new FreeWaveSerialDevice(), Snmpd.FreeUdpPort());
+            var controller = DeviceController.Create(device);
 
             Assert.False(controller.TestConnection(out message));
             Assert.False(string.IsNullOrEmpty(message));
             Assert.False(controller.IsExecutionPrepared());
+            // Set to the agent's port, the same device connects.
+            Assert.True(DeviceController.Create(Connect(device, snmpd.Port)).TestConnection(out message), message);
+        }
+
+        [Fact]
+        public void UbiquitiRadioReadsItsSystemName()
+        {
+            var controller = DeviceController.Create(Connect(new UbiquitiDevice(), snmpd.Port));
+            controller.PrepareExecution();
+            var read = controller.ReadMetricValues(new[] { new ReadMetricRequest(UbiquitiDevice.Metrics.Summary.SystemName) }).Single();
+            controller.CleanupExecution();
+            Assert.Equal(BaseSnmp.ResultToString(snmpd.V2c("private").Get("1.3.6.1.2.1.1.5.0")), read.Value);
         }
 
         // The 4RF radio reports 12 (rebooting) as its transfer status: no transfer starts.

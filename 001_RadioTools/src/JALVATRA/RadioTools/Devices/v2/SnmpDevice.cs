@@ -85,6 +85,7 @@ namespace JALVATRA.RadioTools.Devices.v2
                 // are built.
                 this.SetValue(Metrics.SnmpEncryptionKey, connectionProperties.EncryptionKey.Hash(), null);
             }
+            this.connectionProperties = null;
         }
 
         /// <summary>

@@ -33,23 +33,23 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 public static readonly FunctionMetric SummaryLastPoll = new FunctionMetric("Summary_LastPoll", FunctionMetric.FunctionType.Timestamp);
 
                 [BindDelimitedColumn(1)]
-                public static readonly SnmpMetric SystemName = new SnmpMetric(".1.3.6.1.2.1.1.5.0", "System_Name");
+                public static readonly SnmpMetric SystemName = new SnmpMetric("System_Name", ".1.3.6.1.2.1.1.5.0");
 
                 [BindDelimitedColumn(2)]
-                public static readonly SnmpMetric SystemDescription = new SnmpMetric(".1.3.6.1.2.1.1.1.0", "System_Description");
+                public static readonly SnmpMetric SystemDescription = new SnmpMetric("System_Description", ".1.3.6.1.2.1.1.1.0");
 
                 [BindDelimitedColumn(3)]
-                public static readonly SnmpMetric SystemLocation = new SnmpMetric(".1.3.6.1.2.1.1.6.0", "System_Location");
+                public static readonly SnmpMetric SystemLocation = new SnmpMetric("System_Location", ".1.3.6.1.2.1.1.6.0");
 
                 [BindDelimitedColumn(4)]
-                public static readonly SnmpMetric SystemContact = new SnmpMetric(".1.3.6.1.2.1.1.4.0", "System_Contact");
+                public static readonly SnmpMetric SystemContact = new SnmpMetric("System_Contact", ".1.3.6.1.2.1.1.4.0");
 
                 /// <summary>
                 /// This binds the standard sysUpTime object, typed as a TimeSpan uptime.
                 /// </summary>
                 [BindDelimitedColumn(5)]
                 [MetricType(MetricValueType.TimeSpan), MetricMeaning(MetricValueMeaning.Uptime)]
-                public static readonly SnmpMetric SysUpTimeInstance = new SnmpMetric(".1.3.6.1.2.1.1.3.0", "Summary_SysUpTimeInstance");
+                public static readonly SnmpMetric SysUpTimeInstance = new SnmpMetric("Summary_SysUpTimeInstance", ".1.3.6.1.2.1.1.3.0");
 
                 [BindDelimitedColumn(6)]
                 public static readonly FunctionMetric SystemIpAddress = new FunctionMetric("IpAddress", FunctionMetric.FunctionType.IpAddress);
@@ -67,7 +67,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 /// unused and the numbers don't have to run in sequence.
                 /// </summary>
                 [BindDelimitedColumn(46)]
-                public static readonly SnmpTableMetric<UbntAirSyncTable> AirSync = new SnmpTableMetric<UbntAirSyncTable>(".1.3.6.1.4.1.41112.1.4.5.1", "Performance_AirSync", false);
+                public static readonly SnmpTableMetric<UbntAirSyncTable> AirSync = new SnmpTableMetric<UbntAirSyncTable>("Performance_AirSync", ".1.3.6.1.4.1.41112.1.4.5.1", false);
 
                 /// <summary>
                 /// The LTU metrics use GetNext on a column prefix, so the value read is the first
@@ -76,24 +76,24 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 [BindDelimitedColumn(50)]
                 [MetricType(MetricValueType.Numeric)]
                 [MetricConstraint]
-                public static readonly SnmpMetric LtuTxEirp = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.9.1.1.4", "Performance_afLTUTxEIRP", SnmpValueType.Integer32, SnmpCommand.GetNext);
+                public static readonly SnmpMetric LtuTxEirp = new SnmpMetric("Performance_afLTUTxEIRP", ".1.3.6.1.4.1.10002.1.1.1.9.1.1.4", SnmpValueType.Integer32, SnmpCommand.GetNext);
 
                 [BindDelimitedColumn(51)]
                 [MetricType(MetricValueType.Numeric)]
                 [MetricConstraint]
                 [MetricUISetup(DisplayUnits = "dBi")]
-                public static readonly SnmpMetric afLTUAntennaGain = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.9.1.1.5", "Performance_afLTUAntennaGain", SnmpValueType.Integer32, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTUAntennaGain = new SnmpMetric("Performance_afLTUAntennaGain", ".1.3.6.1.4.1.10002.1.1.1.9.1.1.5", SnmpValueType.Integer32, SnmpCommand.GetNext);
 
                 [BindDelimitedColumn(52)]
                 [MetricType(MetricValueType.Numeric)]
                 [MetricConstraint]
                 [MetricUISetup(DisplayUnits = "dB")]
-                public static readonly SnmpMetric afLTUCableLoss = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.9.1.1.6", "Performance_afLTUCableLoss", SnmpValueType.Integer32, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTUCableLoss = new SnmpMetric("Performance_afLTUCableLoss", ".1.3.6.1.4.1.10002.1.1.1.9.1.1.6", SnmpValueType.Integer32, SnmpCommand.GetNext);
 
                 [BindDelimitedColumn(53)]
                 [MetricType(MetricValueType.Numeric)]
                 [MetricConstraint]
-                public static readonly SnmpMetric afLTUTxRate = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.9.1.1.7", "Performance_afLTUTxRate", SnmpValueType.Integer32, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTUTxRate = new SnmpMetric("Performance_afLTUTxRate", ".1.3.6.1.4.1.10002.1.1.1.9.1.1.7", SnmpValueType.Integer32, SnmpCommand.GetNext);
 
                 /// <summary>
                 /// The enumeration's display text comes from AutoTxRateValueMapper, which converts
@@ -102,7 +102,7 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 [BindDelimitedColumn(54)]
                 [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(AutoTxRateValueMapper))]
                 [MetricConstraint]
-                public static readonly SnmpMetric afLTUTxRateAuto = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.9.1.1.8", "Performance_afLTUTxRateAuto", SnmpValueType.Integer32, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTUTxRateAuto = new SnmpMetric("Performance_afLTUTxRateAuto", ".1.3.6.1.4.1.10002.1.1.1.9.1.1.8", SnmpValueType.Integer32, SnmpCommand.GetNext);
 
                 /// <summary>
                 /// Memory and CPU are Integer32 readings shown with a percent sign, so the number
@@ -111,12 +111,12 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 [BindDelimitedColumn(55)]
                 [MetricType(MetricValueType.Numeric)]
                 [MetricUISetup(DisplayUnits = "%")]
-                public static readonly SnmpMetric afLTUMemoryUsage = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.9.1.1.12", "Performance_afLTUMemoryUsage", SnmpValueType.Integer32, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTUMemoryUsage = new SnmpMetric("Performance_afLTUMemoryUsage", ".1.3.6.1.4.1.10002.1.1.1.9.1.1.12", SnmpValueType.Integer32, SnmpCommand.GetNext);
 
                 [BindDelimitedColumn(56)]
                 [MetricType(MetricValueType.Numeric)]
                 [MetricUISetup(DisplayUnits = "%")]
-                public static readonly SnmpMetric afLTUCpuUsage = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.9.1.1.13", "Performance_afLTUCpuUsage", SnmpValueType.Integer32, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTUCpuUsage = new SnmpMetric("Performance_afLTUCpuUsage", ".1.3.6.1.4.1.10002.1.1.1.9.1.1.13", SnmpValueType.Integer32, SnmpCommand.GetNext);
             }
 
             [MetricUISetup(UIPage.Configuration)]
@@ -132,11 +132,11 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 /// </summary>
                 [BindDelimitedColumn(55)]
                 [MetricType(MetricValueType.String)]
-                public static readonly SnmpMetric afLTUDevModel = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.1.1.1.2", "Configuration_afLTUDevModel", SnmpValueType.OctetString, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTUDevModel = new SnmpMetric("Configuration_afLTUDevModel", ".1.3.6.1.4.1.10002.1.1.1.1.1.1.2", SnmpValueType.OctetString, SnmpCommand.GetNext);
 
                 [BindDelimitedColumn(56)]
                 [MetricType(MetricValueType.String)]
-                public static readonly SnmpMetric afLTUDevName = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.1.1.1.3", "Configuration_afLTUDevName", SnmpValueType.OctetString, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTUDevName = new SnmpMetric("Configuration_afLTUDevName", ".1.3.6.1.4.1.10002.1.1.1.1.1.1.3", SnmpValueType.OctetString, SnmpCommand.GetNext);
 
                 /// <summary>
                 /// The role is mapped with TimeoutCodeMapper, so the text shown for this value
@@ -145,13 +145,13 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 [BindDelimitedColumn(57)]
                 [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(TimeoutCodeMapper))]
                 [MetricConstraint]
-                public static readonly SnmpMetric afLTURole = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.1.1.1.7", "Configuration_afLTURole", SnmpValueType.Integer32, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTURole = new SnmpMetric("Configuration_afLTURole", ".1.3.6.1.4.1.10002.1.1.1.1.1.1.7", SnmpValueType.Integer32, SnmpCommand.GetNext);
 
                 [BindDelimitedColumn(58)]
                 [MetricType(MetricValueType.Numeric)]
                 [MetricUISetup(DisplayUnits = "MHz")]
                 [MetricConstraint]
-                public static readonly SnmpMetric afLTUFrequency = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.1.1.1.11", "Configuration_afLTUFrequency", SnmpValueType.Integer32, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTUFrequency = new SnmpMetric("Configuration_afLTUFrequency", ".1.3.6.1.4.1.10002.1.1.1.1.1.1.11", SnmpValueType.Integer32, SnmpCommand.GetNext);
 
                 /// <summary>
                 /// Bandwidth is mapped with AlarmMapper, so the displayed text depends on that
@@ -160,12 +160,12 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 [BindDelimitedColumn(59)]
                 [MetricType(MetricValueType.Enumeration, ValueMapperType = typeof(AlarmMapper))]
                 [MetricConstraint]
-                public static readonly SnmpMetric afLTUBandwidth = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.1.1.1.10", "Configuration_afLTUBandwidth", SnmpValueType.Integer32, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTUBandwidth = new SnmpMetric("Configuration_afLTUBandwidth", ".1.3.6.1.4.1.10002.1.1.1.1.1.1.10", SnmpValueType.Integer32, SnmpCommand.GetNext);
 
                 [BindDelimitedColumn(60)]
                 [MetricType(MetricValueType.String)]
                 [MetricConstraint]
-                public static readonly SnmpMetric afLTUSsid = new SnmpMetric(".1.3.6.1.4.1.10002.1.1.1.1.1.1.1", "Configuration_afLTUSsid", SnmpValueType.OctetString, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTUSsid = new SnmpMetric("Configuration_afLTUSsid", ".1.3.6.1.4.1.10002.1.1.1.1.1.1.1", SnmpValueType.OctetString, SnmpCommand.GetNext);
 
                 /// <summary>
                 /// This MAC reading sits under the AirSel identifier tree, whereas the other LTU
@@ -173,26 +173,26 @@ namespace JALVATRA.RadioTools.Devices.v2.Impl
                 /// </summary>
                 [BindDelimitedColumn(61)]
                 [MetricType(MetricValueType.String)]
-                public static readonly SnmpMetric afLTUMac = new SnmpMetric(".1.3.6.1.4.1.41112.1.4.7.1.1.1", "Configuration_afLTUMac", SnmpValueType.OctetString, SnmpCommand.GetNext);
+                public static readonly SnmpMetric afLTUMac = new SnmpMetric("Configuration_afLTUMac", ".1.3.6.1.4.1.41112.1.4.7.1.1.1", SnmpValueType.OctetString, SnmpCommand.GetNext);
 
                 /// <summary>
                 /// Table metrics in this page use columns 43 to 48, which come before the scalar
                 /// columns above; the last constructor argument is false here.
                 /// </summary>
                 [BindDelimitedColumn(43)]
-                public static readonly SnmpTableMetric<InterfacesTable> Interfaces = new SnmpTableMetric<InterfacesTable>(".1.3.6.1.2.1.2.2.1", "Configuration_Interfaces", false);
+                public static readonly SnmpTableMetric<InterfacesTable> Interfaces = new SnmpTableMetric<InterfacesTable>("Configuration_Interfaces", ".1.3.6.1.2.1.2.2.1", false);
 
                 [BindDelimitedColumn(44)]
-                public static readonly SnmpTableMetric<UbntRadioTable> UbntRadio = new SnmpTableMetric<UbntRadioTable>(".1.3.6.1.4.1.41112.1.4.1.1", "Configuration_UbntRadio", false);
+                public static readonly SnmpTableMetric<UbntRadioTable> UbntRadio = new SnmpTableMetric<UbntRadioTable>("Configuration_UbntRadio", ".1.3.6.1.4.1.41112.1.4.1.1", false);
 
                 [BindDelimitedColumn(45)]
-                public static readonly SnmpTableMetric<UbntAirMaxTable> AirMax = new SnmpTableMetric<UbntAirMaxTable>(".1.3.6.1.4.1.41112.1.4.4.1", "Configuration_AirMax", false);
+                public static readonly SnmpTableMetric<UbntAirMaxTable> AirMax = new SnmpTableMetric<UbntAirMaxTable>("Configuration_AirMax", ".1.3.6.1.4.1.41112.1.4.4.1", false);
 
                 [BindDelimitedColumn(47)]
-                public static readonly SnmpTableMetric<UbntAirSelTable> AirSel = new SnmpTableMetric<UbntAirSelTable>(".1.3.6.1.4.1.41112.1.4.7.1", "Configuration_AirSel", false);
+                public static readonly SnmpTableMetric<UbntAirSelTable> AirSel = new SnmpTableMetric<UbntAirSelTable>("Configuration_AirSel", ".1.3.6.1.4.1.41112.1.4.7.1", false);
 
                 [BindDelimitedColumn(48)]
-                public static readonly SnmpTableMetric<UbntWlStatTable> WlStat = new SnmpTableMetric<UbntWlStatTable>(".1.3.6.1.4.1.41112.1.4.8.1", "Configuration_WlStat", false);
+                public static readonly SnmpTableMetric<UbntWlStatTable> WlStat = new SnmpTableMetric<UbntWlStatTable>("Configuration_WlStat", ".1.3.6.1.4.1.41112.1.4.8.1", false);
 
             }
         }
