@@ -198,68 +198,78 @@ internal sealed partial class NmeaParser
     /// </summary>
     public void ParseRmc(String sentence)
     {
-        String[] fields = Regex.Split(sentence,
-                                      StringTable.ToOid(199478386));
-        // The time field must have at least 6 characters, or Substring throws.
-        Rmc.Hour = Convert.ToInt32(fields[0]
-                                      .Substring(0,
-                                                 2),
-                                   CultureInfo.InvariantCulture);
-        Rmc.Minute = Convert.ToInt32(fields[0]
-                                        .Substring(2,
-                                                   2),
-                                     CultureInfo.InvariantCulture);
-        Rmc.Second = Convert.ToInt32(fields[0]
-                                        .Substring(4,
-                                                   2),
-                                     CultureInfo.InvariantCulture);
-        Rmc.Day = Convert.ToInt32(fields[8]
-                                     .Substring(0,
-                                                2),
-                                  CultureInfo.InvariantCulture);
-        Rmc.Month = Convert.ToInt32(fields[8]
-                                       .Substring(2,
-                                                  2),
-                                    CultureInfo.InvariantCulture);
-        // The year is only the two-digit value from the sentence, for example 24.
-        Rmc.Year = Convert.ToInt32(fields[8]
-                                      .Substring(4,
-                                                 2),
-                                   CultureInfo.InvariantCulture);
-        Rmc.DataValid = Convert.ToChar(fields[1],
+        // An unfinished sentence, such as one sent before the receiver has a fix with empty
+        // position fields, is traced and dropped like the other sentences; Count is not
+        // incremented.
+        try
+        {
+            String[] fields = Regex.Split(sentence,
+                                          StringTable.ToOid(199478386));
+            // The time field must have at least 6 characters, or Substring throws.
+            Rmc.Hour = Convert.ToInt32(fields[0]
+                                          .Substring(0,
+                                                     2),
                                        CultureInfo.InvariantCulture);
-        // The ddmm.mmmm value is divided by 100 before conversion; 4807.038 becomes 48.07038 and
-        // then 48.1173 degrees.
-        Rmc.Latitude = ConvertToDegrees(Convert.ToDouble(fields[2],
-                                                         CultureInfo.InvariantCulture) / 100);
+            Rmc.Minute = Convert.ToInt32(fields[0]
+                                            .Substring(2,
+                                                       2),
+                                         CultureInfo.InvariantCulture);
+            Rmc.Second = Convert.ToInt32(fields[0]
+                                            .Substring(4,
+                                                       2),
+                                         CultureInfo.InvariantCulture);
+            Rmc.Day = Convert.ToInt32(fields[8]
+                                         .Substring(0,
+                                                    2),
+                                      CultureInfo.InvariantCulture);
+            Rmc.Month = Convert.ToInt32(fields[8]
+                                           .Substring(2,
+                                                      2),
+                                        CultureInfo.InvariantCulture);
+            // The year is only the two-digit value from the sentence, for example 24.
+            Rmc.Year = Convert.ToInt32(fields[8]
+                                          .Substring(4,
+                                                     2),
+                                       CultureInfo.InvariantCulture);
+            Rmc.DataValid = Convert.ToChar(fields[1],
+                                           CultureInfo.InvariantCulture);
+            // The ddmm.mmmm value is divided by 100 before conversion; 4807.038 becomes 48.07038 and
+            // then 48.1173 degrees.
+            Rmc.Latitude = ConvertToDegrees(Convert.ToDouble(fields[2],
+                                                             CultureInfo.InvariantCulture) / 100);
 
-        if (fields[3] == StringTable.ToOid(199477300))
-        {
-            Rmc.LatitudeHemisphere = Cardinal.South;
+            if (fields[3] == StringTable.ToOid(199477300))
+            {
+                Rmc.LatitudeHemisphere = Cardinal.South;
+            }
+            else
+            {
+                Rmc.LatitudeHemisphere = Cardinal.North;
+            }
+
+            Rmc.Longitude = ConvertToDegrees(Convert.ToDouble(fields[4],
+                                                              CultureInfo.InvariantCulture) / 100);
+
+            if (fields[5] == StringTable.ToOid(199478342))
+            {
+                Rmc.LongitudeHemisphere = Cardinal.East;
+            }
+            else
+            {
+                Rmc.LongitudeHemisphere = Cardinal.West;
+            }
+
+            // Ground speed is stored in whatever unit the sentence gives, with no conversion.
+            Rmc.GroundSpeed =
+                    Convert.ToDouble(fields[6],
+                                     CultureInfo.InvariantCulture);
+
+            Rmc.Count++;
         }
-        else
+        catch (Exception ex)
         {
-            Rmc.LatitudeHemisphere = Cardinal.North;
+            System.Diagnostics.Trace.WriteLine(ex.ToString());
         }
-
-        Rmc.Longitude = ConvertToDegrees(Convert.ToDouble(fields[4],
-                                                          CultureInfo.InvariantCulture) / 100);
-
-        if (fields[5] == StringTable.ToOid(199478342))
-        {
-            Rmc.LongitudeHemisphere = Cardinal.East;
-        }
-        else
-        {
-            Rmc.LongitudeHemisphere = Cardinal.West;
-        }
-
-        // Ground speed is stored in whatever unit the sentence gives, with no conversion.
-        Rmc.GroundSpeed =
-                Convert.ToDouble(fields[6],
-                                 CultureInfo.InvariantCulture);
-
-        Rmc.Count++;
     }
 
     /// <summary>

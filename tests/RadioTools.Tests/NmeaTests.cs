@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using JALVATRA.RadioTools.Navigation;
 using JALVATRA.RadioTools.Navigation.NMEA;
 using Xunit;
@@ -58,6 +59,42 @@ namespace RadioTools.Tests
             Assert.Equal(Cardinal.West, parser.Rmc.LongitudeHemisphere);
             Assert.Equal(123.18533, parser.Rmc.Longitude, 5);
             Assert.Equal(4, parser.SentenceCount());
+        }
+
+        private static string Sentence(int header, params string[] fields)
+        {
+            string content = StringTable.ToOid(header) + "," + string.Join(Separator, fields);
+            byte checksum = 0;
+            foreach (char c in content) checksum ^= (byte)c;
+            return "$" + content + "*" + checksum.ToString("X2");
+        }
+
+        [Fact]
+        public void SentencesWithoutAFixAreDroppedAndNeverPublished()
+        {
+            // The RMC a receiver sends before it has a fix leaves its position fields empty.
+            var parser = new NmeaParser();
+            Dispatch(parser, 199334909, "100004", "V", "", "", "", "", "", "", "010524");
+            Assert.Equal(0, parser.Rmc.Count);
+
+            // Sentences without a fix at 10:00:04, then a fix at 10:00:00, replayed over and over.
+            string dir = StandIn.TempDir(), nmea = Path.Combine(dir, "nofix.nmea"), east = StringTable.ToOid(199478342);
+            File.WriteAllLines(nmea, new[]
+            {
+                Sentence(199334817, "100004", "", "", "", "", "0", "00", "", ""),
+                Sentence(199334909, "100004", "V", "", "", "", "", "", "", "010524"),
+                Sentence(199334817, "100000", "4806.000", "N", "01130.000", east, "1", "08", "0.9", "545.4"),
+                Sentence(199334909, "100000", "A", "4806.000", "N", "01130.000", east, "000.5", "054.7", "010524")
+            });
+            var client = new FakeNMEAFileDataClient(nmea, 1);
+            var seconds = new ConcurrentQueue<int>();
+            client.DataUpdated += (s, e) => seconds.Enqueue(client.GPGGAData.Second);
+            client.Connect();
+            Thread.Sleep(4500);
+            client.Disconnect();
+            Directory.Delete(dir, true);
+            Assert.NotEmpty(seconds);
+            Assert.All(seconds, second => Assert.Equal(0, second));
         }
 
         [Fact]

@@ -10,7 +10,7 @@ namespace JALVATRA.RadioTools.Navigation
 	/// <summary>
 	/// NMEA 0183 client of a GPS receiver on a serial port (4800 baud, 8N1). A reading thread
 	/// takes the port's sentences one line at a time; a sentence whose checksum matches goes to
-	/// the <see cref="NmeaParser"/>. Every refresh interval (in seconds) with new sentences, once a
+	/// the <see cref="NmeaParser"/>. Every refresh interval (in seconds) with a new fix, once a
 	/// fix's GGA and RMC (same time) are in, the parsed fix, DOP, satellites and date become the
 	/// client's data and DataUpdated is raised on the reading thread. Connect throws when the port
 	/// cannot be opened.
@@ -24,6 +24,7 @@ namespace JALVATRA.RadioTools.Navigation
 		private volatile bool connected;
 		private bool dataInitiated;
 		private bool pending;
+		private int publishedFixes;
 		private DateTime lastPublish;
 
 		public GPSSerialClient(string portName, int refreshInterval)
@@ -126,8 +127,9 @@ namespace JALVATRA.RadioTools.Navigation
 					LastData = line.Trim();
 					pending = true;
 				}
-				// A fix is published once its sentences are in: its GGA and RMC carry the same time.
-				if (pending && parser.Gga.Hour == parser.Rmc.Hour && parser.Gga.Minute == parser.Rmc.Minute && parser.Gga.Second == parser.Rmc.Second
+				// A fix is published once its sentences are in: its GGA and RMC carry the same time,
+				// and its GGA parsed whole, so sentences without a position never publish the last one.
+				if (pending && FixCount != publishedFixes && parser.Gga.Hour == parser.Rmc.Hour && parser.Gga.Minute == parser.Rmc.Minute && parser.Gga.Second == parser.Rmc.Second
 					&& (DateTime.Now - lastPublish).TotalSeconds >= RefreshInterval)
 				{
 					Publish();
@@ -168,6 +170,7 @@ namespace JALVATRA.RadioTools.Navigation
 		private void Publish()
 		{
 			pending = false;
+			publishedFixes = FixCount;
 			lastPublish = DateTime.Now;
 			GPGGAData = parser.Gga;
 			GPGSAData = parser.Gsa;
