@@ -23,7 +23,6 @@ namespace JALVATRA.RadioTools.Navigation
 		private Thread reader;
 		private volatile bool connected;
 		private bool dataInitiated;
-		private bool pending;
 		private int publishedFixes;
 		private DateTime lastPublish;
 
@@ -125,11 +124,10 @@ namespace JALVATRA.RadioTools.Navigation
 				if (line != null && HandleLine(line.Trim()))
 				{
 					LastData = line.Trim();
-					pending = true;
 				}
 				// A fix is published once its sentences are in: its GGA and RMC carry the same time,
 				// and its GGA parsed whole, so sentences without a position never publish the last one.
-				if (pending && FixCount != publishedFixes && parser.Gga.Hour == parser.Rmc.Hour && parser.Gga.Minute == parser.Rmc.Minute && parser.Gga.Second == parser.Rmc.Second
+				if (FixCount != publishedFixes && parser.Gga.Hour == parser.Rmc.Hour && parser.Gga.Minute == parser.Rmc.Minute && parser.Gga.Second == parser.Rmc.Second
 					&& (DateTime.Now - lastPublish).TotalSeconds >= RefreshInterval)
 				{
 					Publish();
@@ -169,7 +167,6 @@ namespace JALVATRA.RadioTools.Navigation
 
 		private void Publish()
 		{
-			pending = false;
 			publishedFixes = FixCount;
 			lastPublish = DateTime.Now;
 			GPGGAData = parser.Gga;
