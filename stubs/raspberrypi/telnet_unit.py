@@ -167,9 +167,9 @@ def main():
     args = p.parse_args()
     state['baud'] = args.baud
     server = Server(('127.0.0.1', args.port), TelnetSession)
+    print('TELNET 127.0.0.1 %d' % server.server_address[1], flush=True)
     if args.serial:
         threading.Thread(target=serve_serial, args=(args.serial,), daemon=True).start()
-    print('TELNET 127.0.0.1 %d' % server.server_address[1], flush=True)
     server.serve_forever()
 
 
