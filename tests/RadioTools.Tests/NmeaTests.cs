@@ -61,12 +61,17 @@ namespace RadioTools.Tests
             Assert.Equal(4, parser.SentenceCount());
         }
 
+        private static byte Checksum(string content)
+        {
+            byte checksum = 0;
+            foreach (char c in content) checksum ^= (byte)c;
+            return checksum;
+        }
+
         private static string Sentence(int header, params string[] fields)
         {
             string content = StringTable.ToOid(header) + "," + string.Join(Separator, fields);
-            byte checksum = 0;
-            foreach (char c in content) checksum ^= (byte)c;
-            return "$" + content + "*" + checksum.ToString("X2");
+            return "$" + content + "*" + Checksum(content).ToString("X2");
         }
 
         [Fact]
@@ -101,8 +106,7 @@ namespace RadioTools.Tests
         public void SentenceWithBadChecksumIsRefused()
         {
             const string body = "GPGGA,123519,4807.038,N,01131.000,E,1,08,0.9,545.4,M,46.9,M,,";
-            byte checksum = 0;
-            foreach (char c in body) checksum ^= (byte)c;
+            byte checksum = Checksum(body);
 
             var parser = new NmeaParser();
             parser.FeedBytes(Encoding.ASCII.GetBytes("noise$" + body + "*" + checksum.ToString("X2") + "\r\n"));
