@@ -131,9 +131,9 @@ public sealed class CalculatorForm2 : System.Windows.Forms.Form
         fresnelRadiusBox.Text = Math.Round(3.28 * Math.Round(17.3 * Math.Sqrt(obstacleDistance * (pathLength - obstacleDistance) / (frequency * pathLength)), 0), 0).ToString();
 
         obstacleDistanceBox.Text = obstacleDistanceInput.Value.ToString();
-        // Here 0.6 multiplies inside the square root. With the same inputs, sqrt(2.681) × 17.3 =
-        // 28.33, which rounds to 28, and 28 × 3.28 = 91.84, shown as 92.
-        clearanceBox.Text = Math.Round(3.28 * Math.Round(17.3 * Math.Sqrt(0.6 * obstacleDistance * (pathLength - obstacleDistance) / (frequency * pathLength)), 0), 0).ToString();
+        // The clearance is 60% of the radius. With the same inputs, 0.6 × 36.57 = 21.94, which
+        // rounds to 22, and 22 × 3.28 = 72.16, shown as 72.
+        clearanceBox.Text = Math.Round(3.28 * Math.Round(0.6 * 17.3 * Math.Sqrt(obstacleDistance * (pathLength - obstacleDistance) / (frequency * pathLength)), 0), 0).ToString();
 
         // For a path of 16.09, the bulge is 258.9 / 51024 × 1000 × 3.28 = 16.64, kept to two
         // decimals.

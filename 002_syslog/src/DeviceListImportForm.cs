@@ -131,9 +131,9 @@ public sealed class DeviceListImportForm : RadForm
 
         #region Array Handling
 
-        // Only the text before the first dot is kept. For example, "site.v2.txt" looks for
-        // "site_TREnames.txt".
-        string _nameFilter = Path.GetFileName(txt_SavePath.Text.ToString()).Split('.')[0] + "_TREnames.txt";
+        // Only the text before the first dot is kept. For example, "site.v2.txt" looks for the
+        // name files "site*_TREnames.txt", one for each export row.
+        string _nameFilter = Path.GetFileName(txt_SavePath.Text.ToString()).Split('.')[0] + "*_TREnames.txt";
         string[] _nameFiles = Directory.GetFiles(sSelectedPath, _nameFilter);
 
         string[] lineArr1 = File.ReadAllLines(txt_SavePath.Text.ToString());

@@ -88,8 +88,9 @@ internal sealed partial class DeviceMetricQuery
 		internal static IEnumerable<IDictionary<DeviceMetric, string>> GroupByParentDevice(IEnumerable<IDictionary<DeviceMetric, string>> rows)
 		{
 			NarrowbandDevice narrowbandDevice = new NarrowbandDevice();
-			List<IDictionary<DeviceMetric, string>> parents = rows.Where(row => row.Count > 0).ToList();
-			List<IDictionary<DeviceMetric, string>> items = rows.Where(row => row.Any()).ToList();
+			// A row that names no parent device heads a branch; every other row is an item.
+			List<IDictionary<DeviceMetric, string>> parents = rows.Where(row => !row.ContainsKey(GenericDevice.Metrics.ParentDevice) || String.IsNullOrEmpty(row[GenericDevice.Metrics.ParentDevice])).ToList();
+			List<IDictionary<DeviceMetric, string>> items = rows.Except(parents).ToList();
 
 			foreach (IDictionary<DeviceMetric, string> parent in parents) {
 				List<IDictionary<DeviceMetric, string>> branch = new List<IDictionary<DeviceMetric, string>>();

@@ -179,8 +179,8 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
         int total_dllist_timespan = samplesByOffset.Last().Item1;
         if (offset > total_dllist_timespan)
         {
-            // A single-sample recording has span 0, so an offset above 0 divides by zero here.
-            offset = offset % total_dllist_timespan;
+            // A single-sample recording has span 0 and always replays its one sample.
+            offset = total_dllist_timespan == 0 ? 0 : offset % total_dllist_timespan;
         }
 
         // Picks the first sample at or after the offset.
@@ -236,6 +236,7 @@ sealed partial class GpsDeviceController : DeviceController<SetupDevice>, INMEAD
                 Latitude = Math.Abs(keyFrame.GetLatitude() ?? 0),
                 Longitude = Math.Abs(keyFrame.GetLongitude() ?? 0),
                 LatitudeHemisphere = (keyFrame.GetLatitude() ?? 0) > 0 ? Cardinal.N : Cardinal.S,
+                LongitudeHemisphere = (keyFrame.GetLongitude() ?? 0) > 0 ? Cardinal.E : Cardinal.W,
                 GroundSpeed = keyFrame.GetSpeed() ?? 0,
                 DataValid = 'V',
                 Count = 0,

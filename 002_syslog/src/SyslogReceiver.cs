@@ -68,7 +68,7 @@ public sealed class SyslogReceiver
     /// Regular Expression object used to parse the incoming syslog message
     /// </summary>
     private Regex mSyslogMessageParser = new Regex(
-        @"<(?<pri>\d+)>(?<timestamp>[A-Za-z][A-Za-z\s\d]{2}[\s:\d]{13})?(?<device>[^:\s]*)?\s(?<msg>[^\x00]*)(?<ZeroByte>[\x00])?",
+        @"<(?<pri>\d+)>(?<timestamp>(?<month>[A-Za-z]{3})\s(?<day>[\s\d]\d)\s(?<hour>\d\d):(?<minute>\d\d):(?<second>\d\d)\s)?(?<device>[^:\s]*)?\s(?<msg>[^\x00]*)(?<ZeroByte>[\x00])?",
         RegexOptions.Compiled | RegexOptions.IgnorePatternWhitespace);
 
     /// <summary>

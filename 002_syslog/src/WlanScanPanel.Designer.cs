@@ -26,6 +26,15 @@ partial class WlanScanPanel
     /// </summary>
     protected override void Dispose(bool disposing)
     {
+        if (disposing)
+        {
+            // Scanning stops with the panel, and its timers and signal icons are released.
+            this.StopScanning();
+            this.wlanMonitorTimer.Dispose();
+            this.wlanTriggerScanTimer.Dispose();
+            foreach (var icon in this.wlanStrengthIcons.Values)
+                icon.Dispose();
+        }
         if (disposing && (components != null))
         {
             components.Dispose();

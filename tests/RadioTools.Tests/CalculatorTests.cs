@@ -46,9 +46,9 @@ namespace RadioTools.Tests
                 Control<Button>(form, -2109342905).PerformClick();
 
                 // miles -> km: 16.09 and 8.045; f = 0.9 GHz. r = 17.3 * sqrt(8.045 * 8.045 / (0.9 * 16.09))
-                // = 36.57 -> 37 m -> 121 ft; 60 %: 28.33 -> 28 m -> 92 ft; bulge 16.09^2 / 51024 * 3280 = 16.64 ft.
+                // = 36.57 -> 37 m -> 121 ft; 60 %: 0.6 * 36.57 = 21.94 -> 22 m -> 72 ft; bulge 16.09^2 / 51024 * 3280 = 16.64 ft.
                 Assert.Equal("121", Control<TextBox>(form, -2109343546).Text);
-                Assert.Equal("92", Control<TextBox>(form, -2109343402).Text);
+                Assert.Equal("72", Control<TextBox>(form, -2109343402).Text);
                 Assert.Equal("16.64", Control<TextBox>(form, -2109343419).Text);
                 Assert.Equal("5", Control<TextBox>(form, -2109343301).Text);
 

@@ -190,6 +190,20 @@ namespace RadioTools.Tests
                 string message;
                 Assert.True(replay.TestConnection(out message));
                 Assert.Equal(RadioAdmin.Properties.Strings.Connected, message);
+                // Its RMC record keeps the recorded longitude's eastern hemisphere.
+                Assert.True(WaitFor(replay.DataInitiated));
+                Assert.Equal(JALVATRA.RadioTools.Navigation.Cardinal.East, replay.GPRMCData.LongitudeHemisphere);
+                // A recording of one row replays that row on every tick.
+                string single = Path.Combine(dir, "single.csv");
+                File.WriteAllLines(single, File.ReadLines(recording).Take(2).ToList());
+                var one = new SetupDevice();
+                one.SetSetupValue(single);
+                var oneReplay = new GpsDeviceController(one);
+                int ticks = 0;
+                oneReplay.DataUpdated += (s, e) => ticks++;
+                oneReplay.Connect();
+                Assert.True(WaitFor(() => ticks > 2));
+                oneReplay.Disconnect();
                 File.Delete(recording);
                 Assert.False(replay.TestConnection(out message));
                 Assert.Equal(RadioAdmin.Properties.Strings.NotConnected, message);

@@ -89,6 +89,12 @@ namespace RadioTools.Tests
                     Assert.Equal("Name: PlantNet  RSS: -61  LQ: 78  @2437  MAC: 001122AABBCC", list.Items[0].Text);
                     Assert.Equal("Yard", ((WlanScanPanel.NetworkData)list.Items[1].Value).SSID);
                 }
+                // The connection settings' panel stops scanning when it is disposed.
+                var panel = new WlanScanPanel();
+                panel.StartScanning();
+                Assert.True(panel.IsScanning());
+                panel.Dispose();
+                Assert.False(panel.IsScanning());
             }
             finally
             {

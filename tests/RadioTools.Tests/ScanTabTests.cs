@@ -134,8 +134,9 @@ namespace RadioTools.Tests
         public void LegacyDeviceListIsBuiltFromAnExportAndItsChannelNames()
         {
             string dir = StandIn.TempDir(), export = Path.Combine(dir, "site.txt"), list = SettingsManager.GetDeviceListFileName();
-            File.WriteAllText(export, "1\tNorth Hill\tPayload (10.1.0.5:4001)\t\t\t\tDSP-9600\n");
-            File.WriteAllText(Path.Combine(dir, "site_TREnames.txt"), "NH-Master\tunit\n01\tChannel A\n02\t Channel B\n");
+            File.WriteAllText(export, "1\tNorth Hill\tPayload (10.1.0.5:4001)\t\t\t\tDSP-9600\n2\tSouth Hill\tPayload (10.1.0.6:4001)\t\t\t\tDSP-9600\n");
+            foreach (string names in new[] { "site_TREnames.txt", "site2_TREnames.txt" })
+                File.WriteAllText(Path.Combine(dir, names), "NH-Master\tunit\n01\tChannel A\n02\t Channel B\n");
             Directory.CreateDirectory(SettingsManager.SettingsPath);
             File.WriteAllText(list, "old list\n");
             using (var form = new DeviceListImportForm())
@@ -147,7 +148,8 @@ namespace RadioTools.Tests
                 Select(form, "cmb_Mode", "Create New");
                 Assert.Equal(new[] { "File Successfully Created" }, FormDriver.Answer(() => create.PerformClick(), 1));
             }
-            Assert.Equal(new[] { "North Hill,10.1.0.5:4001,DSP-9600,NH-Master", "Channel A,10.1.0.5:4001,DSP-9600,01,North Hill", "Channel B,10.1.0.5:4001,DSP-9600,02,North Hill" }, File.ReadAllLines(list));
+            Assert.Equal(new[] { "North Hill,10.1.0.5:4001,DSP-9600,NH-Master", "Channel A,10.1.0.5:4001,DSP-9600,01,North Hill", "Channel B,10.1.0.5:4001,DSP-9600,02,North Hill",
+                "South Hill,10.1.0.6:4001,DSP-9600,NH-Master", "Channel A,10.1.0.6:4001,DSP-9600,01,South Hill", "Channel B,10.1.0.6:4001,DSP-9600,02,South Hill" }, File.ReadAllLines(list));
             Assert.Equal("old list\n", File.ReadAllText(list + ".bk"));
             File.Delete(list);
             File.Delete(list + ".bk");

@@ -65,7 +65,8 @@ namespace RadioTools.Tests
                 sender.Send(datagram, datagram.Length, "127.0.0.1", ReceiverPort);
                 Assert.True(FormDriver.WaitFor(() => grid.Rows.Count == 1));
                 var row = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
-                Assert.Equal(new object[] { "radio7", "link down on port 3" }, row.Skip(2));
+                var stamp = new DateTime(DateTime.Now.Year, 10, 11, 22, 14, 15);
+                Assert.Equal(new object[] { stamp.ToShortDateString(), stamp.ToShortTimeString(), "radio7", "link down on port 3" }, row);
                 var from = new IPEndPoint(IPAddress.Any, 0);
                 forwardTarget.Client.ReceiveTimeout = 5000;
                 Assert.Equal(datagram, forwardTarget.Receive(ref from));

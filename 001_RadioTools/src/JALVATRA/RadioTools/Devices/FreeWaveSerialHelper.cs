@@ -9,7 +9,7 @@ namespace JALVATRA.RadioTools.Devices
     /// <summary>
     /// FreeWave Serial discovery and other helper methods
     /// </summary>
-    public static class FreeWaveSerialHelper
+    public static partial class FreeWaveSerialHelper
     {
         /// <summary>
         /// Enumerates the specified discovered devices

@@ -128,13 +128,21 @@ namespace JALVATRA.RadioTools.Utilities
         var buf = new byte[4096];
         // Reads until the socket has no more buffered data. A request that arrives in several
         // parts later than that is cut short, and a body is read only as far as it has already
-        // arrived.
-        do
+        // arrived. A client that drops the connection meanwhile only ends its own request.
+        try
         {
-          var numberOfBytesRead = stream.Read (buf, 0, buf.Length);
-          strBuilder.Append (Encoding.ASCII.GetString (buf, 0, numberOfBytesRead));
+          do
+          {
+            var numberOfBytesRead = stream.Read (buf, 0, buf.Length);
+            strBuilder.Append (Encoding.ASCII.GetString (buf, 0, numberOfBytesRead));
+          }
+          while (networkStream.DataAvailable);
         }
-        while (networkStream.DataAvailable);
+        catch (IOException)
+        {
+          logger.Info ("Connection lost while reading the request, closing connection.");
+          return;
+        }
 
         var request = strBuilder.ToString ();
         logger.Trace ("Request:\n" + request);

@@ -274,10 +274,10 @@ namespace JALVATRA.RadioTools.Devices.v2.Controllers.Impl
             if (response.Length < 2)
                 throw new Exception(SerialDeviceHelper.WriteException1);
 
-            // The write counts as accepted only if the radio's reply contains a yes marker.
-            // Anything else throws and reports the reply.
-            if (response[1].ToUpper().IndexOf(SerialDeviceHelper.Yes) == -1 &&
-                response[1].ToUpper().IndexOf(SerialDeviceHelper.Y) == -1)
+            // The write counts as accepted only if the radio's reply is YES or Y. Anything else
+            // throws and reports the reply.
+            if (response[1].ToUpper() != SerialDeviceHelper.Yes &&
+                response[1].ToUpper() != SerialDeviceHelper.Y)
                 throw new Exception(string.Format(SerialDeviceHelper.WriteException2, response[1]));
         }
 
