@@ -28,9 +28,8 @@ partial class WlanScanPanel
     {
         if (disposing)
         {
-            // Scanning stops with the panel, and its timers and signal icons are released.
+            // Scanning stops with the panel, and its UI timer and signal icons are released.
             this.StopScanning();
-            this.wlanMonitorTimer.Dispose();
             this.wlanTriggerScanTimer.Dispose();
             foreach (var icon in this.wlanStrengthIcons.Values)
                 icon.Dispose();
