@@ -11,13 +11,4 @@ public sealed class ScannerView : WlanScanPanel
         base.OnHandleCreated(e);
         StartScanning();
     }
-
-    protected override void Dispose(bool disposing)
-    {
-        if (disposing)
-        {
-            StopScanning();
-        }
-        base.Dispose(disposing);
-    }
 }
